@@ -1,0 +1,34 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+using Ident.ReportExport.ViewModels.Windows;
+
+using Qiagen.ApplicationFramework.Presentation.Dialogs.Files;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
+
+using KeyEventArgs = System.Windows.Input.KeyEventArgs;
+
+namespace Ident.ReportExport.Dialogs
+{
+    /// <summary>
+    /// Interaction logic for SaveReportProfileDialogView.xaml
+    /// </summary>
+    public partial class SaveReportProfileDialogView : QiaViewBase, ISaveReportProfileDialogView
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SaveReportProfileDialogView" /> class.
+        /// </summary>
+        public SaveReportProfileDialogView()
+        {
+            // Loads the XAML layout: a name text box, a list box, and two buttons. No bindings or
+            // event handlers are declared in this view.
+            InitializeComponent();
+        }
+
+        #endregion Constructors
+    }
+}

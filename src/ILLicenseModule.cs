@@ -1,0 +1,6 @@
+/// <summary>
+/// Declares no members and sits outside any namespace.
+/// </summary>
+internal class ILLicenseModule
+{
+}

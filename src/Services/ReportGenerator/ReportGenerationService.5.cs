@@ -1,0 +1,413 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+using System.Security.Cryptography;
+using Microsoft.Practices.Unity;
+using Ident.Infrastructure.Constants;
+using Ident.Infrastructure.Events.ReportViewer;
+using Ident.Infrastructure.Interfaces.ReportGenerator;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.QiaAuth.Services;
+using Ident.Infrastructure.AssayBinding;
+using Ident.Infrastructure.ExcelExport;
+using Ident.Infrastructure.QiaReporting;
+using Ident.Infrastructure.QiaReporting.QiaReportRegions;
+using Ident.Infrastructure.QiaReporting.QiaReportStyles;
+using Ident.Infrastructure.QiaReporting.QiaReportItems;
+using Ident.ObjectModel.Assays;
+using Ident.ObjectModel.Assays.BioInformation.Interpretation;
+using Ident.ObjectModel.AssaySetup;
+using Ident.ObjectModel.DataTypes;
+using Ident.ObjectModel.DataTypes.Helper;
+using Ident.ObjectModel.ProcessData;
+using Ident.ObjectModel.Experiments;
+using Ident.ObjectModel.SystemSetup.QEP;
+using Ident.ObjectModel.Experiments.QIAsymphony.ThirdLevel;
+using Qiagen.ApplicationFramework.Foundation.Common;
+using System.Globalization;
+using Ident.ObjectModel.AssaySetup.ExperimentSetup.Plates;
+using Ident.ObjectModel.RqInformation;
+using Ident.ObjectModel.Tube;
+using Ident.ObjectModel.VersionHistory;
+using Ident.Infrastructure.Helpers;
+using System.Xml.Serialization;
+using Ident.ObjectModel.SystemSetup.QcfSoftware;
+using Ident.ObjectModel.Experiments.Helper;
+using Ident.ReportExport.Report_Generation.ReportGenerator;
+using Ident.ObjectModel.AssaySetup.Interpretation;
+using Qiagen.ApplicationFramework.Internationalization;
+using Ident.Infrastructure.QiaReporting.QiaReportItems.QiaChart;
+using Ident.Infrastructure.QiaReporting.QiaSampleObjects;
+using Ident.ObjectModel.Experiments.QIAsymphony.ProcessInfo;
+using Ident.ObjectModel.DataTypes.HelperClasses;
+using Ident.ObjectModel.Experiment.ExperimentStatus;
+using Ident.ReportExport.Resources;
+
+namespace Ident.ReportExport.Services.ReportGenerator
+{
+    public partial class ReportGenerationService : AsyncServiceBase, IReportGenerationService
+    {
+        private partial class ReportWorker : WorkerThreadBase<ReportGenerationCompletedEvent, ReportGenerationCompletedArgs, ReportGenerationProgressEvent, ReportGenerationProgressArgs>
+        {
+            private void CheckExtractTimeInformation(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
+            {
+                if (GetMetadataRootObject().UpstreamProcessDetails.ShowExtractionTimeInformation)
+                {
+                    var startTime = string.Empty;
+                    var endTime = string.Empty;
+                    var value = Labels.lbl_Report_EmptyValue;
+                    if (symphonyInformation.SamplePreparationTrack != null && symphonyInformation.SamplePreparationTrack.SPBatches.Count > 0)
+                    {
+                        // Aggregate without a seed throws on an empty list, which the Count check
+                        // above prevents. The earliest start wins, and on equal times the batch
+                        // met first is kept: starts of 09:10, 08:45 and 08:45 give the second
+                        // batch's 08:45.
+                        var minBatchStartTime =
+                            symphonyInformation.SamplePreparationTrack.SPBatches.Aggregate((curMin, batch) =>
+                                curMin != null
+                                // ReSharper disable once PossibleInvalidOperationException
+                                && !((batch.StartBatchTime ?? DateTime.MinValue) < curMin.StartBatchTime)
+                                    ? curMin
+                                    : batch)
+                                .StartBatchTime;
+
+                        // The outer template is filled with the invariant culture. The date inside
+                        // uses the current culture's short date pattern, and the time uses the
+                        // label's short time pattern.
+                        startTime = StringFormatter.Format(CultureInfo.InvariantCulture,
+                            Labels.lbl_Report_DateWithoutTimeZone,
+                            minBatchStartTime.Value.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture),
+                                minBatchStartTime.Value.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture));
+
+                        // The latest end wins, and on equal times the batch met first is kept:
+                        // ends of 11:20, 12:05 and 12:05 give the second batch's 12:05.
+                        var maxBatchEndTime =
+                            symphonyInformation.SamplePreparationTrack.SPBatches.Aggregate((curMax, batch) =>
+                                curMax != null
+                                // ReSharper disable once PossibleInvalidOperationException
+                                && !((batch.EndBatchTime ?? DateTime.MaxValue) > curMax.EndBatchTime)
+                                    ? curMax
+                                    : batch)
+                                .EndBatchTime;
+
+                        endTime = StringFormatter.Format(CultureInfo.InvariantCulture,
+                            Labels.lbl_Report_DateWithoutTimeZone,
+                            maxBatchEndTime.Value.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture),
+                                maxBatchEndTime.Value.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture));
+
+                        // The combined start and end text is used only when both parts are
+                        // non-empty; otherwise the placeholder stays.
+                        if (!string.IsNullOrEmpty(startTime) && !string.IsNullOrEmpty(endTime))
+                        {
+                            value = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_ExtractionTimeInformation, startTime, endTime);
+                        }
+                    }
+                    // The row is added whenever the setting is on. Without batches, or when either
+                    // formatted time comes out empty, it carries the empty-value placeholder.
+                    upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_ExtractionTime, value));
+                }
+            }
+
+            /// <summary>
+            /// Each Check method appends one row only when its setting is on. Rows therefore appear
+            /// in the order the methods are called.
+            /// </summary>
+            private void CheckFileName(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
+            {
+                if (GetMetadataRootObject().UpstreamProcessDetails.ShowFileName)
+                {
+                    var value = Labels.lbl_Report_EmptyValue;
+                    // The file name is shown only when a QSAS serial number is present. Without
+                    // one the placeholder is used even if a result file name exists.
+                    if (!string.IsNullOrEmpty(symphonyInformation.QSASSerialNumber))
+                    {
+                        value = symphonyInformation.QIASymphonyAsResultFile;
+                    }
+                    upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_FileName, value));
+                }
+            }
+
+            private void CheckInstrumentSerialNumber(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
+            {
+                if (GetMetadataRootObject().UpstreamProcessDetails.ShowInstrumentSerialNo)
+                {
+                    var value = Labels.lbl_Report_EmptyValue;
+                    if (!string.IsNullOrEmpty(symphonyInformation.QSASSerialNumber))
+                    {
+                        value = symphonyInformation.QSASSerialNumber;
+                    }
+                    upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_InstrumentSerialNo, value));
+                }
+            }
+
+            private void CheckDeviceSerial(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
+            {
+                if (GetMetadataRootObject().UpstreamProcessDetails.ShowSPDeviceSerialNo)
+                {
+                    var value = Labels.lbl_Report_EmptyValue;
+                    // SPDeviceSerial is read only after SamplePreparationTrack is known to be
+                    // non-null; otherwise the placeholder is kept.
+                    if (symphonyInformation.SamplePreparationTrack != null &&
+                        !string.IsNullOrEmpty(symphonyInformation.SamplePreparationTrack.SPDeviceSerial))
+                    {
+                        value = symphonyInformation.SamplePreparationTrack.SPDeviceSerial;
+                    }
+                    upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_SPDeviceSerialNo, value));
+                }
+            }
+
+            private void CheckConfiguration(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
+            {
+                if (GetMetadataRootObject().UpstreamProcessDetails.ShowConfiguration)
+                {
+                    var value = Labels.lbl_Report_EmptyValue;
+                    if (!string.IsNullOrEmpty(symphonyInformation.ProcessConfigurationProfile))
+                    {
+                        value = symphonyInformation.ProcessConfigurationProfile;
+                    }
+                    upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_Configuration, value));
+                }
+            }
+
+            private void CheckSoftwareVersion(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
+            {
+                if (GetMetadataRootObject().UpstreamProcessDetails.ShowSoftwareVersion)
+                {
+                    var value = Labels.lbl_Report_EmptyValue;
+                    if (!string.IsNullOrEmpty(symphonyInformation.SoftwareVersion))
+                    {
+                        value = symphonyInformation.SoftwareVersion;
+                    }
+                    upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_SoftwareVersion, value));
+                }
+            }
+
+            private string GetColor(RgbColor rgbColor)
+            {
+                // Red, green and blue are filled into the label's colour template with the
+                // invariant culture, so the result does not vary by locale.
+                return StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_HexColorCode, rgbColor.Red, rgbColor.Green, rgbColor.Blue);
+            }
+
+            /// <summary>
+            /// generate Curve style icons
+            /// </summary>
+            private string GetStyle(CurveStyle style)
+            {
+                if (style == CurveStyle.DashedDottedThin)
+                    return StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Sample_ThinDashedCurveStyleSymbol);
+                if (style == CurveStyle.DottedThin)
+                    return StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Sample_ThinDottedCurveStyleSymbol);
+                if (style == CurveStyle.SolidThin)
+                    return StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Sample_ThinSolidCurveStyleSymbol);
+                if (style == CurveStyle.DashedDottedThick)
+                    return StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Sample_ThickDashedCurveStyleSymbol);
+                if (style == CurveStyle.DottedThick)
+                    return StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Sample_ThickDottedCurveStyleSymbol);
+                if (style == CurveStyle.SolidThick)
+                    return StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Sample_ThickSolidCurveStyleSymbol);
+
+                // Any style not listed above gives an empty symbol.
+                return string.Empty;
+            }
+            private void GenerateReportFooter()
+            {
+                var footer = _report.Footer;
+
+                footer.Style.Border.Top.Style = BorderStyle.Dashed;
+                footer.Style.Border.Top.Color = Color.Red;
+                footer.Style.Border.Top.Width = 2;
+
+                // The user name comes from the current session, resolved from the container each
+                // time the footer is built. Date, time and the zone part are each formatted in the
+                // current culture.
+                var ownerLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_FirstLineFooter, GetUserName(_iUnityContainer.Resolve<ISessionController>().CurrentSession.CurrentUser), DateTime.Now.ToString(_dateFormatFooter, CultureInfo.CurrentCulture), DateTime.Now.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture), DateTime.Now.ToString(_timeZoneNameKeyFallback, CultureInfo.CurrentCulture));
+                var qiaCloudLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, _iUnityContainer.Resolve<ISecurityConfiguration>().ApplicationVersion);
+                // The footer text is three lines: owner and timestamp, application version, and
+                // file name, joined by the line break field. The height set below depends only on
+                // the owner line's length, with more than 120 characters giving 2.42 instead of
+                // 2.0.
+                var footerText = ownerLine + _lineBreak + qiaCloudLine + _lineBreak + StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Footer_FileName, _fileName);
+
+                // Calculation of the height dynamically, just in case of expanded page width.
+                footer.Height = ownerLine.Count() > 120 ? 2.42 : 2.0;
+
+                var footerLabel = footer.AddLabel(0, 0, ReportHelper.AvailablePageWidth - 1.5, 0.4, footerText);
+                footerLabel.Style.Font.FontSize = 8;
+                footerLabel.Style.VerticalAlign = VerticalAlign.Middle;
+                footerLabel.Style.Font.FontFamily = _fontFamilyBold;
+
+                // The page number is built as rich text: the current page label, then the
+                // separator, then the total page label, in the order they are added.
+                var pageNumberLabel = Labels.lbl_Footer_CurrentPageNumber;
+                var pageNumber = footer.AddLabel(ReportHelper.AvailablePageWidth - 1.5, 0, 1.5, 0.4, pageNumberLabel);
+                pageNumber.Style.Font.FontSize = 9;
+                pageNumber.Style.Font.FontFamily = _fontFamilyBold;
+                pageNumber.Style.Font.FontWeight = ReportHelper.FontWeight;
+                pageNumber.Style.TextAlign = TextAlign.Center;
+
+                var slash = new LabelStyles();
+                slash.Text = Labels.lbl_Footer_PageNumberSeparator;
+                slash.Font.FontSize = 9;
+                slash.Font.FontFamily = _fontFamilyBold;
+                slash.TextAlign = TextAlign.Center;
+                pageNumber.Style.RichText.Add(slash);
+
+                var totalNumber = new LabelStyles();
+                totalNumber.Text = Labels.lbl_Footer_TotalPageNumber;
+                totalNumber.Font.FontSize = 9;
+                totalNumber.Font.FontFamily = _fontFamilyBold;
+                totalNumber.TextAlign = TextAlign.Center;
+                pageNumber.Style.RichText.Add(totalNumber);
+            }
+            private void GenerateReportBody()
+            {
+                // Sections are stacked from this height downward, so the call order below is the
+                // order on the page. The comment table and the concluding image are always added,
+                // last.
+                _currentHeight = 1;
+                if (ShowAssayInformationSection())
+                {
+                    CreateAssayInformationTable();
+                }
+                if (ShowRGQRunInformationSection())
+                {
+                    CreateExperimentInformationTable();
+                }
+
+                if (ShowUpstreamProcessDetailsSection())
+                {
+                    CreateUpstreamProcessDetailsTable();
+                }
+
+                if (ShowExternalControlResultsSection())
+                {
+                    CreateExternalControlsResultsTable();
+                }
+
+                // The test sample table is left out when there are no aligned items, even if the
+                // setting asks for it.
+                if (ShowTestSampleResultsSection() && _alignedListItem.Count > 0)
+                {
+                    CreateTestSampleResultsTable();
+                }
+
+                // The flag table is left out when there are no flagging reasons, even if the
+                // setting asks for it.
+                if (ShowFlagSection() && _alignedFlaggingReasons.Count > 0)
+                {
+                    CreateFlagUpstreamMessageTable();
+                }
+
+                if (_showGraphicalData)
+                {
+                    DisplayGraphicsData();
+                }
+                if (ShowAuditTrailInformationSection())
+                {
+                    CreateAuditTrailInformationTable();
+                }
+                CreateCommentTable();
+
+                AddConcludingImage();
+            }
+            private double CreateCommentTable()
+            {
+                // The cast expects the third item of the region built by the helper to be the
+                // content table. A change in that helper's item order breaks this line.
+                var commentContentRegion = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(_report, DefaultRowHeight, _currentHeight, DefaultTableWidth, Labels.lbl_Report_CommentTable_Header, true).ReportItems[2];
+                commentContentRegion.Style.DataSetName = "";
+                commentContentRegion.AddColumnFixedWidth(DefaultTableWidth, "lbl_Report_Comment_Header", Labels.lbl_Report_Comment_Header);
+
+                var gray = Color.FromName(Colors.lbl_Report_Color_LightGray);
+                foreach (var row in commentContentRegion.Columns)
+                {
+                    SetColumnHeaderBorderStyle(row.ColumnHeaderStyle);
+                    SetDataCellBorderStyle(row.DataCellStyle);
+                    row.DataCellStyle.BackgroundColor = gray;
+                }
+                // With the header row at zero height and not allowed to grow, only the gray data
+                // cell shows under the headline.
+                commentContentRegion.HeaderHeight = 0;
+                commentContentRegion.HeaderCanGrow = false;
+                // Advances the shared layout height by a fixed 2.1 and returns the new value, so
+                // 5.0 becomes 7.1. Anything placed after this starts below the comment table.
+                return _currentHeight += 2.1;
+            }
+
+            private bool ShowAssayInformationSection()
+            {
+                // The section shows only when its master setting is on and at least one of its
+                // fields is switched on. The other Show…Section checks below follow the same rule.
+                return GetMetadataRootObject().ShowAssayInformation
+                       && (GetMetadataRootObject().AssayInformation.ShowName
+                           || GetMetadataRootObject().AssayInformation.ShowAssayPluginInformation
+                           || GetMetadataRootObject().AssayInformation.ShowAssayKitInformation
+                           || GetMetadataRootObject().AssayInformation.ShowStatus
+                           || GetMetadataRootObject().AssayInformation.ShowReuseInformation
+                           || GetMetadataRootObject().AssayInformation.ShowAssayComment);
+            }
+
+            private bool ShowRGQRunInformationSection()
+            {
+                return GetMetadataRootObject().ShowExperimentInformation
+                       && (GetMetadataRootObject().ExperimentInformation.ShowRunName
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunPerformedWith
+                           || GetMetadataRootObject().ExperimentInformation.ShowRuntime
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunStatus
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunOperator
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunFinishedBy
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunComment
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunWorklist
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunRotorTypeAndReactionVolume
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunCyclerErrors
+                           || GetMetadataRootObject().ExperimentInformation.ShowRunConfiguration);
+            }
+
+            private bool ShowUpstreamProcessDetailsSection()
+            {
+                // The section is hidden when its setting is off. It is also hidden when the
+                // worklist does not come from QIAsymphony and neither an instrument serial nor an
+                // SP device serial is known. A QIAsymphony worklist passes this check even with
+                // both serials empty.
+                if (!GetMetadataRootObject().ShowUpstreamProcessDetails
+                    || (GetExperiment().WorklistSource != WorklistSource.QIAsymphony
+                        && string.IsNullOrEmpty(_instrumentSerialNo)
+                        && string.IsNullOrEmpty(_spDeviceSerialNumber)))
+                {
+                    return false;
+                }
+
+                return GetMetadataRootObject().UpstreamProcessDetails.ShowSoftwareVersion
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowConfiguration
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowOperatorId
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowExtractionTimeInformation
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowSPDeviceSerialNo
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowAssaySetupRunInformation
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowInstrumentSerialNo
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowFileName
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowSPKitInformation
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowAssayParameterSet
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowTransferVolume
+                       || GetMetadataRootObject().UpstreamProcessDetails.ShowElutionVolume;
+            }
+
+            private bool ShowFlagSection()
+            {
+                return GetMetadataRootObject().ShowUpstreamMessage
+                       && (GetMetadataRootObject().UpstreamMessage.ShowPosition
+                           || GetMetadataRootObject().UpstreamMessage.ShowSampleID
+                           || GetMetadataRootObject().UpstreamMessage.ShowUpstreamMessages
+                           || GetMetadataRootObject().UpstreamMessage.ShowTarget
+                           || GetMetadataRootObject().UpstreamMessage.ShowAnalysisMessage);
+            }
+
+            private bool ShowAuditTrailInformationSection()
+            {
+                return GetMetadataRootObject().ShowAuditTrail;
+            }
+        }
+    }
+}

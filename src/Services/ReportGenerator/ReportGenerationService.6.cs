@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Media.Imaging;
+using Ident.Infrastructure.Events.ReportViewer;
+using Ident.Infrastructure.Interfaces.ReportGenerator;
+using Ident.Infrastructure.MitavikReporting;
+using Ident.Infrastructure.MitavikReporting.MitavikReportItems;
+using Ident.Infrastructure.MitavikReporting.MitavikReportRegions;
+using Ident.Infrastructure.MitavikReporting.MitavikReportStyles;
+using Ident.Infrastructure.Utility;
+using Ident.ObjectModel.DataTypes;
+using Ident.ObjectModel.Experiments;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Internationalization;
+namespace Ident.ReportExport.Services.ReportGenerator
+{
+	public partial class ReportGenerationService : AsyncServiceBase, IReportGenerationService
+	{
+		private partial class ReportWorker : WorkerThreadBase<ReportGenerationCompletedEvent, ReportGenerationCompletedArgs, ReportGenerationProgressEvent, ReportGenerationProgressArgs>
+		{
+			private double CreateStandardCurveDetailsTable(string targetProfileName)
+			{
+				MitavikReportRectangle mitavikReportRectangle = new MitavikReportRectangle(0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 1.0, Color.Transparent);
+				mitavikReportRectangle.Style.KeepTogether = true;
+				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Style = BorderStyle.Solid;
+				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Color = Color.Black;
+				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Width = 0.25;
+				double num = 3.2;
+				MitavikReportLabel mitavikReportLabel = new MitavikReportLabel(0.0, 0.0, num, 1.0, Ident.ReportExport.Resources.Labels.lbl_Report_Graphics_StandardCurve_Details);
+				mitavikReportLabel.Style.Font.FontWeight = ReportHelper.FontWeight;
+				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel);
+				string @string = HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.GetStandardCurveDetails(KGNMBMJDDKIPHJGPGJBKAEGKBMHGPJANNFPP(), targetProfileName);
+				// Width is what remains after the 3.2 caption, so both labels span the box. A
+				// width of 18.0 leaves 14.8.
+				MitavikReportLabel mitavikReportLabel2 = new MitavikReportLabel(num, 0.0, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH - ((MitavikReportItem)mitavikReportLabel).Extent.Width, 1.0, @string);
+				SetLabelBorderStyle(mitavikReportLabel2.Style);
+				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel2);
+				((BasicReportRegion)DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Body).Items.Add(mitavikReportRectangle);
+				// Advances LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG by the box height plus a 0.6 gap
+				// and returns it. For example, 5.0 with a 1.0-high box gives 6.6.
+				LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + ((MitavikReportItem)mitavikReportRectangle).Extent.Height + 0.6;
+				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG;
+			}
+
+			private string GenerateSampleApprovalDetailsText(Sample sample, Dictionary<int, string> sampleApprovalDetailsList, bool getSampleApprovalCount)
+			{
+				string text = string.Empty;
+				DateTime? dateTime = DateTime.MinValue;
+				string text2 = string.Empty;
+				int num = 0;
+				// With getSampleApprovalCount set, the number is the last key of the list in
+				// enumeration order (not the largest key); otherwise it is one past that key. For
+				// example, keys 1, 2, 3 give 3 or 4. An empty list yields key 0, so the number is
+				// 0 or 1.
+				num = ((!getSampleApprovalCount) ? (sampleApprovalDetailsList.LastOrDefault().Key + 1) : sampleApprovalDetailsList.LastOrDefault().Key);
+				if (sample.SampleRelease != null)
+				{
+					dateTime = sample.SampleRelease.DateofRelease;
+					// Auto-approved samples show a fixed label in place of the releasing user.
+					if (sample.AnalysisResult.Approval.Status == ApprovalStatus.AutoApproved)
+					{
+						text2 = Ident.ReportExport.Resources.Labels.lbl_Report_Sample_AutoApproved_UserId;
+					}
+					else
+					{
+						text2 = sample.SampleRelease.UserId;
+					}
+				}
+				// Only Released or Approved samples produce text. Any other status, or no release,
+				// returns an empty string.
+				if (sample.SampleRelease != null && (sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Released || sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Approved))
+				{
+					// A positive HKBCILIFNAMALOBFFPKHBJIBEAKMEENFGCKL names
+					// KGNMBMJDDKIPHJGPGJBKAEGKBMHGPJANNFPP().OperatorName through the imported
+					// label, and text2 is ignored.
+					if (HKBCILIFNAMALOBFFPKHBJIBEAKMEENFGCKL > 0)
+					{
+						string arg = StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.Report_AssayStatus_Imported, GetUserName(KGNMBMJDDKIPHJGPGJBKAEGKBMHGPJANNFPP().OperatorName));
+						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, num, arg);
+					}
+					else if (!string.IsNullOrEmpty(text2))
+					{
+						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, num, GetUserName(text2));
+					}
+					if (dateTime.HasValue)
+					{
+						// ToLocalTime treats an Unspecified Kind as UTC and returns a Local value
+						// unchanged.
+						DateTime localTime = dateTime.Value.ToLocalTime();
+						object[] dateParts = new object[3]
+						{
+							localTime.ToString("yyyy/MM/dd", CultureInfo.CurrentCulture),
+							localTime.ToString("HH:mm:ss", CultureInfo.CurrentCulture),
+							localTime.ToString("tt", CultureInfo.CurrentCulture)
+						};
+						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedDate, dateParts);
+					}
+					// Released adds the unsigned suffix and Approved adds the signed one. The
+					// statuses exclude each other, so at most one is added.
+					if (sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Released)
+					{
+						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedWithoutSigined);
+					}
+					if (sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Approved)
+					{
+						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedWithSigined);
+					}
+				}
+				return text;
+			}
+
+			private double CreateAuditTrailInformationTable()
+			{
+				// The cast expects the third item of the headline container to be the table.
+				MitavikReportTable table = (MitavikReportTable)ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, 0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Ident.ReportExport.Resources.Labels.lbl_Report_AuditTrail, true).ReportItems[2];
+				table.Style.DataSetName = "DataSet";
+				table.RepeatColumnHeader = true;
+				table.HeaderHeight = 0.5;
+				table.RowHeight = 0.5;
+				table.AddColumnFixedWidth(3.2, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Time, "Time");
+				table.AddColumnFixedWidth(3.2, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_User, "UserId");
+				// Action takes the width left after the fixed 3.2, 3.2 and 1.5 columns.
+				table.AddColumnRelativeWidth(1.0, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Action, "EventType");
+				MitavikTableColumn signedColumn = table.AddColumnFixedWidth(1.5, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Signed, "Signed");
+				((LabelStyles)signedColumn.DataCellStyle).TextAlign = TextAlign.Center;
+				((LabelStyles)signedColumn.DataCellStyle).VerticalAlign = VerticalAlign.Middle;
+				Color backgroundColor = Color.FromName("WhiteSmoke");
+				foreach (MitavikTableColumn column in table.Columns)
+				{
+					SetColumnHeaderBorderStyle(column.ColumnHeaderStyle);
+					SetDataCellBorderStyle(column.DataCellStyle);
+					((LabelStyles)column.DataCellStyle).BackgroundColor = backgroundColor;
+					column.ColumnHeaderStyle.Font.FontSize = 9.0;
+				}
+				// Advances by a fixed 2.1 whatever number of rows the data set fills, and returns
+				// the new value.
+				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += 2.1;
+			}
+
+			private void AddConcludingImage()
+			{
+				// Without an image setting, nothing is added and the position is left unchanged.
+				if (!string.IsNullOrEmpty(JANDEKDPHENEJJIPANNCOHMFEGKFIEPJMCMO.ReportSystemSettings.ReportConcludingImage))
+				{
+					// Throws FormatException if the setting is not valid Base64.
+					MemoryStream imageStream = new MemoryStream(Convert.FromBase64String(JANDEKDPHENEJJIPANNCOHMFEGKFIEPJMCMO.ReportSystemSettings.ReportConcludingImage));
+					BitmapImage bitmapImage = new BitmapImage();
+					bitmapImage.BeginInit();
+					bitmapImage.StreamSource = imageStream;
+					// OnLoad decodes the whole stream during EndInit, so the bitmap no longer
+					// reads from the stream afterwards.
+					bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
+					bitmapImage.EndInit();
+					BitmapSource bitmapSource = ReportLogoHelper.ResizeImage(bitmapImage, 1900.0, 828.0);
+					using (MemoryStream pngStream = new MemoryStream())
+					{
+						new PngBitmapEncoder
+						{
+							Frames = { BitmapFrame.Create(bitmapSource) }
+						}.Save(pngStream);
+						pngStream.Flush();
+						byte[] imageBytes = pngStream.ToArray();
+						// This variable name must match the image source name passed to AddImage
+						// below.
+						DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.AddVariable("ReportConcludingImage", GetBase64String(imageBytes));
+						((BasicReportRegion)DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Body).AddImage(0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 7.0, MIMEType.PNG, "ReportConcludingImage");
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Ident.Infrastructure.Services;
+using Ident.ObjectModel.Profiles.Report;
+using Ident.ReportExport.Services.ReportProfileImportExport.Events;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+using Ralsatra.ApplicationFramework.Foundation.Logging;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
+using Ralsatra.ApplicationFramework.Internationalization;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using MsgKeys = Ident.ReportExport.Resources.Messages.MessageKeys;
+using ErrorMessageKeys = Ident.ReportExport.Resources.ErrorMessages.MessageKeys;
+
+namespace Ident.ReportExport.Services.ReportProfileImportExport
+{
+    /// <summary>
+    /// Writes one report profile to an XML file on a worker thread and reports the outcome through
+    /// ReportProfileExportCompletedEvent.
+    /// </summary>
+    public class ReportProfileExportWorker : WorkerThreadBase<ReportProfileExportCompletedEvent,
+                                                  ReportProfileExportCompletedArgs, AsyncServiceProgressEvent<AsyncServiceProgressArgs>,
+                                                  AsyncServiceProgressArgs>
+    {
+        /// <summary>
+        /// Kept as a field so CreateExceptionArguments can still put the requested path into the
+        /// failure args.
+        /// </summary>
+        private string targetPath;
+        private readonly IUnityContainer container;
+        private readonly IEventAggregator eventAggregator;
+        private readonly IRalsatraLoggerFacade logger;
+        private readonly IDispatcher dispatcher;
+
+        public ReportProfileExportWorker(string name,
+                                    ServiceHandle handle,
+                                    IEventAggregator eventAggregator,
+                                    IDispatcher dispatcher,
+                                    IRalsatraLoggerFacade logger,
+                                    IUnityContainer container)
+            : base(name, handle, eventAggregator, dispatcher, logger)
+        {
+            this.eventAggregator = eventAggregator;
+            this.dispatcher = dispatcher;
+            this.logger = logger;
+            this.container = container;
+        }
+
+        /// <summary>
+        /// Start ThreadWork
+        /// </summary>
+        /// <param name="data">ReportProfile as payload, path as string.</param>
+        // All occuring exceptions would be handled the same way. No need to introduce finegrained handling.
+        [SuppressMessage(@"Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes", Justification = "RM: All occuring exceptions would be handled the same way.")]
+        public override void DoWork(object data)
+        {
+            // data must be a ReportProfileExportPayload carrying both the profile and the target
+            // path.
+            ReportProfileExportPayload content= data as ReportProfileExportPayload;
+            ReportProfile exportReportProfile = content.ReportProfileToExport;
+            // Set before the try so that every failure path knows the target path.
+            targetPath = content.TargetPath;
+            // Ensure export as local time
+            exportReportProfile.CreationDate = exportReportProfile.CreationDate.ToLocalTime();
+            try
+            {                
+                // The date is converted before serializing. A profile created at 10:00 UTC is
+                // written as 12:00 on a UTC+2 machine, and importing it turns it back into 10:00
+                // UTC.
+                container.Resolve<IXmlSerializationService>().Serialize(exportReportProfile,targetPath, true);               
+
+                var message =
+                    new RalsatraMessage(MsgKeys.ReportProfile_Export_Successful_Msg,
+                                      exportReportProfile.Name);
+                logger.Log(RalsatraLogLevel.Info, RalsatraLogCategory.Application, message);
+
+                // Result is always empty on success. The canceled flag mirrors ShouldStop() at
+                // this point.
+                SendCompletedEvent(new ReportProfileExportCompletedArgs(null, ShouldStop(), Handle, string.Empty, exportReportProfile.Name, targetPath));
+            }
+            catch (Exception ex)
+            {
+                SendCompletedEvent(CreateExceptionArguments(ex));
+            }
+        }
+
+        /// <summary>
+        /// Framework exceptions are rewrapped with the export-failed message and their own text,
+        /// without logging. Any other exception is logged and kept as the inner exception.
+        /// </summary>
+        protected override ReportProfileExportCompletedArgs CreateExceptionArguments(Exception ex)
+        {
+            var qiaException = ex as RalsatraException;
+            if (qiaException != null)
+            {
+                // This branch always reports canceled as false and does not keep the original
+                // exception.
+                return new ReportProfileExportCompletedArgs(
+                    new RalsatraException(new RalsatraMessage(ErrorMessageKeys.ReportProfileExportFailed_Msg,
+                        qiaException.Message)), false, Handle, string.Empty, string.Empty, targetPath);
+            }
+
+            var qiaMsg = new RalsatraMessage(ErrorMessageKeys.ReportProfileExportFailed_Msg);
+            Log(RalsatraLogLevel.Error, RalsatraLogCategory.Application, qiaMsg);
+
+            return new ReportProfileExportCompletedArgs(new RalsatraException(qiaMsg, ex), ShouldStop(), Handle, string.Empty, string.Empty, targetPath);
+        }
+    }
+}
