@@ -1,6 +1,6 @@
-using Ralsatra.ApplicationFramework.Foundation.Resources;
-using Ralsatra.ApplicationFramework.Presentation.Commands;
-using Ralsatra.ApplicationFramework.Presentation.Regions;
+using Qiagen.ApplicationFramework.Foundation.Resources;
+using Qiagen.ApplicationFramework.Presentation.Commands;
+using Qiagen.ApplicationFramework.Presentation.Regions;
 
 
 /// <summary>

@@ -17,7 +17,7 @@ using Ident.ReportExport.Services.ReportProfileImportExport;
 using Ident.ReportExport.Services;
 using Ident.ReportExport.ViewModels;
 using Microsoft.Practices.Composite.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
 using Qiagen.ApplicationFramework.Foundation.Logging.LoggingFramework;
 using Qiagen.ApplicationFramework.Foundation.Logging.NLogLogger;
 using Qiagen.ApplicationFramework.Internationalization;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Microsoft.Practices.Unity;
+using Unity;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
 using Qiagen.ApplicationFramework.Presentation.Commands;
 using Ident.Infrastructure.Services;

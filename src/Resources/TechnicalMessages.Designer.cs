@@ -69,13 +69,13 @@ namespace Ident.ReportExport.Resources {
         
         public class MessageKeys {
             
-            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _FailedToGenerateReportExceptionText;
+            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _FailedToGenerateReportExceptionText;
             
             static MessageKeys() {
-                _FailedToGenerateReportExceptionText = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(TechnicalMessages.ResourceManager, "FailedToGenerateReportExceptionText", 360000);
+                _FailedToGenerateReportExceptionText = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(TechnicalMessages.ResourceManager, "FailedToGenerateReportExceptionText", 360000);
             }
             
-            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey FailedToGenerateReportExceptionText {
+            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey FailedToGenerateReportExceptionText {
                 get {
                     return _FailedToGenerateReportExceptionText;
                 }

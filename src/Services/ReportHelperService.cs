@@ -3,13 +3,13 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
-using Ident.ReportExport.Resources.ErrorMessages;
+using static Ident.ReportExport.Resources.ErrorMessages;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Services;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Unity;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Services;
+using Qiagen.ApplicationFramework.Internationalization;
 using iTextSharp.text.pdf;
 
 namespace Ident.ReportExport.Services
@@ -28,7 +28,7 @@ namespace Ident.ReportExport.Services
         /// <param name="eventAggregator">Injected EventAggregator</param>
         /// <param name="logger">Injected Logger</param>
         /// <param name="container">Injected Container</param>
-        public ReportHelperService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IUnityContainer container)
+        public ReportHelperService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger, IUnityContainer container)
             : base(eventAggregator, logger)
         {
             this.container = container;
@@ -67,7 +67,7 @@ namespace Ident.ReportExport.Services
                 // launch failure.
                 if (!File.Exists(fileName))
                 {
-                    throw new RalsatraException(new RalsatraMessage(MessageKeys.FileNotFound, fileName));
+                    throw new QiagenException(new QiagenMessage(MessageKeys.FileNotFound, fileName));
                 }
 
                 Process documentProcess = new Process();
@@ -83,11 +83,11 @@ namespace Ident.ReportExport.Services
                 }
                 catch (Win32Exception ex)
                 {
-                    throw new RalsatraException(new RalsatraMessage(MessageKeys.ReportViewer_FailedToLaunchApplication, fileName), ex);
+                    throw new QiagenException(new QiagenMessage(MessageKeys.ReportViewer_FailedToLaunchApplication, fileName), ex);
                 }
                 catch (Exception ex)
                 {
-                    throw new RalsatraException(new RalsatraMessage(MessageKeys.ReportViewer_FailedToLaunchApplication, fileName), ex);
+                    throw new QiagenException(new QiagenMessage(MessageKeys.ReportViewer_FailedToLaunchApplication, fileName), ex);
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace Ident.ReportExport.Services
                 // Only the file name goes into the message, and the original exception is kept as
                 // the inner exception.
                 string filename = Path.GetFileName(filePath);
-                throw new RalsatraException(new RalsatraMessage(MessageKeys.FailedToGeneratePDF, filename), ex);
+                throw new QiagenException(new QiagenMessage(MessageKeys.FailedToGeneratePDF, filename), ex);
             }
         }
         #endregion

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Qiagen.ApplicationFramework.Foundation.Data;
 using Qiagen.ApplicationFramework.Foundation.Logging;
@@ -15,7 +15,7 @@ using Ident.Infrastructure.Interfaces;
 using Qiagen.ApplicationFramework.Presentation.Events;
 using Qiagen.ApplicationFramework.Internationalization;
 using Ident.ObjectModel.AuditTrail;
-using Ident.ReportExport.Resources.LogMessages;
+using static Ident.ReportExport.Resources.LogMessages;
 
 namespace Ident.ReportExport.Services
 {
@@ -24,6 +24,11 @@ namespace Ident.ReportExport.Services
     /// </summary>
     public class ReportProfileService : ServiceBase, IReportProfileService
     {
+        /// <summary>
+        /// Marks the name of a profile with unsaved changes.
+        /// </summary>
+        public const string UnsavedProfileIndicator = "*";
+
         private readonly string _defaultName;
 		private readonly IUnityContainer _container;
 		private readonly IReportProfileRepository _reportProfileRepository;

@@ -3,8 +3,8 @@ using System.IO;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Reporting.WinForms;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Services;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Services;
 
 namespace Ident.ReportExport.Services
 {
@@ -21,7 +21,7 @@ namespace Ident.ReportExport.Services
         /// </summary>
         /// <param name="eventAggregator">Injected EventAggregator</param>
         /// <param name="logger">Injected Logger</param>
-        public ReportRenderer(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger)
+        public ReportRenderer(IEventAggregator eventAggregator, IQiagenLoggerFacade logger)
             : base(eventAggregator, logger)
         {
             // One viewer is kept and reused for every RefreshReport call. Its state is cleared on

@@ -1,4 +1,4 @@
-using Ralsatra.ApplicationFramework.Foundation.Model;
+using Qiagen.ApplicationFramework.Foundation.Model;
 
 namespace Ident.ReportExport.TransferObjects
 {

@@ -1,6 +1,6 @@
 using Ident.ObjectModel.Profiles.Report;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Qiagen.ApplicationFramework.Presentation.Commands;

@@ -16,21 +16,21 @@ using Ident.ReportExport.Services;
 using Ident.ReportExport.Services.ReportProfileImportExport;
 using Ident.ReportExport.Services.ReportProfileImportExport.Events;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Data;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Security;
-using Ralsatra.ApplicationFramework.Foundation.Utility;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
-using Ralsatra.ApplicationFramework.Internationalization;
-using Ralsatra.ApplicationFramework.Presentation.Commands;
-using Ralsatra.ApplicationFramework.Presentation.Dialogs;
-using Ralsatra.ApplicationFramework.Presentation.Dialogs.Files;
-using Ralsatra.ApplicationFramework.Presentation.Dialogs.Progress;
-using Ralsatra.ApplicationFramework.Presentation.MVVM;
-using Ralsatra.Theme.Utility;
+using Unity;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Data;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.ApplicationFramework.Foundation.Utility;
+using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
+using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Presentation.Commands;
+using Qiagen.ApplicationFramework.Presentation.Dialogs;
+using Qiagen.ApplicationFramework.Presentation.Dialogs.Files;
+using Qiagen.ApplicationFramework.Presentation.Dialogs.Progress;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Qiagen.Theme.Utility;
 
 namespace Ident.ReportExport.Dialogs.ReportPages
 {
@@ -39,7 +39,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
     {
         #region Fields
 
-        readonly RalsatraObservableCollection<MessageItem> _infoMessages;
+        readonly QiagenObservableCollection<MessageItem> _infoMessages;
 
         private IReportContentSelectionViewModel _reportContentSelectionViewModel;
         private IReportAssayInformationOptionsViewModel _assayInformationOptionsViewModel;
@@ -53,7 +53,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
         private ReportProfile currentReportProfile;
         private IDetailOptionViewModelBase _currentSelectedViewModel;
-        private RalsatraObservableList<string> _profileLoadInformationList;
+        private QiagenObservableList<string> _profileLoadInformationList;
         private IReportProfileService _reportProfileService;
         private string _selectedReportProfileName;
         private ReportProfile _initialReportProfile;
@@ -64,7 +64,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         /// Marks the unsaved placeholder entry in the drop-down. Names starting with it are treated
         /// as not yet saved.
         /// </summary>
-        private const string NewReportProfilePrefix = "*";
+        private const string NewReportProfilePrefix = Services.ReportProfileService.UnsavedProfileIndicator;
         /// <summary>
         /// Result of the last save-name dialog, read by import and export after they run the save
         /// command.
@@ -86,7 +86,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         public ReportProfilePageViewModel(IUnityContainer container, IReportProfileService reportProfileService)
             : base(container)
         {
-            _profileLoadInformationList = new RalsatraObservableList<string>();
+            _profileLoadInformationList = new QiagenObservableList<string>();
             _updatedNewReportProfileName = string.Empty;
             CreateLocalCommands();
 
@@ -95,7 +95,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             // exist yet, so the setter only creates the change observer and the baseline.
             _reportProfileService = reportProfileService;
             CurrentReportProfile = _reportProfileService.GetDefaultReportProfile();
-            _infoMessages = new RalsatraObservableList<MessageItem>();
+            _infoMessages = new QiagenObservableList<MessageItem>();
         }
 
         #endregion
@@ -206,7 +206,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
             // Clears the old instance, which a bound view may still show, before replacing it.
             ProfileLoadInformationList.Clear();
-            ProfileLoadInformationList = new RalsatraObservableList<string>(_reportProfileService.GetAllReportProfileNames());
+            ProfileLoadInformationList = new QiagenObservableList<string>(_reportProfileService.GetAllReportProfileNames());
 
             if (!string.IsNullOrEmpty(savedName) && !ProfileLoadInformationList.Contains(savedName))
             {
@@ -318,7 +318,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
 
 
-        public RalsatraObservableCollection<MessageItem> InfoMessages
+        public QiagenObservableCollection<MessageItem> InfoMessages
         {
             get { return _infoMessages; }
         }
@@ -429,17 +429,17 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             get { return CurrentSelectedViewModel != null; }
         }
 
-        public RalsatraCommand SaveReportProfileCommand { get; private set; }
+        public QiagenCommand SaveReportProfileCommand { get; private set; }
 
-        public RalsatraCommand AddNewReportProfileCommand { get; private set; }
+        public QiagenCommand AddNewReportProfileCommand { get; private set; }
 
-        public RalsatraCommand ImportReportProfileCommand { get; private set; }
+        public QiagenCommand ImportReportProfileCommand { get; private set; }
 
-        public RalsatraCommand DeleteReportProfileCommand { get; private set; }
+        public QiagenCommand DeleteReportProfileCommand { get; private set; }
 
-        public RalsatraCommand ExportReportProfileCommand { get; private set; }
+        public QiagenCommand ExportReportProfileCommand { get; private set; }
 
-        public RalsatraObservableList<string> ProfileLoadInformationList
+        public QiagenObservableList<string> ProfileLoadInformationList
         {
             get { return _profileLoadInformationList; }
             private set
@@ -502,12 +502,12 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             var workResult = MessageBoxResult.None;
             IConfirmationDialogViewModel isWarningShown = Container.Resolve<IConfirmationDialogViewModel>();
 
-            if (Container.Resolve<IIdentEditionService>().ISRalsatraEditionInstalled() || !CurrentReportProfile.IsRalsatraProfile)
+            if (Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled() || !CurrentReportProfile.IsQiagenProfile)
             {
                 if (ReportProfileService.AreUnsavedChangesPresent()){
             
                     workResult = isWarningShown.ShowConfirmation(
-                        new RalsatraMessage(Messages.MessageKeys.ReportProfile_ConfirmationDialogText), Labels.lbl_ReportProfile_ConfirmationDialogHeader);
+                        new QiagenMessage(Messages.MessageKeys.ReportProfile_ConfirmationDialogText), Labels.lbl_ReportProfile_ConfirmationDialogHeader);
                     if ( workResult != MessageBoxResult.OK)
                     {
                         // Set on the field, not the property, so the drop-down shows the current
@@ -559,11 +559,11 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                         ProfileLoadInformationList.Remove(entryToRemove);
                 }
             }
-            // IsRalsatraProfile profiles are read-only unless ISRalsatraEditionInstalled returns
+            // IsQiagenProfile profiles are read-only unless ISQiagenEditionInstalled returns
             // true. This step is skipped until OnPrepare has resolved the content selection view
             // model.
             if (ReportContentSelectionViewModel != null)
-                ReportContentSelectionViewModel.IsReadOnly = !Container.Resolve<IIdentEditionService>().ISRalsatraEditionInstalled() && CurrentReportProfile.IsRalsatraProfile;
+                ReportContentSelectionViewModel.IsReadOnly = !Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled() && CurrentReportProfile.IsQiagenProfile;
         }
 
         /// <summary>
@@ -723,9 +723,9 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 //reattach handler
                 _reportContentSelectionViewModel.PropertyChanged += ReportContentSelectionViewModel_PropertyChanged;
                 CurrentSelectedViewModel.IsEnabled = IsBasicInformationVMShown; // Do it again because it was overwritten in CurrentReportProfile setter
-                // Same edition rule as in SetSelectedReportProfile: IsRalsatraProfile profiles stay
-                // read-only unless ISRalsatraEditionInstalled returns true.
-                CurrentSelectedViewModel.IsReadOnly = !Container.Resolve<IIdentEditionService>().ISRalsatraEditionInstalled() && CurrentReportProfile.IsRalsatraProfile;
+                // Same edition rule as in SetSelectedReportProfile: IsQiagenProfile profiles stay
+                // read-only unless ISQiagenEditionInstalled returns true.
+                CurrentSelectedViewModel.IsReadOnly = !Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled() && CurrentReportProfile.IsQiagenProfile;
             }
         }
 
@@ -761,7 +761,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             if (ReportProfileService.AreUnsavedChangesPresent())
             {
                 if (Container.Resolve<IConfirmationDialogViewModel>().ShowConfirmation(
-                    new RalsatraMessage(Messages.MessageKeys.ReportProfilePageViewModel_UnsavedChanges),
+                    new QiagenMessage(Messages.MessageKeys.ReportProfilePageViewModel_UnsavedChanges),
                     Ident.ReportExport.Resources.Messages.ReportProfile_ConfirmationCaption) == MessageBoxResult.OK)
                 {
                     // The save command leaves its dialog result in workResult, so a cancelled save
@@ -805,7 +805,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             if (CheckDuplicateReportProfiles(arguments.ReportProfile))
             {
                 if (Container.Resolve<IConfirmationDialogViewModel>().ShowConfirmation(
-                    new RalsatraMessage(Ident.ReportExport.Resources.Messages.MessageKeys.ReportProfileImport_DuplicateReport,
+                    new QiagenMessage(Ident.ReportExport.Resources.Messages.MessageKeys.ReportProfileImport_DuplicateReport,
                         arguments.ReportProfile.Name), Ident.ReportExport.Resources.Messages.ReportProfile_ConfirmationCaption) ==
                     MessageBoxResult.OK)
                 {
@@ -831,7 +831,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                             }
 
                             var profileImportLogMessage =
-                                new RalsatraMessage(
+                                new QiagenMessage(
                                     Ident.ReportExport.Resources.LogMessages.MessageKeys.ReportProfile_ReportProfileReplaced_adt,
                                     arguments.ReportProfile.Name);
                             AuditLogger.Log(AuditTrailContext.ReportProfile, profileImportLogMessage);
@@ -840,7 +840,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                         }
                     }
                     Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                        new RalsatraMessage(Ident.ReportExport.Resources.Messages.MessageKeys.ReportProfileImport_ImportSuccess,
+                        new QiagenMessage(Ident.ReportExport.Resources.Messages.MessageKeys.ReportProfileImport_ImportSuccess,
                             arguments.ReportProfile.Name), Ident.ReportExport.Resources.Messages.ReportProfile_InformationCaption);
 
                     // Clear, reload, reselect: the empty name makes the reselection a change, so
@@ -863,7 +863,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                         _repository.SaveOrUpdate(arguments.ReportProfile);
 
                         var profileImportLogMessage =
-                                new RalsatraMessage(
+                                new QiagenMessage(
                                     Ident.ReportExport.Resources.LogMessages.MessageKeys.ReportProfile_ReportProfileImported_adt,
                                     arguments.ReportProfile.Name);
                         AuditLogger.Log(AuditTrailContext.ReportProfile, profileImportLogMessage);
@@ -872,7 +872,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                     }
                 }
                 Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                    new RalsatraMessage(Ident.ReportExport.Resources.Messages.MessageKeys.ReportProfileImport_ImportSuccess,
+                    new QiagenMessage(Ident.ReportExport.Resources.Messages.MessageKeys.ReportProfileImport_ImportSuccess,
                         arguments.ReportProfile.Name), Ident.ReportExport.Resources.Messages.ReportProfile_InformationCaption);
 
                 SelectedReportProfileName = string.Empty;
@@ -930,9 +930,9 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
         private bool OnSaveReportProfileCommandCanExecute(EmptyCommandArgument obj)
         {
-            // Saving is refused only for an IsRalsatraProfile while ISRalsatraEditionInstalled
+            // Saving is refused only for an IsQiagenProfile while ISQiagenEditionInstalled
             // returns false. Export uses the same rule.
-            return Container.Resolve<IIdentEditionService>().ISRalsatraEditionInstalled() || !CurrentReportProfile.IsRalsatraProfile;
+            return Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled() || !CurrentReportProfile.IsQiagenProfile;
         }
 
 
@@ -962,7 +962,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             profileNameContext.SetFileNameExclusionList(ReportProfileService.GetExcludedProfileNames(desiredProfileName));
 
             //get return value from ShowDialog
-            workResult = saveProfileNameDialog.ShowDialog(profileNameContext, Labels.lbl_ReportProfileSaveAsDialog_Title, Labels.lbl_ReportSaveAsDialog_ProfileName, CurrentReportProfile.IsRalsatraProfile);
+            workResult = saveProfileNameDialog.ShowDialog(profileNameContext, Labels.lbl_ReportProfileSaveAsDialog_Title, Labels.lbl_ReportSaveAsDialog_ProfileName, CurrentReportProfile.IsQiagenProfile);
             if (workResult == MessageBoxResult.OK)
             {
                 // DefaultName can never be saved over. It is reported as in use, and the selection
@@ -973,7 +973,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
                     CurrentReportProfile.Name = savedProfileName;
 
-                    CurrentReportProfile.IsRalsatraProfile = saveProfileNameDialog.IsRalsatraProfile;
+                    CurrentReportProfile.IsQiagenProfile = saveProfileNameDialog.IsQiagenProfile;
 
                     // When a named profile is saved under a different name, the new name must not
                     // exist yet. The profile is then saved from a clone without persistence
@@ -983,7 +983,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                         if (ReportProfileService.GetReportProfile(savedProfileName) != null)
                         {
                             Container.Resolve<IErrorDialogViewModel>().ShowError(
-                                new RalsatraMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
+                                new QiagenMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
 
                             SelectedReportProfileName = desiredProfileName;
 
@@ -1002,7 +1002,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 else
                 {
                     Container.Resolve<IErrorDialogViewModel>().ShowError(
-                        new RalsatraMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
+                        new QiagenMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
 
                     SelectedReportProfileName = desiredProfileName;
                     return;
@@ -1031,7 +1031,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
         private void OnDeleteReportProfileCommand(EmptyCommandArgument obj)
         {
-            var confirmationMessage = new RalsatraMessage(Messages.MessageKeys.ReportProfile_DeleteConfirmation_msg);
+            var confirmationMessage = new QiagenMessage(Messages.MessageKeys.ReportProfile_DeleteConfirmation_msg);
             var confirmationResult = Container.Resolve<IConfirmationDialogViewModel>().ShowConfirmation(confirmationMessage,
                     Labels.lbl_ReportProfile_ConfirmationDialogHeader);
             if (confirmationResult != MessageBoxResult.OK)
@@ -1048,7 +1048,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 if (profile == null)
                 {
                     Container.Resolve<IErrorDialogViewModel>().ShowError(
-                        new RalsatraMessage(ErrorMessages.MessageKeys.Report_Profile_Already_Deleted),
+                        new QiagenMessage(ErrorMessages.MessageKeys.Report_Profile_Already_Deleted),
                         Labels.lbl_Error);
                     return;
                 }
@@ -1065,21 +1065,21 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 // Any other failure is shown to the user and logged.
                 if (ex.IsOrContainsExceptionOfType<PersistenceException>())
                 {
-                    base.GetLogger().Log(RalsatraLogCategory.Error, ex);
-                    throw new PersistenceException(new FixedValueRalsatraMessage(ErrorMessages.PersistenceError), ex);
+                    base.GetLogger().Log(QiagenLogCategory.Error, ex);
+                    throw new PersistenceException(new FixedValueQiagenMessage(ErrorMessages.PersistenceError), ex);
                 }
 
                 Container.Resolve<IErrorDialogViewModel>().ShowError(
-                       new RalsatraMessage(ErrorMessages.MessageKeys.FailedToDeleteReportProfile),
+                       new QiagenMessage(ErrorMessages.MessageKeys.FailedToDeleteReportProfile),
                        Labels.lbl_Error);
 
-                base.GetLogger().Log(RalsatraLogCategory.Error, ex);
+                base.GetLogger().Log(QiagenLogCategory.Error, ex);
             }
         }
 
         private bool OnExportReportProfileCommandCanExecute(EmptyCommandArgument obj)
         {
-            return Container.Resolve<IIdentEditionService>().ISRalsatraEditionInstalled() || !CurrentReportProfile.IsRalsatraProfile;
+            return Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled() || !CurrentReportProfile.IsQiagenProfile;
         }
 
         private void OnExportReportProfileCommand(EmptyCommandArgument obj)
@@ -1090,7 +1090,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             if (SelectedReportProfileName.StartsWith(NewReportProfilePrefix, StringComparison.OrdinalIgnoreCase) || ReportProfileService.AreUnsavedChangesPresent())
             {
                 if (Container.Resolve<IConfirmationDialogViewModel>().ShowConfirmation(
-                    new RalsatraMessage(Messages.MessageKeys.ReportProfile_Export_UnsavedChanges_Message),
+                    new QiagenMessage(Messages.MessageKeys.ReportProfile_Export_UnsavedChanges_Message),
                     Ident.ReportExport.Resources.Messages.ReportProfile_Export_UnsavedChanges_Headline) == MessageBoxResult.OK)
                 {
                     SaveReportProfileCommand.Execute(obj);
@@ -1144,7 +1144,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             {
                 if (arguments.Error.IsOrContainsExceptionOfType<PersistenceException>())
                 {
-                    throw new PersistenceException(new FixedValueRalsatraMessage(ErrorMessages.PersistenceError), arguments.Error);
+                    throw new PersistenceException(new FixedValueQiagenMessage(ErrorMessages.PersistenceError), arguments.Error);
                 }
                 
                 Container.Resolve<IErrorDialogViewModel>().ShowError(
@@ -1185,24 +1185,24 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             // Compares the selected name, not the profile name, with the placeholder.
             if (SelectedReportProfileName == NewReportProfilePrefix + ReportProfileService.DefaultName)
             {
-                informationMessage = new InfoMessageItem(new RalsatraMessage(Messages.MessageKeys.ReportProfile_New_SelectParameters_Message));
+                informationMessage = new InfoMessageItem(new QiagenMessage(Messages.MessageKeys.ReportProfile_New_SelectParameters_Message));
             }
             else if (CurrentReportProfile.Name != ReportProfileService.DefaultName &&
                 !ReportProfileService.AreUnsavedChangesPresent() &&
                 CurrentReportProfile.Name != NewReportProfilePrefix + ReportProfileService.GetDefaultReportProfile().Name)
             {
-                if (Container.Resolve<IIdentEditionService>().ISRalsatraEditionInstalled())
+                if (Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled())
                 {
-                    if (CurrentReportProfile.IsRalsatraProfile)
+                    if (CurrentReportProfile.IsQiagenProfile)
                     {
-                        informationMessage = new InfoMessageItem(new RalsatraMessage(Messages.MessageKeys.ReportProfile_RalsatraProfile_RalsatraEdition));
+                        informationMessage = new InfoMessageItem(new QiagenMessage(Messages.MessageKeys.ReportProfile_QiagenProfile_QiagenEdition));
                     }
                 }
                 else
                 {
-                    if (CurrentReportProfile.IsRalsatraProfile)
+                    if (CurrentReportProfile.IsQiagenProfile)
                     {
-                        informationMessage = new InfoMessageItem(new RalsatraMessage(Messages.MessageKeys.ReportProfile_RalsatraProfile_CustomerEdition));
+                        informationMessage = new InfoMessageItem(new QiagenMessage(Messages.MessageKeys.ReportProfile_QiagenProfile_CustomerEdition));
                     }
                 }
             }
@@ -1217,25 +1217,25 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         {
             // Created in the constructor before any profile is set, so later calls to
             // ReevaluateCommandsCanExecute find them.
-            SaveReportProfileCommand = new RalsatraCommand(this, OnSaveReportProfileCommand,
+            SaveReportProfileCommand = new QiagenCommand(this, OnSaveReportProfileCommand,
                 OnSaveReportProfileCommandCanExecute);
 
-            AddNewReportProfileCommand = new RalsatraCommand(this, OnAddNewReportProfileCommand,
+            AddNewReportProfileCommand = new QiagenCommand(this, OnAddNewReportProfileCommand,
                OnAddNewReportProfileCommandCanExecute);
 
-            ImportReportProfileCommand = new RalsatraCommand(this, OnImportReportProfileCommand,
+            ImportReportProfileCommand = new QiagenCommand(this, OnImportReportProfileCommand,
                 OnImportReportProfileCommandCanExecute);
 
-            DeleteReportProfileCommand = new RalsatraCommand(this, OnDeleteReportProfileCommand,
+            DeleteReportProfileCommand = new QiagenCommand(this, OnDeleteReportProfileCommand,
                 OnDeleteReportProfileCommandCanExecute);
 
-            ExportReportProfileCommand = new RalsatraCommand(this, OnExportReportProfileCommand,
+            ExportReportProfileCommand = new QiagenCommand(this, OnExportReportProfileCommand,
                 OnExportReportProfileCommandCanExecute);
         }
 
         /// <summary>
         /// Called after each selection change and observed edit, because Save and Export depend on
-        /// IsRalsatraProfile and Delete depends on the name and the unsaved flag.
+        /// IsQiagenProfile and Delete depends on the name and the unsaved flag.
         /// </summary>
         protected override void ReevaluateCommandsCanExecute()
         {

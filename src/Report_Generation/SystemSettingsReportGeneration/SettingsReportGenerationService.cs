@@ -4,20 +4,20 @@ using System.IO;
 using System.Reflection;
 using Microsoft.Reporting.WinForms;
 using System.Threading;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Security;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Internationalization;
 using Ident.Infrastructure.Events.ReportViewer.SettingsReportGenerationEvents;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
-using Ralsatra.ApplicationFramework.Foundation.Data;
+using Qiagen.ApplicationFramework.Foundation.Data;
 using Ident.ReportExport.Report_Generation.SettingsReportGenerator;
-using Ident.ReportExport.Resources.ErrorMessages;
-using Ident.ReportExport.Resources.TechnicalMessages;
-using Ralsatra.GalteLin.Model;
+using static Ident.ReportExport.Resources.ErrorMessages;
+using static Ident.ReportExport.Resources.TechnicalMessages;
+using Qiagen.QiaAuth.Model;
 using Microsoft.Practices.Composite.Events;
 
 namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
@@ -62,7 +62,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
         /// <param name="applicationVersionRepository">Repositpry to receive the application version</param>
         /// <param name="displayedDataService">Service to get all the data to generate the report datasource.</param>
         public SettingsReportGenerationService(IEventAggregator eventAggregator,
-                                       IRalsatraLoggerFacade logger,
+                                       IQiagenLoggerFacade logger,
                                        IDispatcher dispatcher,
                                        ISessionController sessionController,
                                        IUnitOfWorkFactory unitOfWorkFactory,
@@ -125,7 +125,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
             try
             {
                 // If no worker has loaded a definition, reportDefinition is null and reading
-                // Length throws. The catch below turns that into the wrapped RalsatraException. An
+                // Length throws. The catch below turns that into the wrapped QiagenException. An
                 // empty stream also counts as "not generated".
                 if (reportDefinition.Length > 0 &&
                     reportDefinition.CanRead)
@@ -156,7 +156,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                     // This throw happens inside the try, so the catch below wraps it again. The
                     // caller receives FailedToGenerateAuditTrailReport with ReportNotGenerated as
                     // its inner exception.
-                    SendError(new RalsatraException(new RalsatraMessage(Resources.ErrorMessages.MessageKeys.ReportNotGenerated)));
+                    SendError(new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.ReportNotGenerated)));
                 }
             }
             catch (Exception exception)
@@ -169,7 +169,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
         {
             // This always throws and never returns, so no code after a SendError call runs. The
             // original exception is kept as the inner exception.
-            throw new RalsatraException(new RalsatraMessage(Resources.ErrorMessages.MessageKeys.FailedToGenerateAuditTrailReport), exception);
+            throw new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.FailedToGenerateAuditTrailReport), exception);
         }
         #endregion
 
@@ -250,7 +250,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                 ServiceHandle handle,
                 IEventAggregator eventAggregator,
                 IDispatcher dispatcher,
-                IRalsatraLoggerFacade logger,
+                IQiagenLoggerFacade logger,
                 IUnitOfWorkFactory unitOfWorkFactory,
                 ISessionController sessionController,
                 ISystemSettingsRepository systemSettingsRepository,
@@ -280,7 +280,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                 // loading completes with a null definition, not with a stream left from an earlier
                 // run.
                 reportDefinition = null;
-                RalsatraException reportNotGenerated = null;
+                QiagenException reportNotGenerated = null;
 
                 try
                 {
@@ -328,8 +328,8 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                     // The exception is not rethrown. It travels to the caller in the completed
                     // event arguments, together with whatever data had been produced before the
                     // failure.
-                    reportNotGenerated = new RalsatraException(
-                        new RalsatraMessage(Resources.TechnicalMessages.MessageKeys.FailedToGenerateReportExceptionText), exception);
+                    reportNotGenerated = new QiagenException(
+                        new QiagenMessage(Resources.TechnicalMessages.MessageKeys.FailedToGenerateReportExceptionText), exception);
                 }
 
                 // This is reached on success, on cancellation and on error. ShouldStop is read
@@ -445,8 +445,8 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                 // Builds the error-only completed result. It has no data sources, no definition,
                 // and its cancelled flag is always false, whatever the stop state is.
                 string messageText = Resources.ErrorMessages.MessageKeys.ReportProfile_ErrorCaption;
-                RalsatraMessage exceptionMessage = new RalsatraMessage(messageText);
-                RalsatraException exception = new RalsatraException(exceptionMessage, ex);
+                QiagenMessage exceptionMessage = new QiagenMessage(messageText);
+                QiagenException exception = new QiagenException(exceptionMessage, ex);
 
                 return new SettingsReportGenerationCompletedArgs(
                     exception,

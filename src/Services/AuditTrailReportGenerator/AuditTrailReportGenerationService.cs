@@ -10,7 +10,7 @@ using Ident.ObjectModel.Common;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ReportExport.Resources;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Reporting.WinForms;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Conversion;

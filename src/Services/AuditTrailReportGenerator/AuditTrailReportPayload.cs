@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.AuditTrail;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 
 namespace Ident.ReportExport.Services.AuditTrailReportGenerator
 {

@@ -1,16 +1,16 @@
 using System.Collections.Generic;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Services.LIMSExport;
 using Ident.ObjectModel.AuditTrail;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
 using Ident.ReportExport.Services.ResultReportGenerator;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
 using Ident.Infrastructure.Events;
 
 namespace Ident.ReportExport.Services.LIMSExport
@@ -22,7 +22,7 @@ namespace Ident.ReportExport.Services.LIMSExport
 
         #region Constructor
 
-        public LIMSResultExportService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IDispatcher dispatcher, IUnityContainer container) : base(eventAggregator, logger, dispatcher)
+        public LIMSResultExportService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger, IDispatcher dispatcher, IUnityContainer container) : base(eventAggregator, logger, dispatcher)
         {
             _assayProfileRepository = container.Resolve<IAssayProfileRepository>();
             _container = container;

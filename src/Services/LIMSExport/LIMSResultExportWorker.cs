@@ -17,7 +17,7 @@ using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ReportExport.Resources;
-using Ident.ReportExport.Resources.ErrorMessages;
+using static Ident.ReportExport.Resources.ErrorMessages;
 using Ident.ReportExport.Services.Result;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Data;
@@ -30,7 +30,7 @@ using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.QiaAuth.Model;
 using Qiagen.QiaAuth.Services;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Ident.ObjectModel.Versioning;
 namespace Ident.ReportExport.Services.LIMSExport {
     public class LIMSResultExportWorker : WorkerThreadBase<LIMSResultExportCompletedEvent,

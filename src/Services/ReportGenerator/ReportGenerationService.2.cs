@@ -20,7 +20,7 @@ using Ident.ObjectModel.Results.Curve;
 using Ident.ReportExport.Logging;
 using Ident.ReportExport.Resources;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Reporting.WinForms;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Exceptions;

@@ -11,12 +11,12 @@ using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.Plugins;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
-using Ident.Infrastructure.MitavikReporting;
-using Ident.Infrastructure.MitavikReporting.MitavikReportDataSources;
-using Ident.Infrastructure.MitavikReporting.MitavikReportItems;
-using Ident.Infrastructure.MitavikReporting.MitavikReportParameters;
-using Ident.Infrastructure.MitavikReporting.MitavikReportRegions;
-using Ident.Infrastructure.MitavikReporting.MitavikReportStyles;
+using Ident.Infrastructure.QiaReporting;
+using Ident.Infrastructure.QiaReporting.QiaReportDataSources;
+using Ident.Infrastructure.QiaReporting.QiaReportItems;
+using Ident.Infrastructure.QiaReporting.QiaReportParameters;
+using Ident.Infrastructure.QiaReporting.QiaReportRegions;
+using Ident.Infrastructure.QiaReporting.QiaReportStyles;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel;
 using Ident.ObjectModel.Analysis;
@@ -29,13 +29,13 @@ using Ident.ObjectModel.Profiles.Assay;
 using Ident.ReportExport.Report_Generation.ReportGenerator;
 using Ident.ReportExport.Views.ReportGenerator.Models;
 using Ident.ReportExport.Views.ReportViewFilter.Models;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Reporting.WinForms;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Data;
-using Ralsatra.ApplicationFramework.Foundation.Security;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
-using Ralsatra.MitavikAuth.Services;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Data;
+using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
+using Qiagen.QiaAuth.Services;
 using Constants = Ident.ReportExport.Constants.Constants;
 
 namespace Ident.ReportExport.Services.ReportGenerator
@@ -84,8 +84,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 int variableIndex = 0;
 
                 double imageWidth = IMG_WIDTH_IN_CM;
-                MitavikReportRectangle qreportgraphicsrectangle;
-                MitavikReportImage graphicsvariableImg;
+                QiaReportRectangle qreportgraphicsrectangle;
+                QiaReportImage graphicsvariableImg;
 
                 double graphicsImageWidth = IMG_WIDTH_IN_CM;
                 double graphicsImageHeight = 7.0;
@@ -96,17 +96,17 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 if (listContainingTargetAndTitlePair.Count > 0)
                 {
                     double sectionHeadlineHeight = 0.8;
-                    MitavikReportRectangle graphicsReportSectionRectangle = new MitavikReportRectangle(leftPositionOfSectiononPage, topPositionOfSectioninCurrentPage, imageWidth, 1.5, Color.Transparent);
+                    QiaReportRectangle graphicsReportSectionRectangle = new QiaReportRectangle(leftPositionOfSectiononPage, topPositionOfSectioninCurrentPage, imageWidth, 1.5, Color.Transparent);
                     // This keeps the headline and its underline on the same page.
                     graphicsReportSectionRectangle.Style.KeepTogether = true;
 
                     //Create the Headline.
-                    MitavikReportLabel graphicsHeadline = ReportHelper.CreateStandardHeadline(0.0, 0.0, imageWidth, sectionHeadlineHeight, Ident.ReportExport.Resources.Labels.lbl_Graphics);
+                    QiaReportLabel graphicsHeadline = ReportHelper.CreateStandardHeadline(0.0, 0.0, imageWidth, sectionHeadlineHeight, Ident.ReportExport.Resources.Labels.lbl_Graphics);
                     graphicsHeadline.DocumentMapLabel = Ident.ReportExport.Resources.Labels.lbl_Graphics;
                     graphicsReportSectionRectangle.ReportItems.Add(graphicsHeadline);
 
                     //Create a line right under the Headline..
-                    MitavikReportRectangle graphicsHeadLineUnderline = new MitavikReportRectangle(0.0, sectionHeadlineHeight, imageWidth, 0.01, ReportHelper.DarkBlue);
+                    QiaReportRectangle graphicsHeadLineUnderline = new QiaReportRectangle(0.0, sectionHeadlineHeight, imageWidth, 0.01, ReportHelper.DarkBlue);
                     graphicsReportSectionRectangle.ReportItems.Add(graphicsHeadLineUnderline);
 
                     BasicReportRegion externalControlControlMainReportPart = mainReport.Body as BasicReportRegion;
@@ -123,7 +123,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         // index. The index mapping below relies on this.
                         if (!string.IsNullOrEmpty(curPair.Value))
                         {
-                            MitavikReportRectangle qGraphicsTable = new MitavikReportRectangle(leftPositionOfSectiononPage, topPositionOfSectioninCurrentPage, 10.0, 1.0, Color.Transparent);
+                            QiaReportRectangle qGraphicsTable = new QiaReportRectangle(leftPositionOfSectiononPage, topPositionOfSectioninCurrentPage, 10.0, 1.0, Color.Transparent);
                             double curPositionInTable = 0.0;
                             qGraphicsTable.Style.Border.Default.Style = BorderStyle.None;
                             qGraphicsTable.Style.KeepTogether = true;
@@ -139,13 +139,13 @@ namespace Ident.ReportExport.Services.ReportGenerator
                             mainReport.AddVariable(Constants.VariableGraphicsPrefix + variableIndex, curPair.Value);
                             // The image source is an expression built from the same variableIndex.
                             // Changing either naming scheme alone leaves the image without data.
-                            graphicsvariableImg = new MitavikReportImage(0.0, 0.0, graphicsImageWidth, graphicsImageHeight, MIMEType.imagepng, Constants.VariableParameter + variableIndex + Constants.VariableParameterClosingBrackets)
+                            graphicsvariableImg = new QiaReportImage(0.0, 0.0, graphicsImageWidth, graphicsImageHeight, MIMEType.imagepng, Constants.VariableParameter + variableIndex + Constants.VariableParameterClosingBrackets)
                             {
                                 Name = Constants.VariableGraphicsPrefix + Convert.ToString(variableIndex, CultureInfo.CurrentCulture),
                                 Style = { Sizing = Sizing.Fit }
                             };
 
-                            qreportgraphicsrectangle = new MitavikReportRectangle(0.0, curPositionInTable, graphicsImageWidth, graphicsImageHeight, Color.Transparent);
+                            qreportgraphicsrectangle = new QiaReportRectangle(0.0, curPositionInTable, graphicsImageWidth, graphicsImageHeight, Color.Transparent);
                             qreportgraphicsrectangle.ReportItems.Add(graphicsvariableImg);
                             qreportgraphicsrectangle.Style.Border.Default.Style = BorderStyle.Solid;
                             qreportgraphicsrectangle.Style.Border.Default.Color = Color.FromName("LightGray");
@@ -197,7 +197,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 InitializeSampleList();
 
                 PluginKey pluginKey = null;
-                RalsatraVersion pluginVersion = null;
+                QiagenVersion pluginVersion = null;
 
                 userCollection = container.Resolve<IUserManagementService>().AllUsers;
 

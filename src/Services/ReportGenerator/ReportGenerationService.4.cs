@@ -13,14 +13,14 @@ using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.AuditTrail;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
-using Ident.ObjectModel.Experiments.TalriTro.FourthLevel;
+using Ident.ObjectModel.Experiments.QIAsymphony.FourthLevel;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ReportExport.Report_Generation.Encode;
 using Ident.ReportExport.Report_Generation.ReportGenerator;
 using Ident.ReportExport.Resources;
-using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Unity;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Internationalization;
 
 namespace Ident.ReportExport.Services.ReportGenerator
 {

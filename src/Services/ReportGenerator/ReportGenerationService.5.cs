@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Security.Cryptography;
-using Microsoft.Practices.Unity;
+using Unity;
 using Ident.Infrastructure.Constants;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces.ReportGenerator;

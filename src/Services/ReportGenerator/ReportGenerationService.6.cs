@@ -7,15 +7,15 @@ using System.Linq;
 using System.Windows.Media.Imaging;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
-using Ident.Infrastructure.MitavikReporting;
-using Ident.Infrastructure.MitavikReporting.MitavikReportItems;
-using Ident.Infrastructure.MitavikReporting.MitavikReportRegions;
-using Ident.Infrastructure.MitavikReporting.MitavikReportStyles;
+using Ident.Infrastructure.QiaReporting;
+using Ident.Infrastructure.QiaReporting.QiaReportItems;
+using Ident.Infrastructure.QiaReporting.QiaReportRegions;
+using Ident.Infrastructure.QiaReporting.QiaReportStyles;
 using Ident.Infrastructure.Utility;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Internationalization;
 namespace Ident.ReportExport.Services.ReportGenerator
 {
 	public partial class ReportGenerationService : AsyncServiceBase, IReportGenerationService
@@ -24,25 +24,25 @@ namespace Ident.ReportExport.Services.ReportGenerator
 		{
 			private double CreateStandardCurveDetailsTable(string targetProfileName)
 			{
-				MitavikReportRectangle mitavikReportRectangle = new MitavikReportRectangle(0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 1.0, Color.Transparent);
+				QiaReportRectangle mitavikReportRectangle = new QiaReportRectangle(0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 1.0, Color.Transparent);
 				mitavikReportRectangle.Style.KeepTogether = true;
 				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Style = BorderStyle.Solid;
 				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Color = Color.Black;
 				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Width = 0.25;
 				double num = 3.2;
-				MitavikReportLabel mitavikReportLabel = new MitavikReportLabel(0.0, 0.0, num, 1.0, Ident.ReportExport.Resources.Labels.lbl_Report_Graphics_StandardCurve_Details);
+				QiaReportLabel mitavikReportLabel = new QiaReportLabel(0.0, 0.0, num, 1.0, Ident.ReportExport.Resources.Labels.lbl_Report_Graphics_StandardCurve_Details);
 				mitavikReportLabel.Style.Font.FontWeight = ReportHelper.FontWeight;
 				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel);
 				string @string = HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.GetStandardCurveDetails(KGNMBMJDDKIPHJGPGJBKAEGKBMHGPJANNFPP(), targetProfileName);
 				// Width is what remains after the 3.2 caption, so both labels span the box. A
 				// width of 18.0 leaves 14.8.
-				MitavikReportLabel mitavikReportLabel2 = new MitavikReportLabel(num, 0.0, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH - ((MitavikReportItem)mitavikReportLabel).Extent.Width, 1.0, @string);
+				QiaReportLabel mitavikReportLabel2 = new QiaReportLabel(num, 0.0, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH - ((QiaReportItem)mitavikReportLabel).Extent.Width, 1.0, @string);
 				SetLabelBorderStyle(mitavikReportLabel2.Style);
 				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel2);
 				((BasicReportRegion)DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Body).Items.Add(mitavikReportRectangle);
 				// Advances LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG by the box height plus a 0.6 gap
 				// and returns it. For example, 5.0 with a 1.0-high box gives 6.6.
-				LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + ((MitavikReportItem)mitavikReportRectangle).Extent.Height + 0.6;
+				LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + ((QiaReportItem)mitavikReportRectangle).Extent.Height + 0.6;
 				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG;
 			}
 
@@ -116,7 +116,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 			private double CreateAuditTrailInformationTable()
 			{
 				// The cast expects the third item of the headline container to be the table.
-				MitavikReportTable table = (MitavikReportTable)ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, 0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Ident.ReportExport.Resources.Labels.lbl_Report_AuditTrail, true).ReportItems[2];
+				QiaReportTable table = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, 0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Ident.ReportExport.Resources.Labels.lbl_Report_AuditTrail, true).ReportItems[2];
 				table.Style.DataSetName = "DataSet";
 				table.RepeatColumnHeader = true;
 				table.HeaderHeight = 0.5;
@@ -125,11 +125,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				table.AddColumnFixedWidth(3.2, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_User, "UserId");
 				// Action takes the width left after the fixed 3.2, 3.2 and 1.5 columns.
 				table.AddColumnRelativeWidth(1.0, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Action, "EventType");
-				MitavikTableColumn signedColumn = table.AddColumnFixedWidth(1.5, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Signed, "Signed");
+				QiaTableColumn signedColumn = table.AddColumnFixedWidth(1.5, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Signed, "Signed");
 				((LabelStyles)signedColumn.DataCellStyle).TextAlign = TextAlign.Center;
 				((LabelStyles)signedColumn.DataCellStyle).VerticalAlign = VerticalAlign.Middle;
 				Color backgroundColor = Color.FromName("WhiteSmoke");
-				foreach (MitavikTableColumn column in table.Columns)
+				foreach (QiaTableColumn column in table.Columns)
 				{
 					SetColumnHeaderBorderStyle(column.ColumnHeaderStyle);
 					SetDataCellBorderStyle(column.DataCellStyle);

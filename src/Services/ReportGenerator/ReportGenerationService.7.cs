@@ -1,17 +1,17 @@
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
-using Ident.Infrastructure.MitavikReporting;
-using Ident.Infrastructure.MitavikReporting.MitavikReportItems;
-using Ident.Infrastructure.MitavikReporting.MitavikReportRegions;
-using Ident.Infrastructure.MitavikReporting.MitavikReportStyles;
+using Ident.Infrastructure.QiaReporting;
+using Ident.Infrastructure.QiaReporting.QiaReportItems;
+using Ident.Infrastructure.QiaReporting.QiaReportRegions;
+using Ident.Infrastructure.QiaReporting.QiaReportStyles;
 using Ident.ObjectModel;
 using Ident.ReportExport.Properties;
 using Ident.ReportExport.Resources;
-using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Utility;
-using Ralsatra.ApplicationFramework.Internationalization;
-using Ralsatra.ApplicationFramework.Presentation.StatusManagement.Interfaces;
+using Unity;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Utility;
+using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Presentation.StatusManagement.Interfaces;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
@@ -35,12 +35,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
             [SuppressMessage("Microsoft.Naming", "CA2204", Justification = "AB: The spelling of the token 'SamplePluginColumns' is correct.")]
             private double CreateExternalControlsResultsTable()
             {
-                MitavikReportRectangle header = ControlSample.IsQuantitative
+                QiaReportRectangle header = ControlSample.IsQuantitative
                     ? ReportHelper.CreateStandardTableWithHeadlineFooter(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_ExternalControlResults, Labels.lbl_Report_OverviewTable_Footer, true)
                     : ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_ExternalControlResults, true);
 
                 // add headline under table
-                MitavikReportLabel sampleApprovalHeadline = new MitavikReportLabel(10, 0.1, 6, 0.8, Labels.lbl_Report_Sample_Approval_Headline);
+                QiaReportLabel sampleApprovalHeadline = new QiaReportLabel(10, 0.1, 6, 0.8, Labels.lbl_Report_Sample_Approval_Headline);
                 sampleApprovalHeadline.Style.Font.FontFamily = "Tahoma";
                 sampleApprovalHeadline.Style.Font.FontSize = 7;
                 sampleApprovalHeadline.Style.TextAlign = TextAlign.Right;
@@ -49,7 +49,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The helper puts the table at index 2 and, with the footer variant, the footer
                 // label at index 3. The headline above is appended, so it does not shift these
                 // indices. Reordering the helper's items breaks both casts.
-                MitavikReportTable table = (MitavikReportTable)header.ReportItems[2];
+                QiaReportTable table = (QiaReportTable)header.ReportItems[2];
                 // This must match the name of the data source bound to the report at render time,
                 // or the table shows no rows.
                 table.Style.DataSetName = "ExternalControlResults";
@@ -59,7 +59,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 table.RowHeight = 0.5;
 
                 // now create new columns, if you like
-                MitavikGroupingColumn myColumn = table.AddGroupingColumnFixedWidth(0, string.Empty, "SampleLegendValue", string.Empty);
+                QiaGroupingColumn myColumn = table.AddGroupingColumnFixedWidth(0, string.Empty, "SampleLegendValue", string.Empty);
                 myColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
                 SetColumnHeaderBorderStyle(myColumn.ColumnHeaderStyle);
                 SetDataCellBorderStyle(myColumn.DataCellStyle);
@@ -150,7 +150,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 if (ReportProfile.ExternalControlsOverview.ShowTarget)
                 {
                     // No borders are set here. The loop over table.Columns adds them.
-                    MitavikTableColumn targetColumn = table.AddColumnRelativeWidth(3, Labels.lbl_Report_ExternalControl_Target, "Target");
+                    QiaTableColumn targetColumn = table.AddColumnRelativeWidth(3, Labels.lbl_Report_ExternalControl_Target, "Target");
                     targetColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
                 }
 
@@ -160,7 +160,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 int i = 0;
                 foreach (KeyValuePair<string, int> columnHeaderCountPair in HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.GetPluginSpecificColumnHeadersForExternalControlResult(ReportProfile.ExternalControlsOverview))
                 {
-                    MitavikTableColumn tableColumn = table.AddColumnFixedWidth(1.2, columnHeaderCountPair.Key, StringFormatter.Format(CultureInfo.InvariantCulture, Messages.ReportProfile_SamplePluginColumnValue, i));
+                    QiaTableColumn tableColumn = table.AddColumnFixedWidth(1.2, columnHeaderCountPair.Key, StringFormatter.Format(CultureInfo.InvariantCulture, Messages.ReportProfile_SamplePluginColumnValue, i));
                     tableColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
                     tableColumn.DataCellStyle.TextAlign = TextAlign.Right;
                     tableColumn.ColumnHeaderStyle.TextAlign = TextAlign.Right;
@@ -171,7 +171,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // must be true.
                 if (ReportProfile.ExternalControlsOverview.ShowTargetResult && HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.IsTargetResultSupported())
                 {
-                    MitavikTableColumn tableColumn = table.AddColumnRelativeWidth(6, Labels.lbl_Report_ExternalControl_Result, "Result");
+                    QiaTableColumn tableColumn = table.AddColumnRelativeWidth(6, Labels.lbl_Report_ExternalControl_Result, "Result");
                     tableColumn.DataCellStyle.BackgroundColor = Color.FromName("#DADADA");
                     tableColumn.DataCellStyle.TextAlign = TextAlign.Right;
                     tableColumn.ColumnHeaderStyle.TextAlign = TextAlign.Right;
@@ -179,7 +179,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 if (ReportProfile.ExternalControlsOverview.ShowFlags)
                 {
-                    MitavikTableColumn flagColumn = table.AddColumnFixedWidth(0.55, Labels.lbl_Report_TargetWithFlagSymbol, "Flag");
+                    QiaTableColumn flagColumn = table.AddColumnFixedWidth(0.55, Labels.lbl_Report_TargetWithFlagSymbol, "Flag");
                     flagColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
                     flagColumn.DataCellStyle.TextAlign = TextAlign.Center;
                     flagColumn.DataCellStyle.Font.FontFamily = Labels.lbl_Report_Symbol_FontFamily;
@@ -191,12 +191,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 // invisible column for ColorMapping
-                MitavikTableColumn tableColumnN = table.AddColumnFixedWidth(0, "SampleColor", "SampleColor");
+                QiaTableColumn tableColumnN = table.AddColumnFixedWidth(0, "SampleColor", "SampleColor");
                 tableColumnN.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
 
                 // This gives every column in table.Columns the shared borders, including the
                 // columns added above without border calls.
-                foreach (MitavikTableColumn myTableColumn in table.Columns)
+                foreach (QiaTableColumn myTableColumn in table.Columns)
                 {
                     SetColumnHeaderBorderStyle(myTableColumn.ColumnHeaderStyle);
                     SetDataCellBorderStyle(myTableColumn.DataCellStyle);
@@ -206,7 +206,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 {
                     // Index 3 exists only in the quantitative layout, because only that helper
                     // call creates a footer.
-                    MitavikReportLabel footer = (MitavikReportLabel)header.ReportItems[3];
+                    QiaReportLabel footer = (QiaReportLabel)header.ReportItems[3];
                     LabelStyles standardCurveStyles = new LabelStyles { Text = ADOLAKBOGCPFKKFMEOFPGJFBFABIPEHNINMN, Font = { FontWeight = ReportHelper.FontWeight } };
                     footer.Style.RichText.Add(standardCurveStyles);
 
@@ -246,7 +246,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
             /// The calls must run in display order because each line starts where the previous one
             /// ended.
             /// </summary>
-            private MitavikReportLabel AddLegendLabel(string legendSymbol, string legendText)
+            private QiaReportLabel AddLegendLabel(string legendSymbol, string legendText)
             {
                 double left = LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF;
                 // An empty symbol means the text starts the line.
@@ -255,7 +255,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     left -= 0.1; // using the same ALIGNMENT for the text as in the other report children changes the look & feel a lot, so we are using little correction value. That's okay. 
                 }
 
-                MitavikReportLabel label = new MitavikReportLabel(left, this.LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 0.8, legendSymbol);
+                QiaReportLabel label = new QiaReportLabel(left, this.LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 0.8, legendSymbol);
                 label.Style.Font.FontFamily = Labels.lbl_Report_Symbol_FontFamily;
                 LabelStyles legendPart = new LabelStyles { Text = legendText };
                 // Only the legend text is set not bold. The symbol keeps the label's own style.
@@ -267,7 +267,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 this.DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Body.Items.Add(label);
                 // The cursor advances by the label's actual extent height, not by the 0.8 passed
                 // in, so the next line does not overlap this one.
-                this.LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += ((MitavikReportItem)label).Extent.Height;
+                this.LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += ((QiaReportItem)label).Extent.Height;
 
                 return label;
             }

@@ -4,12 +4,12 @@ using System.Globalization;
 using System.Linq;
 using Ident.Infrastructure;
 using Ident.Infrastructure.Events.ReportViewer;
-using Ident.Infrastructure.MitavikReporting;
-using Ident.Infrastructure.MitavikReporting.MitavikReportItems;
-using Ident.Infrastructure.MitavikReporting.MitavikReportStyles;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ident.Infrastructure.QiaReporting;
+using Ident.Infrastructure.QiaReporting.QiaReportItems;
+using Ident.Infrastructure.QiaReporting.QiaReportStyles;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Ident.ReportExport.Resources;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Internationalization;
 
 namespace Ident.ReportExport.Services.ReportGenerator
 {
@@ -26,7 +26,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
             /// </summary>
             private double CreateTestSampleResultsTable()
             {
-                MitavikReportRectangle tableRectangle = null;
+                QiaReportRectangle tableRectangle = null;
 
                 // Quantitative results get a layout with a footer. The offset step near the end of
                 // the method is 1.0 larger for this case to make room for it.
@@ -42,7 +42,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_TestResultsOverview, true);
                 }
 
-                MitavikReportLabel labelApproval = new MitavikReportLabel(10, 0.1, 6, 0.8,
+                QiaReportLabel labelApproval = new QiaReportLabel(10, 0.1, 6, 0.8,
                     Labels.lbl_Report_Sample_Approval_Headline);
                 labelApproval.Style.Font.FontFamily = "Segoe MDL2 Assets";
                 labelApproval.Style.Font.FontSize = 7;
@@ -52,7 +52,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The cast relies on the table being item 2 in both helper variants. The approval
                 // label above is appended after the helper's items, so it does not shift this
                 // index.
-                MitavikReportTable table = (MitavikReportTable)tableRectangle.ReportItems[2];
+                QiaReportTable table = (QiaReportTable)tableRectangle.ReportItems[2];
                 // This name has to match the data set the overview rows are supplied under, or the
                 // table binds to no rows.
                 table.Style.DataSetName = "TestResultOverviewTableResults";
@@ -132,7 +132,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 if (GetReportProfile().TestResultsOverview.ShowComment)
                 {
-                    MitavikGroupingColumn groupingColumnSampleComment = table.AddGroupingColumnRelativeWidth(3,
+                    QiaGroupingColumn groupingColumnSampleComment = table.AddGroupingColumnRelativeWidth(3,
                         Labels.lbl_Report_TestSampleDetails_SampleComment, "Comment", "Comment");
                     groupingColumnSampleComment.DataCellStyle.BackgroundColor = Color.FromName("Lavender");
                     SetColumnHeaderBorderStyle(groupingColumnSampleComment.ColumnHeaderStyle);
@@ -141,7 +141,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 if (GetReportProfile().TestResultsOverview.ShowApproval)
                 {
-                    MitavikGroupingColumn approvalColumn = table.AddGroupingColumnFixedWidth(1.2,
+                    QiaGroupingColumn approvalColumn = table.AddGroupingColumnFixedWidth(1.2,
                         Labels.lbl_Report_TestSampleDetails_Approval, "ApprovalSymbol",
                         "ApprovalSymbol");
                     approvalColumn.DataCellStyle.BackgroundColor = Color.FromName("Lavender");
@@ -217,7 +217,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Border styles are applied once more across all columns in table.Columns,
                 // including those added without their own border calls.
-                foreach (MitavikTableColumn column in table.Columns)
+                foreach (QiaTableColumn column in table.Columns)
                 {
                     SetColumnHeaderBorderStyle(column.ColumnHeaderStyle);
                     SetDataCellBorderStyle(column.DataCellStyle);
@@ -229,7 +229,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     // CreateStandardTableWithHeadlineFooter was used there. This test must stay in
                     // step with the one at the top of the method, or the index will not match the
                     // layout.
-                    var mitavikLabelGAComment = (MitavikReportLabel)tableRectangle.ReportItems[3];
+                    var mitavikLabelGAComment = (QiaReportLabel)tableRectangle.ReportItems[3];
                     var richText = new LabelStyles
                     {
                         Text = GFEHGNJCANMJEEEGANJJOOBFAHDMDHNDEFIC,
@@ -280,7 +280,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Item 2 of the headline-only layout is assumed to be the table, as in the
                 // overview table.
-                MitavikReportTable table = (MitavikReportTable)tableRectangle.ReportItems[2];
+                QiaReportTable table = (QiaReportTable)tableRectangle.ReportItems[2];
                 // This data set name has to match the one the upstream message rows are supplied
                 // under.
                 table.Style.DataSetName = "UpstreamMessageOverviewTableResults";
@@ -354,7 +354,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 var lastResultColumn = table.AddColumnFixedWidth(0, "DummyLastColumnHeadline", "DummyLastColumnData");
                 lastResultColumn.DataCellStyle.BackgroundColor = Color.FromName("Lavender");
 
-                foreach (MitavikTableColumn column in table.Columns)
+                foreach (QiaTableColumn column in table.Columns)
                 {
                     SetColumnHeaderBorderStyle(column.ColumnHeaderStyle);
                     SetDataCellBorderStyle(column.DataCellStyle);

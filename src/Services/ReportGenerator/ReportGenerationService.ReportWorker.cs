@@ -15,7 +15,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
     using Ident.ObjectModel.Profiles.Report;
     using Ident.ObjectModel.Results;
     using Ident.ReportExport.Resources;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Microsoft.Reporting.WinForms;
     using Qiagen.ApplicationFramework.Foundation.AsyncServices;
     using Qiagen.ApplicationFramework.Foundation.Security;

@@ -15,7 +15,7 @@ using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ObjectModel.Profiles.Report;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Logging;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;

@@ -1,7 +1,7 @@
 using System.Drawing;
-using Ident.Infrastructure.MitavikReporting;
-using Ident.Infrastructure.MitavikReporting.MitavikReportItems;
-using Ident.Infrastructure.MitavikReporting.MitavikReportStyles;
+using Ident.Infrastructure.QiaReporting;
+using Ident.Infrastructure.QiaReporting.QiaReportItems;
+using Ident.Infrastructure.QiaReporting.QiaReportStyles;
 using Ident.ReportExport.Resources;
 
 namespace Ident.ReportExport.Services.ReportGenerator
@@ -156,20 +156,20 @@ namespace Ident.ReportExport.Services.ReportGenerator
         /// <param name="headline">Table title</param>
         /// <param name="tableLine">Is there a black line on top of the table to be displayed or not?</param>
         /// <returns>Rectangle that contains the title + table with title ("rectangle in a rectangle")</returns>
-        public static MitavikReportRectangle CreateStandardTableWithHeadline(MitavikReport report, double left, double top,
+        public static QiaReportRectangle CreateStandardTableWithHeadline(QiaReport report, double left, double top,
             double width, string headline, bool tableLine)
         {
             const double headlineHeight = 0.8;
 
             // KeepTogether keeps the headline, the optional divider and the table on one page, so
             // a headline is never split from its table.
-            MitavikReportRectangle rectangle =
-                new MitavikReportRectangle(left, top, width, StandardTableWithHeadlineHeight, Color.Transparent)
+            QiaReportRectangle rectangle =
+                new QiaReportRectangle(left, top, width, StandardTableWithHeadlineHeight, Color.Transparent)
                 {
                     Style = { KeepTogether = true }
                 };
 
-            MitavikReportLabel lblHeadline = CreateStandardHeadline(0, 0, width, headlineHeight, headline);
+            QiaReportLabel lblHeadline = CreateStandardHeadline(0, 0, width, headlineHeight, headline);
             // Using the headline as the document map label gives each titled table its own entry
             // in the report's document map.
             lblHeadline.DocumentMapLabel = headline;
@@ -182,14 +182,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
             {
                 // The divider sits exactly at the headline's bottom edge (0.8) and is only 0.01
                 // high. It is a filled rectangle used as a line.
-                MitavikReportRectangle line = new MitavikReportRectangle(0, headlineHeight, width, 0.01, DarkBlue);
+                QiaReportRectangle line = new QiaReportRectangle(0, headlineHeight, width, 0.01, DarkBlue);
                 rectangle.ReportItems.Add(line);
             }
 
             // The table starts 0.1 below the headline and is 1.5 - 0.8 - 0.5 = 0.2 high. It
             // therefore spans 0.9 to 1.1 and leaves 0.4 free at the bottom of the rectangle. If
             // StandardTableWithHeadlineHeight changes, this height changes with it.
-            MitavikReportTable table = GetStandardTable(0, headlineHeight + 0.1, width,
+            QiaReportTable table = GetStandardTable(0, headlineHeight + 0.1, width,
                 StandardTableWithHeadlineHeight - headlineHeight - 0.5, tableLine);
 
             rectangle.ReportItems.Add(table);
@@ -212,21 +212,21 @@ namespace Ident.ReportExport.Services.ReportGenerator
         /// <returns>
         /// Rectangle that contains the title + table with title + footer ("rectangle in a rectangle")
         /// </returns>
-        public static MitavikReportRectangle CreateStandardTableWithHeadlineFooter(MitavikReport report, double left, double top,
+        public static QiaReportRectangle CreateStandardTableWithHeadlineFooter(QiaReport report, double left, double top,
             double width, string headline, string footer, bool tableLine)
         {
             const double headlineHeight = 0.8;
 
             // KeepTogether keeps the headline, divider, table and footer on one page.
-            MitavikReportRectangle rectangle =
-                new MitavikReportRectangle(left, top, width, StandardTableWithHeadlineFooterHeight, Color.Transparent)
+            QiaReportRectangle rectangle =
+                new QiaReportRectangle(left, top, width, StandardTableWithHeadlineFooterHeight, Color.Transparent)
                 {
                     Style = { KeepTogether = true }
                 };
 
             // The headline label here is 10 wide regardless of the width argument, while the
             // divider and table below use the full width.
-            MitavikReportLabel lblHeadline = CreateStandardHeadline(0, 0, 10, headlineHeight, headline);
+            QiaReportLabel lblHeadline = CreateStandardHeadline(0, 0, 10, headlineHeight, headline);
             lblHeadline.DocumentMapLabel = headline;
 
             rectangle.ReportItems.Add(lblHeadline);
@@ -237,20 +237,20 @@ namespace Ident.ReportExport.Services.ReportGenerator
             {
                 lblHeadline.Style.Font.Color = DarkBlue;
                 
-                MitavikReportRectangle line = new MitavikReportRectangle(0, headlineHeight, width, 0.01, DarkBlue);
+                QiaReportRectangle line = new QiaReportRectangle(0, headlineHeight, width, 0.01, DarkBlue);
                 rectangle.ReportItems.Add(line);
             }
 
             // The table starts at 0.9 and is 2.5 - 0.8 - 0.5 - 0.8 = 0.4 high, so it ends at 1.3.
             // The extra 0.8 subtracted here is the height given to the footer label.
-            MitavikReportTable table = GetStandardTable(0, headlineHeight + 0.1, width,
+            QiaReportTable table = GetStandardTable(0, headlineHeight + 0.1, width,
                 StandardTableWithHeadlineFooterHeight - headlineHeight - 0.5 - 0.8, tableLine);
 
             rectangle.ReportItems.Add(table);
 
             // The footer label is placed at 0.8 + 0.5 + 1 = 2.3 within the rectangle and is 0.8
             // high.
-            MitavikReportLabel lblFooter = new MitavikReportLabel(0, headlineHeight + 0.5 + 1, width, 0.8, footer);
+            QiaReportLabel lblFooter = new QiaReportLabel(0, headlineHeight + 0.5 + 1, width, 0.8, footer);
 
             rectangle.ReportItems.Add(lblFooter);
 
@@ -267,10 +267,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
         /// <param name="height">Height of the enclosing rectangle</param>
         /// <param name="tableLine">Is there a black line on top of the table to be displayed or not?</param>
         /// <returns>Returns an ObjectModel-Table with the standard style according to the customer layout</returns>
-        public static MitavikReportTable GetStandardTable(double left, double top, double width, double height,
+        public static QiaReportTable GetStandardTable(double left, double top, double width, double height,
             bool tableLine)
         {
-            MitavikReportTable table = new MitavikReportTable(left, top, width, height);
+            QiaReportTable table = new QiaReportTable(left, top, width, height);
             // Every table gets dashed 0.25-wide borders. Only the border colour depends on
             // tableLine.
             table.Style.Border.Default.Style = BorderStyle.Dashed;
@@ -289,9 +289,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
         /// <summary>
         /// Creates a headline label in the standard headline style.
         /// </summary>
-        public static MitavikReportLabel CreateStandardHeadline(double left, double top, double width, double height, string headline)
+        public static QiaReportLabel CreateStandardHeadline(double left, double top, double width, double height, string headline)
         {
-            return new MitavikReportLabel(left, top, width, height, headline)
+            return new QiaReportLabel(left, top, width, height, headline)
             {
                 Style =
                 {

@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Logging;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;

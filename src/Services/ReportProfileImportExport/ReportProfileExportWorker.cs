@@ -3,13 +3,13 @@ using System.Diagnostics.CodeAnalysis;
 using Ident.Infrastructure.Services;
 using Ident.ObjectModel.Profiles.Report;
 using Ident.ReportExport.Services.ReportProfileImportExport.Events;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Internationalization;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using MsgKeys = Ident.ReportExport.Resources.Messages.MessageKeys;
 using ErrorMessageKeys = Ident.ReportExport.Resources.ErrorMessages.MessageKeys;
 
@@ -30,14 +30,14 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
         private string targetPath;
         private readonly IUnityContainer container;
         private readonly IEventAggregator eventAggregator;
-        private readonly IRalsatraLoggerFacade logger;
+        private readonly IQiagenLoggerFacade logger;
         private readonly IDispatcher dispatcher;
 
         public ReportProfileExportWorker(string name,
                                     ServiceHandle handle,
                                     IEventAggregator eventAggregator,
                                     IDispatcher dispatcher,
-                                    IRalsatraLoggerFacade logger,
+                                    IQiagenLoggerFacade logger,
                                     IUnityContainer container)
             : base(name, handle, eventAggregator, dispatcher, logger)
         {
@@ -71,9 +71,9 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
                 container.Resolve<IXmlSerializationService>().Serialize(exportReportProfile,targetPath, true);               
 
                 var message =
-                    new RalsatraMessage(MsgKeys.ReportProfile_Export_Successful_Msg,
+                    new QiagenMessage(MsgKeys.ReportProfile_Export_Successful_Msg,
                                       exportReportProfile.Name);
-                logger.Log(RalsatraLogLevel.Info, RalsatraLogCategory.Application, message);
+                logger.Log(QiagenLogLevel.Info, QiagenLogCategory.Application, message);
 
                 // Result is always empty on success. The canceled flag mirrors ShouldStop() at
                 // this point.
@@ -91,20 +91,20 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
         /// </summary>
         protected override ReportProfileExportCompletedArgs CreateExceptionArguments(Exception ex)
         {
-            var qiaException = ex as RalsatraException;
+            var qiaException = ex as QiagenException;
             if (qiaException != null)
             {
                 // This branch always reports canceled as false and does not keep the original
                 // exception.
                 return new ReportProfileExportCompletedArgs(
-                    new RalsatraException(new RalsatraMessage(ErrorMessageKeys.ReportProfileExportFailed_Msg,
+                    new QiagenException(new QiagenMessage(ErrorMessageKeys.ReportProfileExportFailed_Msg,
                         qiaException.Message)), false, Handle, string.Empty, string.Empty, targetPath);
             }
 
-            var qiaMsg = new RalsatraMessage(ErrorMessageKeys.ReportProfileExportFailed_Msg);
-            Log(RalsatraLogLevel.Error, RalsatraLogCategory.Application, qiaMsg);
+            var qiaMsg = new QiagenMessage(ErrorMessageKeys.ReportProfileExportFailed_Msg);
+            Log(QiagenLogLevel.Error, QiagenLogCategory.Application, qiaMsg);
 
-            return new ReportProfileExportCompletedArgs(new RalsatraException(qiaMsg, ex), ShouldStop(), Handle, string.Empty, string.Empty, targetPath);
+            return new ReportProfileExportCompletedArgs(new QiagenException(qiaMsg, ex), ShouldStop(), Handle, string.Empty, string.Empty, targetPath);
         }
     }
 }

@@ -1,9 +1,9 @@
 using System;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Internationalization;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity.InterceptionExtension;
 
@@ -17,11 +17,11 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
     {
         private readonly IEventAggregator eventAggregator;
         private readonly IDispatcher dispatcher;
-        private readonly IRalsatraLoggerFacade logger;
-        private readonly Microsoft.Practices.Unity.IUnityContainer container;
+        private readonly IQiagenLoggerFacade logger;
+        private readonly Unity.IUnityContainer container;
 
-        public ReportProfileImportService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger,
-                                          IDispatcher dispatcher, Microsoft.Practices.Unity.IUnityContainer container)
+        public ReportProfileImportService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger,
+                                          IDispatcher dispatcher, Unity.IUnityContainer container)
             : base(eventAggregator, logger, dispatcher)
         {
             this.eventAggregator = eventAggregator;

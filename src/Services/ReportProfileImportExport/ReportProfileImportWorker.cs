@@ -3,13 +3,13 @@ using System.Diagnostics.CodeAnalysis;
 using Ident.Infrastructure.Services;
 using Ident.ObjectModel.Profiles.Report;
 using Ident.ReportExport.Services.ReportProfileImportExport.Events;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
-using Ralsatra.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Internationalization;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using MsgKeys = Ident.ReportExport.Resources.Messages.MessageKeys;
 using ErrorMessageKeys = Ident.ReportExport.Resources.ErrorMessages.MessageKeys;
 
@@ -25,13 +25,13 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
     {
         private readonly IEventAggregator eventAggregator;
         private readonly IDispatcher dispatcher;
-        private readonly IRalsatraLoggerFacade logger;
+        private readonly IQiagenLoggerFacade logger;
         private readonly IUnityContainer container;
         private ReportProfile reportProfile;
 
         public ReportProfileImportWorker(string name, ServiceHandle handle,
                                     IEventAggregator eventAggregator,
-                                    IDispatcher dispatcher, IRalsatraLoggerFacade logger,
+                                    IDispatcher dispatcher, IQiagenLoggerFacade logger,
                                     IUnityContainer container)
             : base(name, handle, eventAggregator, dispatcher, logger)
         {
@@ -77,20 +77,20 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
         /// </summary>
         protected override ReportProfileCompletedArgs CreateExceptionArguments(Exception ex)
         {
-            var qiaException = ex as RalsatraException;
+            var qiaException = ex as QiagenException;
             if (qiaException == null)
             {
-                RalsatraMessage qiaMsg =
-                    new RalsatraMessage(
+                QiagenMessage qiaMsg =
+                    new QiagenMessage(
                         ErrorMessageKeys.ReportProfileImportFailed_Msg);
-                Log(RalsatraLogLevel.Error, RalsatraLogCategory.Application,
+                Log(QiagenLogLevel.Error, QiagenLogCategory.Application,
                     qiaMsg);
                 return new ReportProfileCompletedArgs(
-                    new RalsatraException(qiaMsg, ex), ShouldStop(), Handle, null);
+                    new QiagenException(qiaMsg, ex), ShouldStop(), Handle, null);
             }
             return new ReportProfileCompletedArgs(
-                new RalsatraException(
-                    new RalsatraMessage(ErrorMessageKeys.ReportProfileImportFailed_Msg,
+                new QiagenException(
+                    new QiagenMessage(ErrorMessageKeys.ReportProfileImportFailed_Msg,
                                       qiaException.Message), ex), ShouldStop(), Handle, null);
         }
     }

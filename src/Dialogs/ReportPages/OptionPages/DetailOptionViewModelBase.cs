@@ -1,7 +1,7 @@
 using Ident.ObjectModel.Profiles.Report;
 using Ident.ReportExport.Reporting;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Ident.ReportExport.Dialogs.ReportPages.OptionPages
 {

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using Ident.ObjectModel.Behaviors;
 using Ident.ObjectModel.Profiles.Report;
 using Ident.ReportExport.Reporting;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Ident.ReportExport.Dialogs.ReportPages.OptionPages
 {

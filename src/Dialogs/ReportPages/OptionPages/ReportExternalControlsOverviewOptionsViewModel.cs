@@ -3,7 +3,7 @@ using Ident.ObjectModel.Events;
 using Ident.ObjectModel.Messenger;
 using Ident.ObjectModel.Profiles.Report;
 using Ident.ReportExport.Reporting;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Ident.ReportExport.Dialogs.ReportPages.OptionPages
 {

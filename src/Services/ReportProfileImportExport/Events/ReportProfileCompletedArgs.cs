@@ -1,6 +1,6 @@
 using Ident.ObjectModel.Profiles.Report;
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
 
 namespace Ident.ReportExport.Services.ReportProfileImportExport.Events
 {
@@ -11,7 +11,7 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport.Events
     {
         private readonly ReportProfile reportProfileValue;
 
-        public ReportProfileCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle, ReportProfile report) : base(error, canceled, handle)
+        public ReportProfileCompletedArgs(QiagenException error, bool canceled, ServiceHandle handle, ReportProfile report) : base(error, canceled, handle)
         {
             this.reportProfileValue = report;
         }

@@ -1,5 +1,5 @@
-using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
 
 namespace Ident.ReportExport.Services.ReportProfileImportExport.Events
 {
@@ -13,7 +13,7 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport.Events
         private readonly string profileName;
         private readonly string exportPath;
 
-        public ReportProfileExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle, string result,
+        public ReportProfileExportCompletedArgs(QiagenException error, bool canceled, ServiceHandle handle, string result,
             string profileName, string path) : base(error, canceled, handle)
         {
             this.resultType = result;

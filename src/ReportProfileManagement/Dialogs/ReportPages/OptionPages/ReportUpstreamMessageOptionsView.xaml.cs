@@ -1,7 +1,7 @@
 namespace Ident.ReportExport.ReportProfileManagement.Dialogs.ReportPages.OptionPages
 {
     using System.Diagnostics.CodeAnalysis;
-    using Ralsatra.ApplicationFramework.Presentation.MVVM;
+    using Qiagen.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
     /// Represents the view for <see cref="ReportUpstreamMessageOptionsViewModel"/>.

@@ -1,7 +1,7 @@
 namespace Ident.ReportExport.ReportProfileManagement.Dialogs.ReportPages.OptionPages
 {
-    using Microsoft.Practices.Unity;
-    using Ralsatra.ApplicationFramework.Presentation.MVVM;
+    using Unity;
+    using Qiagen.ApplicationFramework.Presentation.MVVM;
     using Ident.ReportExport.Dialogs.ReportPages.OptionPages;
     
     #region Type Declaration: ReportUpstreamMessageOptionsViewModel

@@ -1,0 +1,38 @@
+// Stand-in for the host application's start-up: fills a container with the host's services the way the
+// host does before it loads the module. Used by the example and the tests.
+using System;
+using Ident.Infrastructure.Interfaces;
+using Ident.ObjectModel.Profiles;
+using Microsoft.Practices.Composite.Events;
+using Qiagen.ApplicationFramework.Foundation.Data;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Unity;
+using Unity.Lifetime;
+
+namespace Ident.Infrastructure.Host
+{
+    public static class HostServices
+    {
+        public static IUnityContainer Register(IUnityContainer container)
+        {
+            container.RegisterInstance<IUnityContainer>(container);
+            container.RegisterType<IEventAggregator, EventAggregator>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IQiagenLoggerFacade, LoggerFacade>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IDispatcher, Dispatcher>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IUnitOfWorkFactory, UnitOfWorkFactory>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IIdentAuditTrailLogger, AuditTrailLogger>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IReportProfileRepository, InMemoryReportProfileRepository>(new ContainerControlledLifetimeManager());
+            return container;
+        }
+    }
+
+    /// <summary>Runs each action on the calling thread; the host has no user interface thread here.</summary>
+    public class Dispatcher : IDispatcher
+    {
+        public void Invoke(Action action)
+        {
+            action();
+        }
+    }
+}

@@ -1,0 +1,68 @@
+// Stand-in for Prism v2's event aggregator (Microsoft.Practices.Composite.Events), which no registry serves.
+// Events are created once per aggregator; subscribers are called synchronously on the publishing thread.
+using System;
+using System.Collections.Generic;
+
+namespace Microsoft.Practices.Composite.Events
+{
+    public interface IEventAggregator
+    {
+        TEventType GetEvent<TEventType>() where TEventType : EventBase, new();
+    }
+
+    public class EventAggregator : IEventAggregator
+    {
+        private readonly Dictionary<Type, EventBase> _events = new Dictionary<Type, EventBase>();
+
+        public TEventType GetEvent<TEventType>() where TEventType : EventBase, new()
+        {
+            lock (_events)
+            {
+                if (!_events.TryGetValue(typeof(TEventType), out var existing))
+                {
+                    existing = new TEventType();
+                    _events.Add(typeof(TEventType), existing);
+                }
+                return (TEventType)existing;
+            }
+        }
+    }
+
+    public abstract class EventBase
+    {
+    }
+
+    public class CompositePresentationEvent<TPayload> : EventBase
+    {
+        private readonly List<Action<TPayload>> _subscribers = new List<Action<TPayload>>();
+
+        public void Subscribe(Action<TPayload> action)
+        {
+            lock (_subscribers)
+            {
+                _subscribers.Add(action);
+            }
+        }
+
+        public void Unsubscribe(Action<TPayload> action)
+        {
+            lock (_subscribers)
+            {
+                _subscribers.Remove(action);
+            }
+        }
+
+        public void Publish(TPayload payload)
+        {
+            Action<TPayload>[] subscribers;
+            lock (_subscribers)
+            {
+                subscribers = _subscribers.ToArray();
+            }
+            foreach (var subscriber in subscribers)
+            {
+                subscriber(payload);
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the framework's session events (Qiagen.ApplicationFramework.Foundation.Security).
+using Microsoft.Practices.Composite.Events;
+
+namespace Qiagen.ApplicationFramework.Foundation.Security
+{
+    public enum QiagenSessionState
+    {
+        LoggedIn,
+        Locked,
+        LoggingOut,
+        LoggedOut
+    }
+
+    public class SessionStateChangedEventArgument
+    {
+        public SessionStateChangedEventArgument(QiagenSessionState state)
+        {
+            State = state;
+        }
+
+        public QiagenSessionState State { get; }
+    }
+
+    public class SessionStateChangedEvent : CompositePresentationEvent<SessionStateChangedEventArgument>
+    {
+    }
+}

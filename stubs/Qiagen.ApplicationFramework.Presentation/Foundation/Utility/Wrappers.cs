@@ -1,0 +1,11 @@
+// Stand-in for the framework's dispatcher wrapper (Qiagen.ApplicationFramework.Foundation.Utility.Wrappers).
+using System;
+
+namespace Qiagen.ApplicationFramework.Foundation.Utility.Wrappers
+{
+    /// <summary>Runs an action on the thread that owns the user interface.</summary>
+    public interface IDispatcher
+    {
+        void Invoke(Action action);
+    }
+}
