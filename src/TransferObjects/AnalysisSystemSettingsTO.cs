@@ -1,5 +1,4 @@
 using Qiagen.ApplicationFramework.Foundation.Model;
-using Ident.Controls;
 using Ident.Infrastructure.Interfaces;
 
 namespace Ident.ReportExport.TransferObjects

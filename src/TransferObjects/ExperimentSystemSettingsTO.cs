@@ -1,5 +1,4 @@
 using Qiagen.ApplicationFramework.Foundation.Model;
-using Ident.ObjectModel.Assays;
 
 namespace Ident.ReportExport.TransferObjects
 {

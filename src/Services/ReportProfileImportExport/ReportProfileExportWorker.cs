@@ -24,6 +24,11 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
                                                   AsyncServiceProgressArgs>
     {
         /// <summary>
+        /// The name of every export worker thread.
+        /// </summary>
+        public const string ExportWorkerID = "ReportProfileExportWorker";
+
+        /// <summary>
         /// Kept as a field so CreateExceptionArguments can still put the requested path into the
         /// failure args.
         /// </summary>

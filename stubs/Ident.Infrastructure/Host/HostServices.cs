@@ -2,6 +2,7 @@
 // host does before it loads the module. Used by the example and the tests.
 using System;
 using Ident.Infrastructure.Interfaces;
+using Ident.Infrastructure.Services;
 using Ident.ObjectModel.Profiles;
 using Microsoft.Practices.Composite.Events;
 using Qiagen.ApplicationFramework.Foundation.Data;
@@ -23,6 +24,7 @@ namespace Ident.Infrastructure.Host
             container.RegisterType<IUnitOfWorkFactory, UnitOfWorkFactory>(new ContainerControlledLifetimeManager());
             container.RegisterType<IIdentAuditTrailLogger, AuditTrailLogger>(new ContainerControlledLifetimeManager());
             container.RegisterType<IReportProfileRepository, InMemoryReportProfileRepository>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IXmlSerializationService, XmlSerializationService>(new ContainerControlledLifetimeManager());
             return container;
         }
     }

@@ -33,6 +33,11 @@ namespace Qiagen.ApplicationFramework.Internationalization
         {
             return Text;
         }
+
+        public static implicit operator string(MessageKey key)
+        {
+            return key?.Text;
+        }
     }
 
     /// <summary>A text for a user or a log.</summary>
@@ -43,6 +48,11 @@ namespace Qiagen.ApplicationFramework.Internationalization
         public override string ToString()
         {
             return Text;
+        }
+
+        public static implicit operator string(MessageWrapper message)
+        {
+            return message?.Text;
         }
     }
 

@@ -1,0 +1,11 @@
+// Stand-in for the host's service contracts (Ident.Infrastructure.Services).
+namespace Ident.Infrastructure.Services
+{
+    /// <summary>Writes objects to XML files and reads them back.</summary>
+    public interface IXmlSerializationService
+    {
+        void Serialize(object value, string path, bool overwrite);
+
+        T Deserialize<T>(string path, bool throwOnUnknownElements, bool throwOnUnknownAttributes);
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the framework's user model (Qiagen.QiaAuth.Model).
+namespace Qiagen.QiaAuth.Model
+{
+    public class UserInfo
+    {
+    }
+}
