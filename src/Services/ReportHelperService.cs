@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
+using Ident.ReportExport.Properties;
 using static Ident.ReportExport.Resources.ErrorMessages;
 using Microsoft.Practices.Composite.Events;
 using Unity;

@@ -8,6 +8,8 @@ using Qiagen.ApplicationFramework.Foundation.Services;
 
 namespace Ident.ReportExport.Services
 {
+    using Constants = Ident.ReportExport.Constants.Constants;
+
     /// <summary>
     /// Service which encapsulates the use of the ReportViewer to generate 
     /// report byte stream from the specified report template.

@@ -444,7 +444,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
             {
                 // Builds the error-only completed result. It has no data sources, no definition,
                 // and its cancelled flag is always false, whatever the stop state is.
-                string messageText = Resources.ErrorMessages.MessageKeys.ReportProfile_ErrorCaption;
+                MessageKey messageText = Resources.ErrorMessages.MessageKeys.ReportProfile_ErrorCaption;
                 QiagenMessage exceptionMessage = new QiagenMessage(messageText);
                 QiagenException exception = new QiagenException(exceptionMessage, ex);
 

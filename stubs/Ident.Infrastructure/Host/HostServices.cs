@@ -25,6 +25,11 @@ namespace Ident.Infrastructure.Host
             container.RegisterType<IIdentAuditTrailLogger, AuditTrailLogger>(new ContainerControlledLifetimeManager());
             container.RegisterType<IReportProfileRepository, InMemoryReportProfileRepository>(new ContainerControlledLifetimeManager());
             container.RegisterType<IXmlSerializationService, XmlSerializationService>(new ContainerControlledLifetimeManager());
+            var settings = new InMemorySettingsRepository();
+            container.RegisterInstance<ISystemSettingsRepository>(settings);
+            container.RegisterInstance<ILocalSettingsRepository>(settings);
+            container.RegisterInstance<IApplicationVersionRepository>(settings);
+            container.RegisterType<ISessionController, SessionController>(new ContainerControlledLifetimeManager());
             return container;
         }
     }

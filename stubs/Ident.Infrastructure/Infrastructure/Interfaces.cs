@@ -1,6 +1,9 @@
 // Stand-in for the host's service contracts (Ident.Infrastructure.Interfaces).
+using Ident.ObjectModel.ApplicationSettings;
 using Ident.ObjectModel.AuditTrail;
+using Ident.ObjectModel.Versioning;
 using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.QiaAuth.Model;
 
 namespace Ident.Infrastructure.Interfaces
 {
@@ -8,5 +11,31 @@ namespace Ident.Infrastructure.Interfaces
     public interface IIdentAuditTrailLogger
     {
         void Log(AuditTrailContext context, MessageWrapper message);
+    }
+
+    /// <summary>The session of the user who is logged in.</summary>
+    public interface ISession
+    {
+        UserInfo CurrentUser { get; }
+    }
+
+    public interface ISessionController
+    {
+        ISession CurrentSession { get; }
+    }
+
+    public interface ISystemSettingsRepository
+    {
+        SystemSettings GetSystemSettingsPrefetched();
+    }
+
+    public interface ILocalSettingsRepository
+    {
+        LocalSettings GetLocalSettingsForCurrentApplicationPrefetched();
+    }
+
+    public interface IApplicationVersionRepository
+    {
+        ApplicationVersion GetApplicationVersion();
     }
 }

@@ -3,5 +3,10 @@ namespace Qiagen.QiaAuth.Model
 {
     public class UserInfo
     {
+        public string UserName { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
     }
 }

@@ -1,0 +1,44 @@
+// Stand-in for the host's settings database and session: the stored settings, the application version and the
+// user who is logged in, held in memory and set by the host.
+using Ident.Infrastructure.Interfaces;
+using Ident.ObjectModel.ApplicationSettings;
+using Ident.ObjectModel.DataTypes;
+using Ident.ObjectModel.Versioning;
+using Qiagen.QiaAuth.Model;
+
+namespace Ident.Infrastructure.Host
+{
+    public class InMemorySettingsRepository : ISystemSettingsRepository, ILocalSettingsRepository, IApplicationVersionRepository
+    {
+        public SystemSettings SystemSettings { get; set; } = new SystemSettings();
+
+        public LocalSettings LocalSettings { get; set; } = new LocalSettings();
+
+        public ApplicationVersion ApplicationVersion { get; set; } = new ApplicationVersion { ApplicationNewVersion = new QiagenVersion { MajorVersion = 1 } };
+
+        public SystemSettings GetSystemSettingsPrefetched()
+        {
+            return SystemSettings;
+        }
+
+        public LocalSettings GetLocalSettingsForCurrentApplicationPrefetched()
+        {
+            return LocalSettings;
+        }
+
+        public ApplicationVersion GetApplicationVersion()
+        {
+            return ApplicationVersion;
+        }
+    }
+
+    public class SessionController : ISessionController, ISession
+    {
+        public UserInfo CurrentUser { get; set; } = new UserInfo { UserName = "labuser", FirstName = "Lab", LastName = "User" };
+
+        public ISession CurrentSession
+        {
+            get { return this; }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for the host's report service contracts (Ident.Infrastructure.Interfaces.ReportGenerator), which the
+// module implements.
+using System.Collections.Generic;
+using System.IO;
+using Microsoft.Reporting.WinForms;
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+namespace Ident.Infrastructure.Interfaces.ReportGenerator
+{
+    public interface ISettingsReportGenerationService
+    {
+        void GenerateSettingsReportAsync(ServiceHandle handle, string reportFileNameForFooter);
+
+        void CancelGenerateReport(ServiceHandle handle);
+
+        void RefreshReport(Microsoft.Reporting.WinForms.ReportViewer reportViewer, List<ReportDataSource> dataSources);
+    }
+
+    public interface IReportRenderer
+    {
+        byte[] RefreshReport(List<ReportDataSource> dataSources, Stream reportStream);
+    }
+
+    public interface IReportHelperService
+    {
+        void SavePdf(byte[] content, string path, string userPassword, string ownerPassword);
+
+        void PreviewReport(string fileName);
+    }
+}
