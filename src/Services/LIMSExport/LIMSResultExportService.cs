@@ -8,7 +8,6 @@ using Ident.Infrastructure.Services.LIMSExport;
 using Ident.ObjectModel.AuditTrail;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
-using Ident.ReportExport.Services.ResultReportGenerator;
 using Qiagen.ApplicationFramework.Foundation.Logging;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
 using Ident.Infrastructure.Events;

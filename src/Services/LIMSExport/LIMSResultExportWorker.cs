@@ -18,7 +18,6 @@ using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ReportExport.Resources;
 using static Ident.ReportExport.Resources.ErrorMessages;
-using Ident.ReportExport.Services.Result;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Data;
 using Qiagen.ApplicationFramework.Foundation.Exceptions;

@@ -3,11 +3,14 @@
 using System;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Services;
+using Ident.Infrastructure.Services.LIMSExport;
 using Ident.ObjectModel.Profiles;
 using Microsoft.Practices.Composite.Events;
 using Qiagen.ApplicationFramework.Foundation.Data;
 using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Services;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.QiaAuth.Services;
 using Unity;
 using Unity.Lifetime;
 
@@ -30,6 +33,17 @@ namespace Ident.Infrastructure.Host
             container.RegisterInstance<ILocalSettingsRepository>(settings);
             container.RegisterInstance<IApplicationVersionRepository>(settings);
             container.RegisterType<ISessionController, SessionController>(new ContainerControlledLifetimeManager());
+            var experimentData = new InMemoryExperimentData();
+            container.RegisterInstance<IAssayProfileRepository>(experimentData);
+            container.RegisterInstance<IAuditTrailRepository>(experimentData);
+            container.RegisterInstance<IInstrumentRepository>(experimentData);
+            var users = new UserManagementService();
+            users.Users.Add(container.Resolve<ISessionController>().CurrentSession.CurrentUser);
+            container.RegisterInstance<IUserManagementService>(users);
+            container.RegisterType<ISystemConstantsService, SystemConstantsService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IQiasymphonySignerService, QiasymphonySignerService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPluginManager, PluginManager>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ILimsExportDetailsService, LimsExportDetailsService>();
             return container;
         }
     }

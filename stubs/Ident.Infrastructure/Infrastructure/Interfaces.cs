@@ -1,6 +1,10 @@
 // Stand-in for the host's service contracts (Ident.Infrastructure.Interfaces).
 using Ident.ObjectModel.ApplicationSettings;
+using System.Collections.Generic;
 using Ident.ObjectModel.AuditTrail;
+using Ident.ObjectModel.DataTypes;
+using Ident.ObjectModel.Experiments;
+using Ident.ObjectModel.Profiles.Assay;
 using Ident.ObjectModel.Versioning;
 using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.QiaAuth.Model;
@@ -37,5 +41,26 @@ namespace Ident.Infrastructure.Interfaces
     public interface IApplicationVersionRepository
     {
         ApplicationVersion GetApplicationVersion();
+    }
+
+    public interface IAssayProfileRepository
+    {
+        AssayProfile GetByNameVersionAndMode(AssayProfileKey assayProfileKey);
+    }
+
+    public interface IAuditTrailRepository
+    {
+        IList<AuditTrailMessage> GetAllAuditTrailMessageForExperimentId(int experimentId);
+    }
+
+    public interface IInstrumentRepository
+    {
+        Instrument GetBySerialNumberSystemWide(string serialNumber);
+    }
+
+    /// <summary>Gives the services of the assay plugin that a key names.</summary>
+    public interface IPluginManager
+    {
+        T Resolve<T>(PluginKey pluginKey);
     }
 }

@@ -8,4 +8,9 @@ namespace Ident.Infrastructure.Services
 
         T Deserialize<T>(string path, bool throwOnUnknownElements, bool throwOnUnknownAttributes);
     }
+
+    public interface ISystemConstantsService
+    {
+        string LimsExportVersion { get; }
+    }
 }

@@ -8,3 +8,22 @@ namespace Ident.ObjectModel.AuditTrail
         ReportProfile
     }
 }
+
+namespace Ident.ObjectModel.AuditTrail
+{
+    using System;
+
+    /// <summary>One stored entry of the audit trail.</summary>
+    public class AuditTrailMessage
+    {
+        public int ExperimentId { get; set; }
+
+        public string MessageInSystemLanguage { get; set; }
+
+        public DateTime LogTime { get; set; }
+
+        public string UserId { get; set; }
+
+        public bool SignatureRelated { get; set; }
+    }
+}

@@ -32,3 +32,58 @@ namespace Ident.ObjectModel.DataTypes
         }
     }
 }
+
+namespace Ident.ObjectModel.DataTypes
+{
+    /// <summary>How concentrations are written.</summary>
+    public enum ConcentrationDisplayFormat
+    {
+        Decimal,
+        Scientific
+    }
+
+    /// <summary>Names one version of an assay plugin.</summary>
+    [Serializable]
+    public class PluginKey
+    {
+        public string Name { get; set; }
+
+        public QiagenVersion Version { get; set; }
+    }
+
+    /// <summary>Names one assay profile: name, version and the mode it runs in. Keys with the same parts are equal.</summary>
+    [Serializable]
+    public sealed class AssayProfileKey : IEquatable<AssayProfileKey>
+    {
+        public string Name { get; set; }
+
+        public string Version { get; set; }
+
+        public string Mode { get; set; }
+
+        public bool Equals(AssayProfileKey other)
+        {
+            return !ReferenceEquals(other, null) && Name == other.Name && Version == other.Version && Mode == other.Mode;
+        }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as AssayProfileKey);
+        }
+
+        public override int GetHashCode()
+        {
+            return (Name + "|" + Version + "|" + Mode).GetHashCode();
+        }
+
+        public static bool operator ==(AssayProfileKey left, AssayProfileKey right)
+        {
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
+        }
+
+        public static bool operator !=(AssayProfileKey left, AssayProfileKey right)
+        {
+            return !(left == right);
+        }
+    }
+}

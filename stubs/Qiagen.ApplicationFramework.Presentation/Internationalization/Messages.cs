@@ -45,6 +45,12 @@ namespace Qiagen.ApplicationFramework.Internationalization
     {
         public abstract string Text { get; }
 
+        /// <summary>The text as the user interface shows it.</summary>
+        public string ToStringUI()
+        {
+            return Text;
+        }
+
         public override string ToString()
         {
             return Text;

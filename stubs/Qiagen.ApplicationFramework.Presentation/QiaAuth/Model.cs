@@ -8,5 +8,8 @@ namespace Qiagen.QiaAuth.Model
         public string FirstName { get; set; }
 
         public string LastName { get; set; }
+
+        /// <summary>A user of the service staff, named by the user name alone.</summary>
+        public bool IsServiceUser { get; set; }
     }
 }
