@@ -2,8 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
 
-using Ident.Controls;
-using Ident.Infrastructure;
 using Ident.ReportExport.Dialogs.ReportPages.OptionPages;
 
 namespace Ident.ReportExport.Dialogs

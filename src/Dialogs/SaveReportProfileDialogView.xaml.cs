@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using Ident.ReportExport.ViewModels.Windows;
 
 using Qiagen.ApplicationFramework.Presentation.Dialogs.Files;
 using Qiagen.ApplicationFramework.Presentation.MVVM;

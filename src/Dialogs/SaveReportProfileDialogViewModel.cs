@@ -8,7 +8,6 @@ using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
 using Qiagen.ApplicationFramework.Presentation.Commands;
 using Ident.Infrastructure.Services;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
-using Qiagen.ApplicationFramework.Presentation.Validation;
 using Qiagen.ApplicationFramework.Internationalization;
 
 namespace Ident.ReportExport.Dialogs

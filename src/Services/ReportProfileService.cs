@@ -8,7 +8,6 @@ using Qiagen.ApplicationFramework.Foundation.Logging;
 using Qiagen.ApplicationFramework.Foundation.Services;
 using Qiagen.ApplicationFramework.Foundation.Security;
 using System.Linq;
-using Ident.ObjectModel.Profiles;
 using Ident.ReportExport.Services;
 using Ident.ObjectModel.Profiles.Report;
 using Ident.Infrastructure.Interfaces;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
-using Qiagen.ApplicationFramework.Presentation.Controls;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
 using Ident.Infrastructure.Interfaces;
 

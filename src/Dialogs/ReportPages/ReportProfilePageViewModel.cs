@@ -39,7 +39,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
     {
         #region Fields
 
-        readonly QiagenObservableCollection<MessageItem> _infoMessages;
+        readonly QiagenObservableList<MessageItem> _infoMessages;
 
         private IReportContentSelectionViewModel _reportContentSelectionViewModel;
         private IReportAssayInformationOptionsViewModel _assayInformationOptionsViewModel;
@@ -318,7 +318,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
 
 
-        public QiagenObservableCollection<MessageItem> InfoMessages
+        public QiagenObservableList<MessageItem> InfoMessages
         {
             get { return _infoMessages; }
         }

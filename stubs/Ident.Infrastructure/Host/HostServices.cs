@@ -4,12 +4,14 @@ using System;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Services;
 using Ident.Infrastructure.Services.LIMSExport;
-using Ident.ObjectModel.Profiles;
 using Microsoft.Practices.Composite.Events;
 using Qiagen.ApplicationFramework.Foundation.Data;
 using Qiagen.ApplicationFramework.Foundation.Logging;
 using Qiagen.ApplicationFramework.Foundation.Services;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Presentation.Dialogs;
+using Qiagen.ApplicationFramework.Presentation.Dialogs.Files;
+using Qiagen.ApplicationFramework.Presentation.Dialogs.Progress;
 using Qiagen.QiaAuth.Services;
 using Unity;
 using Unity.Lifetime;
@@ -44,8 +46,28 @@ namespace Ident.Infrastructure.Host
             container.RegisterType<IQiasymphonySignerService, QiasymphonySignerService>(new ContainerControlledLifetimeManager());
             container.RegisterType<IPluginManager, PluginManager>(new ContainerControlledLifetimeManager());
             container.RegisterType<ILimsExportDetailsService, LimsExportDetailsService>();
+            container.RegisterType<IIdentEditionService, IdentEditionService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IMostRecentlyUsedService, MostRecentlyUsedService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IComponentDispatcher, ComponentDispatcher>(new ContainerControlledLifetimeManager());
             return container;
         }
+
+        /// <summary>Registers the host's WPF dialogs; only a WPF host calls this.</summary>
+        public static IUnityContainer RegisterDialogs(IUnityContainer container)
+        {
+            container.RegisterType<IConfirmationDialogViewModel, ConfirmationDialogViewModel>();
+            container.RegisterType<IErrorDialogViewModel, ErrorDialogViewModel>();
+            container.RegisterType<IInformationDialogViewModel, InformationDialogViewModel>();
+            container.RegisterType<IOpenFileDialogViewModel, OpenFileDialogViewModel>();
+            container.RegisterType<ISaveFileDialogViewModel, SaveFileDialogViewModel>();
+            container.RegisterType<IBusyDialogViewModel, BusyDialogViewModel>(new ContainerControlledLifetimeManager());
+            return container;
+        }
+    }
+
+    /// <summary>The host's message loop; a modal WPF window keeps it running by itself.</summary>
+    public class ComponentDispatcher : IComponentDispatcher
+    {
     }
 
     /// <summary>Runs each action on the calling thread; the host has no user interface thread here.</summary>

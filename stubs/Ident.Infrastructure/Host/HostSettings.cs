@@ -1,6 +1,8 @@
 // Stand-in for the host's settings database and session: the stored settings, the application version and the
 // user who is logged in, held in memory and set by the host.
+using System.Collections.Generic;
 using Ident.Infrastructure.Interfaces;
+using Ident.Infrastructure.Services;
 using Ident.ObjectModel.ApplicationSettings;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Versioning;
@@ -40,5 +42,28 @@ namespace Ident.Infrastructure.Host
         {
             get { return this; }
         }
+
+        public List<Permissions> Permissions { get; } = new List<Permissions> { Interfaces.Permissions.PermissionToChangeReportProfileSettings };
+
+        public bool CurrentUserHasPermission(Permissions permission)
+        {
+            return Permissions.Contains(permission);
+        }
+    }
+
+    /// <summary>The customer's edition unless set otherwise.</summary>
+    public class IdentEditionService : IIdentEditionService
+    {
+        public bool IsQiagenEdition { get; set; }
+
+        public bool ISQiagenEditionInstalled()
+        {
+            return IsQiagenEdition;
+        }
+    }
+
+    public class MostRecentlyUsedService : IMostRecentlyUsedService
+    {
+        public string ReportProfileImportExportPath { get; set; } = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the host's database layer: a unit of work over in-memory repositories.
 using System.Collections.Generic;
 using System.Linq;
-using Ident.ObjectModel.Profiles;
+using Ident.Infrastructure.Interfaces;
 using Ident.ObjectModel.Profiles.Report;
 using Qiagen.ApplicationFramework.Foundation.Data;
 

@@ -5,6 +5,7 @@ using Ident.ObjectModel.AuditTrail;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Profiles.Assay;
+using Ident.ObjectModel.Profiles.Report;
 using Ident.ObjectModel.Versioning;
 using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.QiaAuth.Model;
@@ -26,6 +27,20 @@ namespace Ident.Infrastructure.Interfaces
     public interface ISessionController
     {
         ISession CurrentSession { get; }
+
+        bool CurrentUserHasPermission(Permissions permission);
+    }
+
+    /// <summary>What a user may do.</summary>
+    public enum Permissions
+    {
+        PermissionToChangeReportProfileSettings
+    }
+
+    /// <summary>The folders that the user chose last.</summary>
+    public interface IMostRecentlyUsedService
+    {
+        string ReportProfileImportExportPath { get; set; }
     }
 
     public interface ISystemSettingsRepository
@@ -41,6 +56,17 @@ namespace Ident.Infrastructure.Interfaces
     public interface IApplicationVersionRepository
     {
         ApplicationVersion GetApplicationVersion();
+    }
+
+    public interface IReportProfileRepository
+    {
+        IEnumerable<ReportProfile> GetAll();
+
+        ReportProfile GetByName(string name);
+
+        void SaveOrUpdate(ReportProfile reportProfile);
+
+        void Delete(ReportProfile reportProfile);
     }
 
     public interface IAssayProfileRepository

@@ -13,4 +13,11 @@ namespace Ident.Infrastructure.Services
     {
         string LimsExportVersion { get; }
     }
+
+    /// <summary>Tells which edition of the application is installed.</summary>
+    public interface IIdentEditionService
+    {
+        /// <summary>True in the maker's own edition, where the maker's report profiles may be changed.</summary>
+        bool ISQiagenEditionInstalled();
+    }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the framework's persistence contracts (Qiagen.ApplicationFramework.Foundation.Data).
 using System;
+using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Qiagen.ApplicationFramework.Internationalization;
 
 namespace Qiagen.ApplicationFramework.Foundation.Data
 {
@@ -16,5 +18,15 @@ namespace Qiagen.ApplicationFramework.Foundation.Data
     public interface ITransaction : IDisposable
     {
         void Commit();
+    }
+
+    /// <summary>The database could not be read or written.</summary>
+    [Serializable]
+    public class PersistenceException : QiagenException
+    {
+        public PersistenceException(MessageWrapper message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
     }
 }

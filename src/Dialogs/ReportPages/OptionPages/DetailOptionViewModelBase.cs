@@ -1,5 +1,4 @@
 using Ident.ObjectModel.Profiles.Report;
-using Ident.ReportExport.Reporting;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
 using Unity;
 

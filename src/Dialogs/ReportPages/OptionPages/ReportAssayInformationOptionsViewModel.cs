@@ -1,7 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using Ident.ObjectModel.Behaviors;
 using Ident.ObjectModel.Profiles.Report;
-using Ident.ReportExport.Reporting;
 using Unity;
 
 namespace Ident.ReportExport.Dialogs.ReportPages.OptionPages

@@ -1,8 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using Ident.ObjectModel.Events;
-using Ident.ObjectModel.Messenger;
 using Ident.ObjectModel.Profiles.Report;
-using Ident.ReportExport.Reporting;
 using Unity;
 
 namespace Ident.ReportExport.Dialogs.ReportPages.OptionPages

@@ -8,4 +8,9 @@ namespace Qiagen.ApplicationFramework.Foundation.Utility.Wrappers
     {
         void Invoke(Action action);
     }
+
+    /// <summary>The message loop of the user interface thread, which a modal dialog keeps running.</summary>
+    public interface IComponentDispatcher
+    {
+    }
 }
