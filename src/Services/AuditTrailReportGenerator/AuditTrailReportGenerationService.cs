@@ -6,7 +6,6 @@ using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Ident.Infrastructure.QiaReporting;
 using Ident.ObjectModel.AuditTrail;
-using Ident.ObjectModel.Common;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ReportExport.Resources;
 using Microsoft.Practices.Composite.Events;
@@ -63,10 +62,10 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
         public void GenerateAuditTrailReportAsync(ServiceHandle handle, List<AuditTrailMessage> auditTrailMessages, AuditTrailFilterTO auditTrailFilterTO, bool verifyAllContextsSelected, string auditTrailReportFileName)
         {
             AuditTrailReportPayload reportPayload = new AuditTrailReportPayload();
-            reportPayload.SetAuditTrailMessagesFilterSettings(auditTrailFilterTO);
+            reportPayload.Filter = auditTrailFilterTO;
             reportPayload.AuditTrailMessages = auditTrailMessages;
-            reportPayload.SetVerifyContextFilter(verifyAllContextsSelected);
-            reportPayload.SetExportFileName(auditTrailReportFileName);
+            reportPayload.VerifyContextFilter = verifyAllContextsSelected;
+            reportPayload.TargetPath = auditTrailReportFileName;
             // The file name in the payload is used only as text in the report footer; nothing is
             // written to that path here.
             this.StartThread(handle, reportPayload);
@@ -151,7 +150,7 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                 if (QiaReport.EnvironmentIsRs) return;
 
                 AuditTrailReportPayload reportPayload = (AuditTrailReportPayload)data;
-                fileName = reportPayload.GetExportFileName();
+                fileName = reportPayload.TargetPath;
 
                 var reportDataSources = new List<ReportDataSource>();
 
@@ -352,7 +351,7 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                     // Kept in a field because GenerateReportHeader reads the logo from it later.
                     systemSettings = container.Resolve<ISystemSettingsRepository>().GetSystemSettingsByReportSettingsPrefetched();
 
-                    PopulateFilterSettingsDataset(reportPayload.GetAuditTrailMessagesFilterSettings(), reportPayload.GetVerifyContextFilter(), dataSources);
+                    PopulateFilterSettingsDataset(reportPayload.Filter, reportPayload.VerifyContextFilter, dataSources);
                     PopulateAuditTrailsDataset(reportPayload.AuditTrailMessages, dataSources);
                 }
             }

@@ -13,6 +13,7 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
         public AuditTrailFilterTO Filter { get; set; }
         public List<AuditTrailMessage> AuditTrailMessages { get; set; }
         public bool IsWithRevisionText { get; set; }
+        public bool VerifyContextFilter { get; set; }
         public string TargetPath { get; set; }
     }
 }

@@ -49,6 +49,11 @@ namespace Ident.Infrastructure.Host
     {
         public List<UserInfo> Users { get; } = new List<UserInfo>();
 
+        public IEnumerable<UserInfo> AllUsers
+        {
+            get { return Users; }
+        }
+
         public UserInfo GetUser(string userName)
         {
             var user = Users.FirstOrDefault(u => u.UserName == userName);

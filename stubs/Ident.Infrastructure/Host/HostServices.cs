@@ -7,6 +7,7 @@ using Ident.Infrastructure.Services.LIMSExport;
 using Microsoft.Practices.Composite.Events;
 using Qiagen.ApplicationFramework.Foundation.Data;
 using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.ApplicationFramework.Foundation.Services;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
 using Qiagen.ApplicationFramework.Presentation.Dialogs;
@@ -48,6 +49,7 @@ namespace Ident.Infrastructure.Host
             container.RegisterType<ILimsExportDetailsService, LimsExportDetailsService>();
             container.RegisterType<IIdentEditionService, IdentEditionService>(new ContainerControlledLifetimeManager());
             container.RegisterType<IMostRecentlyUsedService, MostRecentlyUsedService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ISecurityConfiguration, SecurityConfiguration>(new ContainerControlledLifetimeManager());
             container.RegisterType<IComponentDispatcher, ComponentDispatcher>(new ContainerControlledLifetimeManager());
             return container;
         }

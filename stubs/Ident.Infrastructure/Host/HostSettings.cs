@@ -6,6 +6,7 @@ using Ident.Infrastructure.Services;
 using Ident.ObjectModel.ApplicationSettings;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Versioning;
+using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.QiaAuth.Model;
 
 namespace Ident.Infrastructure.Host
@@ -19,6 +20,11 @@ namespace Ident.Infrastructure.Host
         public ApplicationVersion ApplicationVersion { get; set; } = new ApplicationVersion { ApplicationNewVersion = new QiagenVersion { MajorVersion = 1 } };
 
         public SystemSettings GetSystemSettingsPrefetched()
+        {
+            return SystemSettings;
+        }
+
+        public SystemSettings GetSystemSettingsByReportSettingsPrefetched()
         {
             return SystemSettings;
         }
@@ -65,5 +71,10 @@ namespace Ident.Infrastructure.Host
     public class MostRecentlyUsedService : IMostRecentlyUsedService
     {
         public string ReportProfileImportExportPath { get; set; } = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+    }
+
+    public class SecurityConfiguration : ISecurityConfiguration
+    {
+        public string ApplicationVersion { get; set; } = "1.0.0";
     }
 }

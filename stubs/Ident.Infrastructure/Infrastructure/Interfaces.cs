@@ -46,6 +46,9 @@ namespace Ident.Infrastructure.Interfaces
     public interface ISystemSettingsRepository
     {
         SystemSettings GetSystemSettingsPrefetched();
+
+        /// <summary>The system settings, with the report settings read at once.</summary>
+        SystemSettings GetSystemSettingsByReportSettingsPrefetched();
     }
 
     public interface ILocalSettingsRepository

@@ -2,6 +2,8 @@
 // module implements.
 using System.Collections.Generic;
 using System.IO;
+using Ident.Infrastructure.TransferObjects;
+using Ident.ObjectModel.AuditTrail;
 using Microsoft.Reporting.WinForms;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 
@@ -26,5 +28,12 @@ namespace Ident.Infrastructure.Interfaces.ReportGenerator
         void SavePdf(byte[] content, string path, string userPassword, string ownerPassword);
 
         void PreviewReport(string fileName);
+    }
+
+    public interface IAuditTrailReportGenerationService
+    {
+        void GenerateAuditTrailReportAsync(ServiceHandle handle, List<AuditTrailMessage> auditTrailMessages, AuditTrailFilterTO auditTrailFilterTO, bool verifyAllContextsSelected, string auditTrailReportFileName);
+
+        void CancelGenerateAuditTrailReport(ServiceHandle handle);
     }
 }

@@ -18,6 +18,12 @@ namespace Ident.ObjectModel.AuditTrail
     {
         public int ExperimentId { get; set; }
 
+        public string ExperimentName { get; set; }
+
+        public int MessageId { get; set; }
+
+        public AuditTrailContext Context { get; set; }
+
         public string MessageInSystemLanguage { get; set; }
 
         public DateTime LogTime { get; set; }

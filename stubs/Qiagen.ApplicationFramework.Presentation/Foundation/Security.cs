@@ -24,4 +24,10 @@ namespace Qiagen.ApplicationFramework.Foundation.Security
     public class SessionStateChangedEvent : CompositePresentationEvent<SessionStateChangedEventArgument>
     {
     }
+
+    /// <summary>The application's security settings.</summary>
+    public interface ISecurityConfiguration
+    {
+        string ApplicationVersion { get; }
+    }
 }

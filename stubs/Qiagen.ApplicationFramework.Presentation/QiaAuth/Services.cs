@@ -1,4 +1,5 @@
 // Stand-in for the framework's user management contract (Qiagen.QiaAuth.Services).
+using System.Collections.Generic;
 using Qiagen.QiaAuth.Model;
 
 namespace Qiagen.QiaAuth.Services
@@ -7,5 +8,7 @@ namespace Qiagen.QiaAuth.Services
     {
         /// <summary>The user of that name; an ArgumentException where there is none.</summary>
         UserInfo GetUser(string userName);
+
+        IEnumerable<UserInfo> AllUsers { get; }
     }
 }
