@@ -1,4 +1,3 @@
-using Qiagen.ApplicationFramework.Foundation.Resources;
 using Qiagen.ApplicationFramework.Presentation.Commands;
 using Qiagen.ApplicationFramework.Presentation.Regions;
 

@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using Ident.Controls;
 using Ident.Infrastructure.BaseClasses;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
@@ -15,11 +14,8 @@ using Ident.ReportExport.Services.LIMSExport;
 using Ident.ReportExport.Services.ReportGenerator;
 using Ident.ReportExport.Services.ReportProfileImportExport;
 using Ident.ReportExport.Services;
-using Ident.ReportExport.ViewModels;
 using Microsoft.Practices.Composite.Modularity;
 using Unity;
-using Qiagen.ApplicationFramework.Foundation.Logging.LoggingFramework;
-using Qiagen.ApplicationFramework.Foundation.Logging.NLogLogger;
 using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.ApplicationFramework.Presentation.Utility;
 

@@ -27,6 +27,7 @@ namespace Ident.ReportExport.Tests
         private readonly AssayProfileKey _key = new AssayProfileKey { Name = "Flu", Version = "1.0", Mode = "Closed" };
         private readonly Experiment _experiment;
         private readonly List<Sample> _released = new List<Sample>();
+        private static readonly Guid RunId = Guid.NewGuid();
 
         public LIMSResultExportTests()
         {
@@ -37,7 +38,7 @@ namespace Ident.ReportExport.Tests
             profile.TargetProfiles.Add(new TargetProfile { Name = "IC", TargetType = TargetType.Internal });
             data.AssayProfiles.Add(profile);
             data.Instruments.Add(new Instrument { SerialNumber = "SN-1", Name = "Cycler 1" });
-            _experiment = new Experiment { Id = 7, Name = "Run 7", InstrumentSerialNumber = "SN-1", OperatorName = "labuser", RunResult = new RunResult { StartTime = DateTime.UtcNow } };
+            _experiment = new Experiment { Id = RunId, Name = "Run 7", InstrumentSerialNumber = "SN-1", OperatorName = "labuser", RunResult = new RunResult { StartTime = DateTime.UtcNow } };
             var assay = new Assay { AssayProfileKey = _key, ProfileName = "Flu", ProfileVersion = QiagenVersion.Parse("1.0.0"), AnalysisResult = new AssayAnalysisResult { AssayStatus = AssayStatus.Valid } };
             _experiment.Assays.Add(assay);
             for (var i = 0; i < 2; i++)
@@ -52,9 +53,9 @@ namespace Ident.ReportExport.Tests
                 assay.Samples.Add(sample);
                 _released.Add(sample);
             }
-            data.AuditTrailMessages.Add(new AuditTrailMessage { ExperimentId = 7, MessageInSystemLanguage = "Run started", UserId = "labuser" });
-            data.AuditTrailMessages.Add(new AuditTrailMessage { ExperimentId = 7, MessageInSystemLanguage = "Samples released", UserId = "labuser", SignatureRelated = true });
-            data.AuditTrailMessages.Add(new AuditTrailMessage { ExperimentId = 8, MessageInSystemLanguage = "Other run" });
+            data.AuditTrailMessages.Add(new AuditTrailMessage { ExperimentId = RunId, MessageInSystemLanguage = "Run started", UserId = "labuser" });
+            data.AuditTrailMessages.Add(new AuditTrailMessage { ExperimentId = RunId, MessageInSystemLanguage = "Samples released", UserId = "labuser", SignatureRelated = true });
+            data.AuditTrailMessages.Add(new AuditTrailMessage { ExperimentId = System.Guid.NewGuid(), MessageInSystemLanguage = "Other run" });
         }
 
         public void Dispose()

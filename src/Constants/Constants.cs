@@ -9,5 +9,22 @@ namespace Ident.ReportExport.Constants
         /// The format that reports are rendered in.
         /// </summary>
         public const string REPORT_FORMAT = "PDF";
+
+        /// <summary>
+        /// Names the report variable that holds a graphics image: the prefix and its number.
+        /// </summary>
+        public const string VariableGraphicsPrefix = "Graphics";
+
+        /// <summary>
+        /// The image expression that reads a graphics variable: the opening part, the number, the closing part.
+        /// </summary>
+        public const string VariableParameter = "=System.Convert.FromBase64String(Variables!" + VariableGraphicsPrefix;
+
+        public const string VariableParameterClosingBrackets = ".Value)";
+
+        /// <summary>
+        /// The data set of the comment table.
+        /// </summary>
+        public const string ReportDataSourceCommentDataSet = "DataSetComment";
     }
 }

@@ -10,7 +10,6 @@ using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
 using Qiagen.ApplicationFramework.Foundation.Logging;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
-using Ident.Infrastructure.Events;
 
 namespace Ident.ReportExport.Services.LIMSExport
 {

@@ -4,27 +4,20 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Threading;
-using Ident.ControlsLibrary.Helpers;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Ident.Infrastructure.QiaReporting;
 using Ident.Infrastructure.Reporting;
-using Ident.Infrastructure.Services.Application;
 using Ident.Infrastructure.TransferObjects;
-using Ident.ObjectModel.ApplicationTypes.ApplicationRolesAndPrivileges;
-using Ident.ObjectModel.Configuration;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Profiles.Assay;
-using Ident.ObjectModel.Results.Curve;
-using Ident.ReportExport.Logging;
 using Ident.ReportExport.Resources;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Unity;
 using Microsoft.Reporting.WinForms;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Exceptions;
-using Qiagen.ApplicationFramework.Foundation.Logging.Increment1;
 using Qiagen.ApplicationFramework.Internationalization;
 
 namespace Ident.ReportExport.Services.ReportGenerator
@@ -54,7 +47,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 string experimentName = payload.ExperimentName;
                 AssayProfileKey assayKey = payload.AssayKey;
                 List<SampleIdentifierTO> sampleIdentifiers = payload.Samples;
-                Report = payload.ReportProfile;
+                ReportProfile = payload.ReportProfile;
                 _reportFileName = payload.ReportFileName;
                 _takeAllTestSamples = payload.TakeAllTestSamples;
                 ReportSelectedUnit = payload.ReportSelectedUnit;
@@ -196,17 +189,17 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                     if (!ShouldStop())
                     {
-                        _reportStream = new MemoryStream();
-                        _qiaReport.TransformToRdlc(_reportStream);
+                        _memoryStream = new MemoryStream();
+                        _qiaReport.TransformToRdlc(_memoryStream);
                         // Rewind after writing so the receiver reads the layout from the start.
                         // Left at the end, the stream would read as empty.
-                        _reportStream.Position = 0;
+                        _memoryStream.Position = 0;
                     }
 
                     // The completed event is sent on both the finished path and the stopped path.
                     // The ShouldStop() value tells the receiver whether the stream holds a full
                     // layout.
-                    SendCompletedEvent(new ReportGenerationCompletedArgs(null, ShouldStop(), Handle, null, reportDataSources, _reportStream));
+                    SendCompletedEvent(new ReportGenerationCompletedArgs(null, ShouldStop(), Handle, null, reportDataSources, _memoryStream));
                     return;
                 }
 
@@ -220,7 +213,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Stopped with no sample set: the completed event still goes out, flagged as
                 // stopped, so the caller is never left waiting.
-                SendCompletedEvent(new ReportGenerationCompletedArgs(null, ShouldStop(), Handle, null, reportDataSources, _reportStream));
+                SendCompletedEvent(new ReportGenerationCompletedArgs(null, ShouldStop(), Handle, null, reportDataSources, _memoryStream));
             }
 
             /// <summary>
@@ -242,9 +235,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // This exits every pushed frame and shuts down the calling thread's dispatcher. It
                 // must be the last step, because operations queued on that dispatcher afterwards
                 // are not processed.
-                Dispatcher.ExitAllFrames();
+                System.Windows.Threading.Dispatcher.ExitAllFrames();
                 
-               Dispatcher.CurrentDispatcher.InvokeShutdown();
+               System.Windows.Threading.Dispatcher.CurrentDispatcher.InvokeShutdown();
             }
             /// <summary>
             ///  This function will extract RawData Image and add to ReportParametersList
@@ -254,22 +247,22 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // Calibrators are listed before test samples. Each plot method re-initializes the
                 // plot service with this same list, so each can run on its own.
                 List<Sample> sampleList = new List<Sample>();
-                sampleList.AddRange(_CalibratorCollectionToBeReported);
-                sampleList.AddRange(_TestSampleCollectionToBeReported);
-               _experimentPlotDataService.Initialize(ReportSelectedSampleSet, ReportSelectedAssay, sampleList, false, ReportSelectedUnit);
+                sampleList.AddRange(ControlSample);
+                sampleList.AddRange(TestSample);
+               _experimentPlotDataService.Initialize(ReportSelectedSampleSet, Profile, sampleList, false, ReportSelectedUnit);
 
-               foreach (TargetProfile targetProfile in ReportSelectedAssay.TargetProfiles)
+               foreach (TargetProfile targetProfile in Profile.TargetProfiles)
                {
                    // Raw data images are produced only for Internal, External and Alternate
                    // targets. Other target types get no image.
                    if (targetProfile.TargetType == TargetType.Internal || targetProfile.TargetType == TargetType.External || targetProfile.TargetType == TargetType.Alternate)
                    {
-                       if (Report.Graphics.ShowRawData)
+                       if (ReportProfile.Graphics.ShowRawData)
                        {
                            // One entry per qualifying target, keyed by the localized label
                            // formatted with the target name. The Raw Data graphics setting decides
                            // whether any entry is added.
-                           _reportParametersList.Add(StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_Graphics_RawData, targetProfile.Name), _experimentPlotDataService.GetRawDataImage(ReportSelectedAssay, targetProfile.Name));
+                           _reportParametersList.Add(StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_Graphics_RawData, targetProfile.Name), _experimentPlotDataService.GetRawDataImage(Profile, targetProfile.Name));
                        }
                    }
                }
@@ -282,19 +275,19 @@ namespace Ident.ReportExport.Services.ReportGenerator
             private void SetProcessedData()
             {
                 List<Sample> sampleList = new List<Sample>();
-                sampleList.AddRange(_CalibratorCollectionToBeReported);
-                sampleList.AddRange(_TestSampleCollectionToBeReported);
-               _experimentPlotDataService.Initialize(ReportSelectedSampleSet, ReportSelectedAssay, sampleList, false, ReportSelectedUnit);
+                sampleList.AddRange(ControlSample);
+                sampleList.AddRange(TestSample);
+               _experimentPlotDataService.Initialize(ReportSelectedSampleSet, Profile, sampleList, false, ReportSelectedUnit);
                
-               foreach (TargetProfile targetProfile in ReportSelectedAssay.TargetProfiles)
+               foreach (TargetProfile targetProfile in Profile.TargetProfiles)
                {
                    // This uses the same target-type filter as the raw data images. Processed
                    // images are added only when the profile enables them.
                    if (targetProfile.TargetType == TargetType.Internal || targetProfile.TargetType == TargetType.External || targetProfile.TargetType == TargetType.Alternate)
                    {
-                       if (Report.Graphics.ShowProcessedData)
+                       if (ReportProfile.Graphics.ShowProcessedData)
                        {
-                           _reportParametersList.Add(StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_Graphics_ProcessedData, targetProfile.Name), _experimentPlotDataService.GetProcessedDataImage(ReportSelectedAssay, targetProfile.Name));
+                           _reportParametersList.Add(StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_Graphics_ProcessedData, targetProfile.Name), _experimentPlotDataService.GetProcessedDataImage(Profile, targetProfile.Name));
                        }
                    }
                }
@@ -306,17 +299,17 @@ namespace Ident.ReportExport.Services.ReportGenerator
             private void SetStandardCurveData()
             {
                 List<Sample> sampleList = new List<Sample>();
-                sampleList.AddRange(_CalibratorCollectionToBeReported);
-                sampleList.AddRange(_TestSampleCollectionToBeReported);
-               _experimentPlotDataService.Initialize(ReportSelectedSampleSet, ReportSelectedAssay, sampleList, false, ReportSelectedUnit);
+                sampleList.AddRange(ControlSample);
+                sampleList.AddRange(TestSample);
+               _experimentPlotDataService.Initialize(ReportSelectedSampleSet, Profile, sampleList, false, ReportSelectedUnit);
                
-               foreach (TargetProfile targetProfile in ReportSelectedAssay.TargetProfiles)
+               foreach (TargetProfile targetProfile in Profile.TargetProfiles)
                {
                    // Standard curves exist only for Alternate targets, unlike the raw and
                    // processed images.
                    if (targetProfile.TargetType == TargetType.Alternate)
                    {
-                       if (Report.Graphics.ShowStandardCurve)
+                       if (ReportProfile.Graphics.ShowStandardCurve)
                        {
 
                            // The plot service returns a path to the image, and that path is stored

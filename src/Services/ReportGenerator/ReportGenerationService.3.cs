@@ -5,30 +5,19 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using Ident.Infrastructure;
-using Ident.Infrastructure.Constants;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces;
-using Ident.Infrastructure.Interfaces.Plugins;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Ident.Infrastructure.QiaReporting;
-using Ident.Infrastructure.QiaReporting.QiaReportDataSources;
 using Ident.Infrastructure.QiaReporting.QiaReportItems;
-using Ident.Infrastructure.QiaReporting.QiaReportParameters;
 using Ident.Infrastructure.QiaReporting.QiaReportRegions;
 using Ident.Infrastructure.QiaReporting.QiaReportStyles;
 using Ident.Infrastructure.TransferObjects;
-using Ident.ObjectModel;
-using Ident.ObjectModel.Analysis;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Experiments.QIAsymphony.ThirdLevel;
-using Ident.ObjectModel.NonQ_Support;
-using Ident.ObjectModel.Plugin;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ReportExport.Report_Generation.ReportGenerator;
-using Ident.ReportExport.Views.ReportGenerator.Models;
-using Ident.ReportExport.Views.ReportViewFilter.Models;
 using Unity;
 using Microsoft.Reporting.WinForms;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
@@ -36,10 +25,11 @@ using Qiagen.ApplicationFramework.Foundation.Data;
 using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
 using Qiagen.QiaAuth.Services;
-using Constants = Ident.ReportExport.Constants.Constants;
 
 namespace Ident.ReportExport.Services.ReportGenerator
 {
+    using Constants = Ident.ReportExport.Constants.Constants;
+
     public partial class ReportGenerationService :
         AsyncServiceBase,
         IReportGenerationService
@@ -53,18 +43,18 @@ namespace Ident.ReportExport.Services.ReportGenerator
             /// <summary>
             /// Initializes the assay profile cache (if necessary)
             /// </summary>
-            private void InitializeAssayProfileCache(Experiment experiment)
+            private void InitializeAssayProfileCache(Experiment Experiment)
             {
-                foreach (Assay assay in experiment.Assays)
+                foreach (Assay assay in Experiment.Assays)
                 {
                     // Each profile is loaded and checked only once per key. The cache stores a
                     // deep clone, not the instance returned by the manager.
-                    if (!assayProfileCache.ContainsKey(assay.AssayProfileKey))
+                    if (!_assayProfiles.ContainsKey(assay.AssayProfileKey))
                     {
-                        AssayProfile loadedAssayProfile = profileManager.GetByNameVersionAndMode(assay.AssayProfileKey);
-                        assayProfileCache.Add(assay.AssayProfileKey, loadedAssayProfile.DeepCloneWithoutPersistenceInformation());
+                        AssayProfile loadedAssayProfile = _assayProfileRepository.GetByNameVersionAndMode(assay.AssayProfileKey);
+                        _assayProfiles.Add(assay.AssayProfileKey, loadedAssayProfile.DeepCloneWithoutPersistenceInformation());
 
-                        IPluginBehaviorService pluginBehaviorService = container.Resolve<IPluginManager>().Resolve<IPluginBehaviorService>(loadedAssayProfile.PluginKey);
+                        IPluginBehaviorService pluginBehaviorService = _container.Resolve<IPluginManager>().Resolve<IPluginBehaviorService>(loadedAssayProfile.PluginKey);
 
                         // A single plugin without curve visualization turns graphics off for the
                         // whole report. This method never sets the flag back to true.
@@ -72,6 +62,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         {
                             showGraphics = false;
                         }
+
+                        workflowExportCapability &= pluginBehaviorService.IsWorkflowExportSupported;
                     }
                 }
             }
@@ -91,12 +83,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 double graphicsImageHeight = 7.0;
                 // This counts the targets that do have graphics. It is also the first index
                 // treated as a target without graphics.
-                int totalGraphicsCount = listContainingTargetAndTitlePair.Count - targetsWithoutGraphicsReport.Count;
+                int totalGraphicsCount = _reportParametersList.Count - _curveData.Count;
 
-                if (listContainingTargetAndTitlePair.Count > 0)
+                if (_reportParametersList.Count > 0)
                 {
                     double sectionHeadlineHeight = 0.8;
-                    QiaReportRectangle graphicsReportSectionRectangle = new QiaReportRectangle(leftPositionOfSectiononPage, topPositionOfSectioninCurrentPage, imageWidth, 1.5, Color.Transparent);
+                    QiaReportRectangle graphicsReportSectionRectangle = new QiaReportRectangle(leftPositionOfSectiononPage, _currentHeight, imageWidth, 1.5, Color.Transparent);
                     // This keeps the headline and its underline on the same page.
                     graphicsReportSectionRectangle.Style.KeepTogether = true;
 
@@ -109,21 +101,21 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     QiaReportRectangle graphicsHeadLineUnderline = new QiaReportRectangle(0.0, sectionHeadlineHeight, imageWidth, 0.01, ReportHelper.DarkBlue);
                     graphicsReportSectionRectangle.ReportItems.Add(graphicsHeadLineUnderline);
 
-                    BasicReportRegion externalControlControlMainReportPart = mainReport.Body as BasicReportRegion;
+                    BasicReportRegion externalControlControlMainReportPart = _qiaReport.Body as BasicReportRegion;
                     externalControlControlMainReportPart.Items.Add(graphicsReportSectionRectangle);
 
                     // The net shift moves the next section 2.1 cm down, less the standard vertical
                     // gap, below the 1.5 cm headline block.
-                    topPositionOfSectioninCurrentPage -= VERTICAL_DISTANCE_IN_CM;
-                    topPositionOfSectioninCurrentPage += 2.1;
+                    _currentHeight -= VERTICAL_DISTANCE_IN_CM;
+                    _currentHeight += 2.1;
 
-                    foreach (KeyValuePair<string, string> curPair in listContainingTargetAndTitlePair)
+                    foreach (KeyValuePair<string, string> curPair in _reportParametersList)
                     {
                         // Pairs with an empty value add nothing and do not consume a variable
                         // index. The index mapping below relies on this.
                         if (!string.IsNullOrEmpty(curPair.Value))
                         {
-                            QiaReportRectangle qGraphicsTable = new QiaReportRectangle(leftPositionOfSectiononPage, topPositionOfSectioninCurrentPage, 10.0, 1.0, Color.Transparent);
+                            QiaReportRectangle qGraphicsTable = new QiaReportRectangle(leftPositionOfSectiononPage, _currentHeight, 10.0, 1.0, Color.Transparent);
                             double curPositionInTable = 0.0;
                             qGraphicsTable.Style.Border.Default.Style = BorderStyle.None;
                             qGraphicsTable.Style.KeepTogether = true;
@@ -136,10 +128,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
                             curPositionInTable += sectionHeadlineHeight + 0.5;
 
                             //Graphic image
-                            mainReport.AddVariable(Constants.VariableGraphicsPrefix + variableIndex, curPair.Value);
+                            _qiaReport.AddVariable(Constants.VariableGraphicsPrefix + variableIndex, curPair.Value);
                             // The image source is an expression built from the same variableIndex.
                             // Changing either naming scheme alone leaves the image without data.
-                            graphicsvariableImg = new QiaReportImage(0.0, 0.0, graphicsImageWidth, graphicsImageHeight, MIMEType.imagepng, Constants.VariableParameter + variableIndex + Constants.VariableParameterClosingBrackets)
+                            graphicsvariableImg = new QiaReportImage(0.0, 0.0, graphicsImageWidth, graphicsImageHeight, MIMEType.png, Constants.VariableParameter + variableIndex + Constants.VariableParameterClosingBrackets)
                             {
                                 Name = Constants.VariableGraphicsPrefix + Convert.ToString(variableIndex, CultureInfo.CurrentCulture),
                                 Style = { Sizing = Sizing.Fit }
@@ -153,18 +145,18 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                             qGraphicsTable.ReportItems.Add(qreportgraphicsrectangle);
 
-                            (mainReport.Body as BasicReportRegion).Items.Add(qGraphicsTable);
+                            (_qiaReport.Body as BasicReportRegion).Items.Add(qGraphicsTable);
                             // The next target table starts below this one's extent plus the
                             // standard gap.
-                            topPositionOfSectioninCurrentPage = topPositionOfSectioninCurrentPage + qGraphicsTable.Extent.Height + VERTICAL_DISTANCE_IN_CM;
+                            _currentHeight = _currentHeight + qGraphicsTable.Extent.Height + VERTICAL_DISTANCE_IN_CM;
 
                             // The last entries with a non-empty value are matched in order to
-                            // targetsWithoutGraphicsReport, and each gets a standard curve details
+                            // _curveData, and each gets a standard curve details
                             // table. With 5 pairs and 2 targets without graphics,
                             // totalGraphicsCount is 3, so indexes 3 and 4 map to elements 0 and 1.
                             if (variableIndex >= totalGraphicsCount)
                             {
-                                TargetProfile targetProfileWithoutGraphicsData = targetsWithoutGraphicsReport.ElementAt(variableIndex - totalGraphicsCount);
+                                TargetProfile targetProfileWithoutGraphicsData = _curveData.ElementAt(variableIndex - totalGraphicsCount);
                                 CreateStandardCurveDetailsTable(targetProfileWithoutGraphicsData.Name);
                             }
 
@@ -180,6 +172,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 //Initial release details will be set as the minimum date of DateTime.
                 SetInitialReleaseDetails();
+                ReportGenerationTime = DateTime.Now;
 
                 List<string> errorList = new List<string>();
                 List<string> warningList = new List<string>();
@@ -199,43 +192,43 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 PluginKey pluginKey = null;
                 QiagenVersion pluginVersion = null;
 
-                userCollection = container.Resolve<IUserManagementService>().AllUsers;
+                Adusers = _container.Resolve<IUserManagementService>().AllUsers;
 
                 // All repository reads happen inside this unit of work. The data-source building
                 // after the block uses only what was loaded here.
-                using (container.Resolve<IUnitOfWorkFactory>().Create())
+                using (_container.Resolve<IUnitOfWorkFactory>().Create())
                 {
-                    experiment = container.Resolve<IExperimentRepositoryProxy>().GetByNamePrefetched(experimentName);
+                    Experiment = _container.Resolve<IExperimentRepositoryProxy>().GetByNamePrefetched(experimentName);
 
-                    // If no experiment has this name, the method returns without adding any data
+                    // If no Experiment has this name, the method returns without adding any data
                     // source to dataSources.
-                    if (experiment == null)
+                    if (Experiment == null)
                     {
                         return;
                     }
 
-                    experiment.DeepCloneWithoutPersistenceInformation();
+                    Experiment.DeepCloneWithoutPersistenceInformation();
 
                     // Check if there are Assays with status "ImportSucceded", get the number of items.
                     CheckAssayImportStatus();
 
                     // The cache must be filled before the selected profile is read from it.
-                    // assayKey must belong to one of the experiment's assays, or the dictionary
+                    // assayKey must belong to one of the Experiment's assays, or the dictionary
                     // lookup throws.
-                    InitializeAssayProfileCache(experiment);
+                    InitializeAssayProfileCache(Experiment);
 
 
                     // Get the PluginKey and PluginVersion of the selected assay profile.
-                    assayProfile = assayProfileCache[assayKey];
-                    pluginKey = assayProfile.PluginKey;
-                    pluginVersion = assayProfile.OriginalPluginVersion;
+                    Profile = _assayProfiles[assayKey];
+                    pluginKey = Profile.PluginKey;
+                    pluginVersion = Profile.OriginalPluginVersion;
 
                     // Assays not matching assayKey are dropped only after the profile cache is
                     // built. showGraphics therefore reflects the plugins of every assay in the
-                    // experiment, while later steps, including the comment check, see only the
+                    // Experiment, while later steps, including the comment check, see only the
                     // selected assay.
-                    List<Assay> assaysToDelete = experiment.Assays.Where(a => !assayKey.Equals(a.AK)).ToList();
-                    experiment.Assays.RemoveRange(assaysToDelete);
+                    List<Assay> assaysToDelete = Experiment.Assays.Where(a => !assayKey.Equals(a.AssayProfileKey)).ToList();
+                    Experiment.Assays.RemoveRange(assaysToDelete);
 
                     // Get the report and worklist system settings
                     GetReportWorklistSystemSettings();
@@ -251,22 +244,23 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                     // Errors are copied here because the run information data source reads them
                     // after the unit of work ends.
-                    errorList.AddRange(experiment.Errors);
-                    warningList.AddRange(experiment.Warnings);
+                    errorList.AddRange(Experiment.Errors);
+                    warningList.AddRange(Experiment.Warnings);
 
 
                     // After the removal above, this returns the remaining matching assay, or null
                     // if none matched.
-                    selAssay = experiment.Assays.Where(a => assayKey.Equals(a.AK)).FirstOrDefault();
+                    selAssay = Experiment.Assays.Where(a => assayKey.Equals(a.AssayProfileKey)).FirstOrDefault();
+                    ReportSelectedSampleSet = selAssay;
 
                     //Load the Sample data
                     PopulateSamplesAndControls(selAssay, samples, auditSamples);
 
-                    // This step needs assayProfile, which is set above, because the plugin is
+                    // This step needs Profile, which is set above, because the plugin is
                     // resolved from its PluginKey.
                     SetPluginSpecificSetting(selAssay);
 
-                    // Check if the file is QIAsymphony experiment.
+                    // Check if the file is QIAsymphony Experiment.
                     parameterSetName = CheckQIAsymphonyInformation(spLoadedKitExperiment);
 
                     CheckSampleElutionVolume();
@@ -285,7 +279,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 if (ShowUpstreamProcessDetailsSection())
                 {
-                    dataSources.Add(GetUpstreamProcessDetailsDataSource(experiment.QIAsymphonyInformation, parameterSetName));
+                    dataSources.Add(GetUpstreamProcessDetailsDataSource(Experiment.QIAsymphonyInformation, parameterSetName));
                 }
 
                 AddSampleControlDataSource(samples, dataSources, selAssay, commonSample, sampleSampleIdList);
@@ -293,7 +287,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 AddAuditTrailDataSource(dataSources, auditTrailInfo);
 
                 // Get graphical criteria and plot data.   
-                if (ReportColumnsAndRows.ShowGraphics)
+                if (ReportProfile.ShowGraphics)
                 {
                     // Graphics are plotted only when the view filter asks for them and every assay
                     // plugin supports curve visualization.
@@ -309,8 +303,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void SetInitialReleaseDetails()
             {
-                systemDateTime = DateTime.MinValue;
-                releaseDate = DateTime.MinValue;
+                beginTime = DateTime.MinValue;
+                endTime = DateTime.MinValue;
                 dateOfRelease = DateTime.MinValue;
                 releaseUserId = String.Empty;
             }
@@ -345,14 +339,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 if (ShowFlagSection())
                 {
                     PopulateFlagUpstreamMessages(assay, samples);
-                    dataSources.Add(new ReportDataSource("DataSetFlag", flagReportDataSetFlag));
+                    dataSources.Add(new ReportDataSource("DataSetFlag", UpstreamMessages));
                 }
             }
 
             private void GetReportWorklistSystemSettings()
             {
-                reportWorklistSystemSettings = container.Resolve<ISystemSettingsRepository>().GetSystemSettingsByReportSettingsPrefetched();
-                worklistSystemSettings = container.Resolve<ISystemSettingsRepository>().GetSystemSettingsByWorklistSettingsPrefetched();
+                SystemSettings = _container.Resolve<ISystemSettingsRepository>().GetSystemSettingsByReportSettingsPrefetched();
+                worklistSystemSettings = _container.Resolve<ISystemSettingsRepository>().GetSystemSettingsByWorklistSettingsPrefetched();
             }
 
             private void InitializeSampleList()
@@ -365,7 +359,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckAssayImportStatus()
             {
-                foreach (Assay assay in experiment.Assays)
+                foreach (Assay assay in Experiment.Assays)
                 {
                     if (assay.AnalysisResult != null && assay.AnalysisResult.AssayStatus == AssayStatus.ImportSucceeded)
                     {
@@ -375,66 +369,68 @@ namespace Ident.ReportExport.Services.ReportGenerator
             }
 
             // Set PluginSpecificSettings
-            // Get the source experiment for Reused information
+            // Get the source Experiment for Reused information
             private void SetPluginSpecificSetting(Assay assay)
             {
                 PluginSpecificSettings pluginSpecificSetting = new PluginSpecificSettings();
-                pluginSpecificSetting.SelectedDisplayFormat = selectedDisplayFormat;
-                pluginSpecificSetting.SelectedConcentrationSource = selectedConcentrationSource;
-                pluginReportDetailsService = container.Resolve<IPluginManager>().Resolve<IPluginReportDetailsService>(assayProfile.PluginKey);
-                pluginReportDetailsService.PluginSpecificSetting = pluginSpecificSetting;
+                pluginSpecificSetting.SelectedDisplayFormat = _displayFormat;
+                pluginSpecificSetting.SelectedConcentrationSource = _concentrationSource;
+                ReportService = _container.Resolve<IPluginManager>().Resolve<IPluginReportDetailsService>(Profile.PluginKey);
+                ReportService.PluginSpecificSetting = pluginSpecificSetting;
 
-                pluginReportDetailsService.GetSourceExperimentForReusedInformation(assay);
+                ReportService.GetSourceExperimentForReusedInformation(assay);
             }
 
             private void CheckRunReleaseResult()
             {
-                if (experiment.RunResult != null)
+                if (Experiment.RunResult != null)
                 {
                     // Run start and end times are converted to local time for display.
-                    systemDateTime = experiment.RunResult.StartTime.ToLocalTime();
-                    releaseDate = experiment.RunResult.EndTime.ToLocalTime();
+                    beginTime = Experiment.RunResult.StartTime.ToLocalTime();
+                    endTime = Experiment.RunResult.EndTime.ToLocalTime();
                 }
 
-                //Check to see if experiment has been released.
-                if (experiment.RunRelease != null)
+                //Check to see if Experiment has been released.
+                if (Experiment.RunRelease != null)
                 {
                     // A release without a date yields null, so dateOfRelease stays empty in the
                     // report.
-                    dateOfRelease = (experiment.RunRelease.DateofRelease != null) ? experiment.RunRelease.DateofRelease.Value.ToLocalTime() : (DateTime?)null;
-                    releaseUserId = experiment.RunRelease.UserId;
+                    dateOfRelease = (Experiment.RunRelease.DateofRelease != null) ? Experiment.RunRelease.DateofRelease.Value.ToLocalTime() : (DateTime?)null;
+                    releaseUserId = Experiment.RunRelease.UserId;
                 }
             }
 
             private void CheckSampleElutionVolume()
             {
-                if (assayProfile.SampleInputVolume.HasValue)
+                if (Profile.SampleInputVolume.HasValue)
                 {
                     // The nullable value's ToString uses the current culture's number format.
-                    sampleVolumeIn = assayProfile.SampleInputVolume.ToString();
+                    m_SampleVolumeUnit = Profile.SampleInputVolume.ToString();
                 }
 
-                if (assayProfile.EluateVolume.HasValue)
+                if (Profile.EluateVolume.HasValue)
                 {
-                    eluateVolumeOut = assayProfile.EluateVolume.ToString();
+                    m_ElutionVolumeUnit = Profile.EluateVolume.ToString();
                 }
             }
 
-            // Check if the file is QIAsymphony experiment. 
+            // Check if the file is QIAsymphony Experiment. 
             private string CheckQIAsymphonyInformation(List<SPLoadedKitExperiment> spLoadedKitExperiment)
             {
                 string parameterSetName = string.Empty;
 
-                if (experiment.QIAsymphonyInformation != null)
+                if (Experiment.QIAsymphonyInformation != null)
                 {
                     // Only the first parameter set name is used. The result is empty when there
-                    // are none, or when the experiment has no QIAsymphony information.
-                    if (assayProfile.AssayParameterSetNames.Count > 0)
+                    // are none, or when the Experiment has no QIAsymphony information.
+                    if (Profile.AssayParameterSetNames.Count > 0)
                     {
-                        parameterSetName = assayProfile.AssayParameterSetNames.First().Name;
+                        parameterSetName = Profile.AssayParameterSetNames.First().Name;
                     }
 
-                    spLoadedKitExperiment.AddRange(experiment.QIAsymphonyInformation.SPLoadedKitExperiments);
+                    spLoadedKitExperiment.AddRange(Experiment.QIAsymphonyInformation.SPLoadedKitExperiments);
+                    _instrumentSerialNo = Experiment.QIAsymphonyInformation.QSASSerialNumber;
+                    _spDeviceSerialNumber = Experiment.QIAsymphonyInformation.SamplePreparationTrack?.SPDeviceSerial;
                 }
 
                 return parameterSetName;
@@ -452,8 +448,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The internal materials line appears only when processing of unclear samples is
                 // allowed and at least one sample of the remaining assay has upstream status
                 // Cleared.
-                if (experiment.IsProcessingOfUnclearSampleAllowed &&
-                        experiment.Assays.SelectMany(a => a.Samples).Any(s => s.UpstreamStatus == UpstreamStatus.Cleared))
+                if (Experiment.IsProcessingOfUnclearSampleAllowed &&
+                        Experiment.Assays.SelectMany(a => a.Samples).Any(s => s.UpstreamStatus == UpstreamStatus.Cleared))
                 {
                     commentString += internalMaterialsUsedString;
                 }
@@ -461,7 +457,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The approver line is always present and ends with an HTML line break.
                 commentString += approvedComment;
                 // The closed-mode line is added last and has no trailing break.
-                if (container.Resolve<ISessionController>().CurrentSession.Mode == ApplicationModes.Closed)
+                if (_container.Resolve<ISessionController>().CurrentSession.Mode == ApplicationModes.Closed)
                 {
                     commentString += closedModeComment;
                 }

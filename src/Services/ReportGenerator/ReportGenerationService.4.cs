@@ -2,20 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Ident.Infrastructure;
-using Ident.Infrastructure.Events.Audit;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces;
-using Ident.Infrastructure.Interfaces.Identities;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Ident.Infrastructure.Services;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.AuditTrail;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
-using Ident.ObjectModel.Experiments.QIAsymphony.FourthLevel;
 using Ident.ObjectModel.Profiles.Assay;
-using Ident.ReportExport.Report_Generation.Encode;
 using Ident.ReportExport.Report_Generation.ReportGenerator;
 using Ident.ReportExport.Resources;
 using Unity;
@@ -41,13 +36,13 @@ namespace Ident.ReportExport.Services.ReportGenerator
             {
                 // External controls are always taken from the assay, whatever the resolution mode
                 // and whatever identifiers were requested; only test samples are filtered below.
-                m_externalControls.AddRange(assay.Samples.Where(s => s.SampleType == SampleType.Control));
+                ControlSample.AddRange(assay.Samples.Where(s => s.SampleType == SampleType.ControlSample));
                 // With assay-level resolution every test sample is reported, whatever its release
                 // status, and the requested identifiers in samples are ignored.
-                if (m_isAssayLevelResolution)
+                if (_takeAllTestSamples)
                 {
                     databaseSamples.AddRange(assay.Samples.Where(s => s.SampleType == SampleType.Test));
-                    m_testSamples.AddRange(databaseSamples.Select(d => d));
+                    TestSample.AddRange(databaseSamples.Select(d => d));
                     return;
                 }
 
@@ -62,7 +57,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         // GetTubePositionsOfSample()[0] requires at least one tube position; an
                         // empty list throws here.
                         if (sample.SampleId == database.SampleId && sample.FirstTubePosition == database.GetTubePositionsOfSample()[0])
-                            m_testSamples.Add(database);
+                            TestSample.Add(database);
                     }
                 }
             }
@@ -76,8 +71,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // The merge service is given a list holding only the current merged profile's key,
                 // so the result is rebuilt from that one profile.
-                assayProfileKeys.Add(GetMergedRunProfile().AssayProfileKey);
-                GetExperiment().MergedRunProfile = m_container.Resolve<IRunProfileCompatibilityCheckService>().MergeRunProfiles(assayProfileKeys.AsEnumerable());
+                assayProfileKeys.Add(Experiment.MergedRunProfile.AssayProfileKey);
+                Experiment.MergedRunProfile = _container.Resolve<IRunProfileCompatibilityCheckService>().MergeRunProfiles(assayProfileKeys.AsEnumerable());
             }
 
             private void PopulateAuditTrailMessages(string experimentName,
@@ -86,10 +81,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // Only messages that belong to this experiment and carry its name are kept. A
                 // source or target of Guid.Empty counts as unbound and is accepted.
                 foreach (var auditTrailMessage in
-                    m_container.Resolve<IAuditTrailRepository>()
-                        .GetAllAuditTrailMessageByExperimentId(GetExperiment().Id)
-                        .Where(auditTrail => (auditTrail.SourceId == Guid.Empty || auditTrail.SourceId == GetExperiment().Id)
-                        && (auditTrail.TargetId == Guid.Empty || auditTrail.TargetId == GetExperiment().Id)
+                    _container.Resolve<IAuditTrailRepository>()
+                        .GetAllAuditTrailMessageForExperimentId(Experiment.Id)
+                        .Where(auditTrail => (auditTrail.SourceId == Guid.Empty || auditTrail.SourceId == Experiment.Id)
+                        && (auditTrail.TargetId == Guid.Empty || auditTrail.TargetId == Experiment.Id)
                         && auditTrail.ExperimentName == experimentName))
                 {
                     var messageType = Labels.lbl_AuditTrailReport_Messages_NotSignedAction;
@@ -117,34 +112,34 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // relies on that state. PopulateTestSamplesTO initializes it again for test
                 // samples, so the order of these two calls decides which set later plugin calls
                 // see.
-                ReportGenerationPlugin.Initialize(GetExperiment(), GetMergedRunProfile(), m_externalControls, false, GetReportSections());
+                ReportService.Initialize(Experiment, Experiment.MergedRunProfile, ControlSample, false, ReportProfile);
 
-                m_externalControlVolumesType = ReportGenerationPlugin.VolumesType().ToString(CultureInfo.CurrentCulture);
+                m_externalControlVolumesType = ReportService.VolumesType().ToString(CultureInfo.CurrentCulture);
                 // The number is per sample and zero-based, and all targets of one sample share it.
                 // For example, a control with three targets gives three rows numbered 0, and the
                 // next control starts at 1.
                 var count = 0;
 
-                foreach (var externalControl in m_externalControls)
+                foreach (var externalControl in ControlSample)
                 {
                     foreach (var target in externalControl.Targets)
                     {
                         // If no target profile has this name, FirstOrDefault passes null to the
                         // plugin.
-                        var pluginDataTypes = ReportGenerationPlugin.GetPluginSpecificColumnValuesForOverview(externalControl, target, GetMergedRunProfile().TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
+                        var pluginDataTypes = ReportService.GetPluginSpecificColumnValuesForOverview(externalControl, target, Experiment.MergedRunProfile.TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
                         var targetResult = string.Empty;
                         var sampleResult = string.Empty;
 
-                        if (ReportGenerationPlugin.IsTargetResultSupported())
+                        if (ReportService.IsTargetResultSupported())
                         {
-                            targetResult = ReportGenerationPlugin.GetResultForOverview(externalControl, target, GetMergedRunProfile().TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
+                            targetResult = ReportService.GetResultForOverview(externalControl, target, Experiment.MergedRunProfile.TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
                         }
 
-                        var resultFlags = ReportGenerationPlugin.GetResultFlags(externalControl, target, GetMergedRunProfile());
+                        var resultFlags = ReportService.GetResultFlags(externalControl, target, Experiment.MergedRunProfile);
 
-                        if (ReportGenerationPlugin.IsSampleResultSupported())
+                        if (ReportService.IsSampleResultSupported())
                         {
-                            sampleResult = ReportGenerationPlugin.GetSampleResult(externalControl, GetMergedRunProfile());
+                            sampleResult = ReportService.GetSampleResult(externalControl, Experiment.MergedRunProfile);
                         }
 
                         var externalControlTO = CreateReportSample(count, externalControl, target.TargetProfileName, pluginDataTypes, sampleResult, targetResult, resultFlags, target.TubePositions[0]);
@@ -158,29 +153,29 @@ namespace Ident.ReportExport.Services.ReportGenerator
             {
                 // The plugin is re-initialized for test samples. Controls used the same plugin
                 // before, with false as the flag instead of true.
-                ReportGenerationPlugin.Initialize(GetExperiment(), GetMergedRunProfile(), m_testSamples, true, GetReportSections());
+                ReportService.Initialize(Experiment, Experiment.MergedRunProfile, TestSample, true, ReportProfile);
 
-                m_sampleVolumesType = ReportGenerationPlugin.VolumesType().ToString(CultureInfo.CurrentCulture);
+                m_sampleVolumesType = ReportService.VolumesType().ToString(CultureInfo.CurrentCulture);
                 var count = 0;
-                foreach (var testSample in m_testSamples)
+                foreach (var testSample in TestSample)
                 {
                     foreach (var target in testSample.Targets)
                     {
-                        var pluginDataTypes = ReportGenerationPlugin.GetPluginSpecificColumnValuesForOverview(testSample,
-                            target, GetMergedRunProfile().TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
+                        var pluginDataTypes = ReportService.GetPluginSpecificColumnValuesForOverview(testSample,
+                            target, Experiment.MergedRunProfile.TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
                         var targetResult = string.Empty;
                         var sampleResult = string.Empty;
 
-                        if (ReportGenerationPlugin.IsTargetResultSupported())
+                        if (ReportService.IsTargetResultSupported())
                         {
-                            targetResult = ReportGenerationPlugin.GetResultForOverview(testSample, target, GetMergedRunProfile().TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
+                            targetResult = ReportService.GetResultForOverview(testSample, target, Experiment.MergedRunProfile.TargetProfiles.Where(t => t.Name == target.TargetProfileName).FirstOrDefault());
                         }
 
-                        var resultFlags = ReportGenerationPlugin.GetResultFlags(testSample, target, GetMergedRunProfile());
+                        var resultFlags = ReportService.GetResultFlags(testSample, target, Experiment.MergedRunProfile);
 
-                        if (ReportGenerationPlugin.IsSampleResultSupported())
+                        if (ReportService.IsSampleResultSupported())
                         {
-                            sampleResult = ReportGenerationPlugin.GetSampleResult(testSample, GetMergedRunProfile());
+                            sampleResult = ReportService.GetSampleResult(testSample, Experiment.MergedRunProfile);
                         }
 
                         testSamplesTo.Add(CreateReportSample(count, testSample, target.TargetProfileName,
@@ -190,7 +185,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 // This keeps a reference to the caller's list, not a copy.
-                m_testSamplesTo = testSamplesTo;
+                SampleViewerList = testSamplesTo;
             }
 
             /// <summary>
@@ -206,13 +201,13 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 var validSamples = new List<Sample>();
                 foreach (Sample sample in assay.Samples)
                 {
-                    if (sample.SampleType == SampleType.Control)
+                    if (sample.SampleType == SampleType.ControlSample)
                     {
                         validSamples.Add(sample);
                     }
                     if (sample.SampleType == SampleType.Test)
                     {
-                        if (m_isAssayLevelResolution)
+                        if (_takeAllTestSamples)
                         {
                             validSamples.Add(sample);
                         }
@@ -251,7 +246,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                         foreach (var target in sample.Targets)
                         {
-                            var resultFlags = ReportGenerationPlugin.GetResultFlags(sample, target, GetMergedRunProfile());
+                            var resultFlags = ReportService.GetResultFlags(sample, target, Experiment.MergedRunProfile);
                             // A sample is listed if any target has a flag string longer than one
                             // character, or if it has any upstream history. AddUpstreamMsgs
                             // already covers all targets, so the loop stops at the first hit to
@@ -277,9 +272,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // Every target of the sample gets a row, including targets without flags.
                 foreach (var target in sample.Targets)
                 {
-                    var resultFlags = ReportGenerationPlugin.GetResultFlags(sample, target, GetMergedRunProfile());
+                    var resultFlags = ReportService.GetResultFlags(sample, target, Experiment.MergedRunProfile);
                     var reportFlagUpstreamMsg = CreateReportFlagUpstreamMsgs(sampleCount, target.TubePositions[0], sample, upstreamMsg, target.TargetProfileName, resultFlags);
-                    m_upstreamMessages.Add(reportFlagUpstreamMsg);
+                    UpstreamMessages.Add(reportFlagUpstreamMsg);
                 }
             }
 
@@ -389,7 +384,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         sampleApprovalDetailsList.Add(sampleApprovalDetailsList.Count + 1, GenerateSampleApprovalDetailsText(sampleInfo, sampleApprovalDetailsList, false));
 
                     if (sampleInfo.AnalysisResult.Approval.Status == ApprovalStatus.Accepted ||
-                        sampleInfo.AnalysisResult.Approval.Status == ApprovalStatus.Automatic)
+                        sampleInfo.AnalysisResult.Approval.Status == ApprovalStatus.AutoApproved)
                     {
                         // The symbol carries the list's current Count, which is the key of the
                         // most recent entry, whether or not this sample's text was just added.

@@ -4,45 +4,22 @@ using System.Linq;
 using System.Drawing;
 using System.Security.Cryptography;
 using Unity;
-using Ident.Infrastructure.Constants;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.QiaAuth.Services;
-using Ident.Infrastructure.AssayBinding;
-using Ident.Infrastructure.ExcelExport;
 using Ident.Infrastructure.QiaReporting;
 using Ident.Infrastructure.QiaReporting.QiaReportRegions;
 using Ident.Infrastructure.QiaReporting.QiaReportStyles;
 using Ident.Infrastructure.QiaReporting.QiaReportItems;
-using Ident.ObjectModel.Assays;
-using Ident.ObjectModel.Assays.BioInformation.Interpretation;
-using Ident.ObjectModel.AssaySetup;
 using Ident.ObjectModel.DataTypes;
-using Ident.ObjectModel.DataTypes.Helper;
-using Ident.ObjectModel.ProcessData;
 using Ident.ObjectModel.Experiments;
-using Ident.ObjectModel.SystemSetup.QEP;
 using Ident.ObjectModel.Experiments.QIAsymphony.ThirdLevel;
-using Qiagen.ApplicationFramework.Foundation.Common;
 using System.Globalization;
-using Ident.ObjectModel.AssaySetup.ExperimentSetup.Plates;
-using Ident.ObjectModel.RqInformation;
-using Ident.ObjectModel.Tube;
-using Ident.ObjectModel.VersionHistory;
-using Ident.Infrastructure.Helpers;
 using System.Xml.Serialization;
-using Ident.ObjectModel.SystemSetup.QcfSoftware;
-using Ident.ObjectModel.Experiments.Helper;
 using Ident.ReportExport.Report_Generation.ReportGenerator;
-using Ident.ObjectModel.AssaySetup.Interpretation;
 using Qiagen.ApplicationFramework.Internationalization;
-using Ident.Infrastructure.QiaReporting.QiaReportItems.QiaChart;
-using Ident.Infrastructure.QiaReporting.QiaSampleObjects;
-using Ident.ObjectModel.Experiments.QIAsymphony.ProcessInfo;
-using Ident.ObjectModel.DataTypes.HelperClasses;
-using Ident.ObjectModel.Experiment.ExperimentStatus;
 using Ident.ReportExport.Resources;
 
 namespace Ident.ReportExport.Services.ReportGenerator
@@ -53,7 +30,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
         {
             private void CheckExtractTimeInformation(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
             {
-                if (GetMetadataRootObject().UpstreamProcessDetails.ShowExtractionTimeInformation)
+                if (ReportProfile.UpstreamProcessDetails.ShowExtractionTimeInformation)
                 {
                     var startTime = string.Empty;
                     var endTime = string.Empty;
@@ -116,7 +93,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
             /// </summary>
             private void CheckFileName(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
             {
-                if (GetMetadataRootObject().UpstreamProcessDetails.ShowFileName)
+                if (ReportProfile.UpstreamProcessDetails.ShowFileName)
                 {
                     var value = Labels.lbl_Report_EmptyValue;
                     // The file name is shown only when a QSAS serial number is present. Without
@@ -131,7 +108,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckInstrumentSerialNumber(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
             {
-                if (GetMetadataRootObject().UpstreamProcessDetails.ShowInstrumentSerialNo)
+                if (ReportProfile.UpstreamProcessDetails.ShowInstrumentSerialNo)
                 {
                     var value = Labels.lbl_Report_EmptyValue;
                     if (!string.IsNullOrEmpty(symphonyInformation.QSASSerialNumber))
@@ -144,7 +121,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckDeviceSerial(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
             {
-                if (GetMetadataRootObject().UpstreamProcessDetails.ShowSPDeviceSerialNo)
+                if (ReportProfile.UpstreamProcessDetails.ShowSPDeviceSerialNo)
                 {
                     var value = Labels.lbl_Report_EmptyValue;
                     // SPDeviceSerial is read only after SamplePreparationTrack is known to be
@@ -160,7 +137,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckConfiguration(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
             {
-                if (GetMetadataRootObject().UpstreamProcessDetails.ShowConfiguration)
+                if (ReportProfile.UpstreamProcessDetails.ShowConfiguration)
                 {
                     var value = Labels.lbl_Report_EmptyValue;
                     if (!string.IsNullOrEmpty(symphonyInformation.ProcessConfigurationProfile))
@@ -173,7 +150,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckSoftwareVersion(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
             {
-                if (GetMetadataRootObject().UpstreamProcessDetails.ShowSoftwareVersion)
+                if (ReportProfile.UpstreamProcessDetails.ShowSoftwareVersion)
                 {
                     var value = Labels.lbl_Report_EmptyValue;
                     if (!string.IsNullOrEmpty(symphonyInformation.SoftwareVersion))
@@ -214,7 +191,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
             }
             private void GenerateReportFooter()
             {
-                var footer = _report.Footer;
+                var footer = _qiaReport.Footer;
 
                 footer.Style.Border.Top.Style = BorderStyle.Dashed;
                 footer.Style.Border.Top.Color = Color.Red;
@@ -223,13 +200,13 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The user name comes from the current session, resolved from the container each
                 // time the footer is built. Date, time and the zone part are each formatted in the
                 // current culture.
-                var ownerLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_FirstLineFooter, GetUserName(_iUnityContainer.Resolve<ISessionController>().CurrentSession.CurrentUser), DateTime.Now.ToString(_dateFormatFooter, CultureInfo.CurrentCulture), DateTime.Now.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture), DateTime.Now.ToString(_timeZoneNameKeyFallback, CultureInfo.CurrentCulture));
-                var qiaCloudLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, _iUnityContainer.Resolve<ISecurityConfiguration>().ApplicationVersion);
+                var ownerLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_FirstLineFooter, GetUserName(_container.Resolve<ISessionController>().CurrentSession.CurrentUser), DateTime.Now.ToString(_dateFormatFooter, CultureInfo.CurrentCulture), DateTime.Now.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture), DateTime.Now.ToString(_timeZoneNameKeyFallback, CultureInfo.CurrentCulture));
+                var qiaCloudLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, _container.Resolve<ISecurityConfiguration>().ApplicationVersion);
                 // The footer text is three lines: owner and timestamp, application version, and
                 // file name, joined by the line break field. The height set below depends only on
                 // the owner line's length, with more than 120 characters giving 2.42 instead of
                 // 2.0.
-                var footerText = ownerLine + _lineBreak + qiaCloudLine + _lineBreak + StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Footer_FileName, _fileName);
+                var footerText = ownerLine + _lineBreak + qiaCloudLine + _lineBreak + StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Footer_FileName, _reportFileName);
 
                 // Calculation of the height dynamically, just in case of expanded page width.
                 footer.Height = ownerLine.Count() > 120 ? 2.42 : 2.0;
@@ -289,19 +266,19 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // The test sample table is left out when there are no aligned items, even if the
                 // setting asks for it.
-                if (ShowTestSampleResultsSection() && _alignedListItem.Count > 0)
+                if (ShowTestSampleResultsSection() && SampleViewerList.Count > 0)
                 {
                     CreateTestSampleResultsTable();
                 }
 
                 // The flag table is left out when there are no flagging reasons, even if the
                 // setting asks for it.
-                if (ShowFlagSection() && _alignedFlaggingReasons.Count > 0)
+                if (ShowFlagSection() && UpstreamMessages.Count > 0)
                 {
                     CreateFlagUpstreamMessageTable();
                 }
 
-                if (_showGraphicalData)
+                if (showGraphics)
                 {
                     DisplayGraphicsData();
                 }
@@ -317,9 +294,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
             {
                 // The cast expects the third item of the region built by the helper to be the
                 // content table. A change in that helper's item order breaks this line.
-                var commentContentRegion = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(_report, DefaultRowHeight, _currentHeight, DefaultTableWidth, Labels.lbl_Report_CommentTable_Header, true).ReportItems[2];
+                var commentContentRegion = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(_qiaReport, DefaultRowHeight, _currentHeight, DefaultTableWidth, Labels.lbl_Report_CommentTable_Header, true).ReportItems[2];
                 commentContentRegion.Style.DataSetName = "";
-                commentContentRegion.AddColumnFixedWidth(DefaultTableWidth, "lbl_Report_Comment_Header", Labels.lbl_Report_Comment_Header);
+                commentContentRegion.AddColumnFixedWidth(DefaultTableWidth, "lbl_Report_Comment_Header", Labels.lbl_Report_CommentTable_Header);
 
                 var gray = Color.FromName(Colors.lbl_Report_Color_LightGray);
                 foreach (var row in commentContentRegion.Columns)
@@ -341,29 +318,29 @@ namespace Ident.ReportExport.Services.ReportGenerator
             {
                 // The section shows only when its master setting is on and at least one of its
                 // fields is switched on. The other Show…Section checks below follow the same rule.
-                return GetMetadataRootObject().ShowAssayInformation
-                       && (GetMetadataRootObject().AssayInformation.ShowName
-                           || GetMetadataRootObject().AssayInformation.ShowAssayPluginInformation
-                           || GetMetadataRootObject().AssayInformation.ShowAssayKitInformation
-                           || GetMetadataRootObject().AssayInformation.ShowStatus
-                           || GetMetadataRootObject().AssayInformation.ShowReuseInformation
-                           || GetMetadataRootObject().AssayInformation.ShowAssayComment);
+                return ReportProfile.ShowAssayInformation
+                       && (ReportProfile.AssayInformation.ShowName
+                           || ReportProfile.AssayInformation.ShowAssayPluginInformation
+                           || ReportProfile.AssayInformation.ShowAssayKitInformation
+                           || ReportProfile.AssayInformation.ShowStatus
+                           || ReportProfile.AssayInformation.ShowReuseInformation
+                           || ReportProfile.AssayInformation.ShowAssayComment);
             }
 
             private bool ShowRGQRunInformationSection()
             {
-                return GetMetadataRootObject().ShowExperimentInformation
-                       && (GetMetadataRootObject().ExperimentInformation.ShowRunName
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunPerformedWith
-                           || GetMetadataRootObject().ExperimentInformation.ShowRuntime
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunStatus
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunOperator
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunFinishedBy
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunComment
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunWorklist
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunRotorTypeAndReactionVolume
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunCyclerErrors
-                           || GetMetadataRootObject().ExperimentInformation.ShowRunConfiguration);
+                return ReportProfile.ShowExperimentInformation
+                       && (ReportProfile.ExperimentInformation.ShowRunName
+                           || ReportProfile.ExperimentInformation.ShowRunPerformedWith
+                           || ReportProfile.ExperimentInformation.ShowRuntime
+                           || ReportProfile.ExperimentInformation.ShowRunStatus
+                           || ReportProfile.ExperimentInformation.ShowRunOperator
+                           || ReportProfile.ExperimentInformation.ShowRunFinishedBy
+                           || ReportProfile.ExperimentInformation.ShowRunComment
+                           || ReportProfile.ExperimentInformation.ShowRunWorklist
+                           || ReportProfile.ExperimentInformation.ShowRunRotorTypeAndReactionVolume
+                           || ReportProfile.ExperimentInformation.ShowRunCyclerErrors
+                           || ReportProfile.ExperimentInformation.ShowRunConfiguration);
             }
 
             private bool ShowUpstreamProcessDetailsSection()
@@ -372,41 +349,41 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // worklist does not come from QIAsymphony and neither an instrument serial nor an
                 // SP device serial is known. A QIAsymphony worklist passes this check even with
                 // both serials empty.
-                if (!GetMetadataRootObject().ShowUpstreamProcessDetails
-                    || (GetExperiment().WorklistSource != WorklistSource.QIAsymphony
+                if (!ReportProfile.ShowUpstreamProcessDetails
+                    || (Experiment.WorklistSource != WorklistSource.QIAsymphony
                         && string.IsNullOrEmpty(_instrumentSerialNo)
                         && string.IsNullOrEmpty(_spDeviceSerialNumber)))
                 {
                     return false;
                 }
 
-                return GetMetadataRootObject().UpstreamProcessDetails.ShowSoftwareVersion
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowConfiguration
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowOperatorId
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowExtractionTimeInformation
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowSPDeviceSerialNo
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowAssaySetupRunInformation
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowInstrumentSerialNo
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowFileName
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowSPKitInformation
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowAssayParameterSet
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowTransferVolume
-                       || GetMetadataRootObject().UpstreamProcessDetails.ShowElutionVolume;
+                return ReportProfile.UpstreamProcessDetails.ShowSoftwareVersion
+                       || ReportProfile.UpstreamProcessDetails.ShowConfiguration
+                       || ReportProfile.UpstreamProcessDetails.ShowOperatorId
+                       || ReportProfile.UpstreamProcessDetails.ShowExtractionTimeInformation
+                       || ReportProfile.UpstreamProcessDetails.ShowSPDeviceSerialNo
+                       || ReportProfile.UpstreamProcessDetails.ShowAssaySetupRunInformation
+                       || ReportProfile.UpstreamProcessDetails.ShowInstrumentSerialNo
+                       || ReportProfile.UpstreamProcessDetails.ShowFileName
+                       || ReportProfile.UpstreamProcessDetails.ShowSPKitInformation
+                       || ReportProfile.UpstreamProcessDetails.ShowAssayParameterSet
+                       || ReportProfile.UpstreamProcessDetails.ShowTransferVolume
+                       || ReportProfile.UpstreamProcessDetails.ShowElutionVolume;
             }
 
             private bool ShowFlagSection()
             {
-                return GetMetadataRootObject().ShowUpstreamMessage
-                       && (GetMetadataRootObject().UpstreamMessage.ShowPosition
-                           || GetMetadataRootObject().UpstreamMessage.ShowSampleID
-                           || GetMetadataRootObject().UpstreamMessage.ShowUpstreamMessages
-                           || GetMetadataRootObject().UpstreamMessage.ShowTarget
-                           || GetMetadataRootObject().UpstreamMessage.ShowAnalysisMessage);
+                return ReportProfile.ShowUpstreamMessage
+                       && (ReportProfile.UpstreamMessage.ShowPosition
+                           || ReportProfile.UpstreamMessage.ShowSampleID
+                           || ReportProfile.UpstreamMessage.ShowUpstreamMessages
+                           || ReportProfile.UpstreamMessage.ShowTarget
+                           || ReportProfile.UpstreamMessage.ShowAnalysisMessage);
             }
 
             private bool ShowAuditTrailInformationSection()
             {
-                return GetMetadataRootObject().ShowAuditTrail;
+                return ReportProfile.ShowAuditTrail;
             }
         }
     }

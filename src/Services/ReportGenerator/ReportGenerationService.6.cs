@@ -24,7 +24,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 		{
 			private double CreateStandardCurveDetailsTable(string targetProfileName)
 			{
-				QiaReportRectangle mitavikReportRectangle = new QiaReportRectangle(0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 1.0, Color.Transparent);
+				QiaReportRectangle mitavikReportRectangle = new QiaReportRectangle(0.2, _currentHeight, DefaultTableWidth, 1.0, Color.Transparent);
 				mitavikReportRectangle.Style.KeepTogether = true;
 				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Style = BorderStyle.Solid;
 				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Color = Color.Black;
@@ -33,17 +33,17 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				QiaReportLabel mitavikReportLabel = new QiaReportLabel(0.0, 0.0, num, 1.0, Ident.ReportExport.Resources.Labels.lbl_Report_Graphics_StandardCurve_Details);
 				mitavikReportLabel.Style.Font.FontWeight = ReportHelper.FontWeight;
 				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel);
-				string @string = HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.GetStandardCurveDetails(KGNMBMJDDKIPHJGPGJBKAEGKBMHGPJANNFPP(), targetProfileName);
+				string @string = ReportService.GetStandardCurveDetails(Experiment, targetProfileName);
 				// Width is what remains after the 3.2 caption, so both labels span the box. A
 				// width of 18.0 leaves 14.8.
-				QiaReportLabel mitavikReportLabel2 = new QiaReportLabel(num, 0.0, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH - ((QiaReportItem)mitavikReportLabel).Extent.Width, 1.0, @string);
+				QiaReportLabel mitavikReportLabel2 = new QiaReportLabel(num, 0.0, DefaultTableWidth - ((QiaReportItem)mitavikReportLabel).Extent.Width, 1.0, @string);
 				SetLabelBorderStyle(mitavikReportLabel2.Style);
 				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel2);
-				((BasicReportRegion)DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Body).Items.Add(mitavikReportRectangle);
-				// Advances LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG by the box height plus a 0.6 gap
+				((BasicReportRegion)_qiaReport.Body).Items.Add(mitavikReportRectangle);
+				// Advances _currentHeight by the box height plus a 0.6 gap
 				// and returns it. For example, 5.0 with a 1.0-high box gives 6.6.
-				LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + ((QiaReportItem)mitavikReportRectangle).Extent.Height + 0.6;
-				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG;
+				_currentHeight = _currentHeight + ((QiaReportItem)mitavikReportRectangle).Extent.Height + 0.6;
+				return _currentHeight;
 			}
 
 			private string GenerateSampleApprovalDetailsText(Sample sample, Dictionary<int, string> sampleApprovalDetailsList, bool getSampleApprovalCount)
@@ -74,12 +74,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				// returns an empty string.
 				if (sample.SampleRelease != null && (sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Released || sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Approved))
 				{
-					// A positive HKBCILIFNAMALOBFFPKHBJIBEAKMEENFGCKL names
-					// KGNMBMJDDKIPHJGPGJBKAEGKBMHGPJANNFPP().OperatorName through the imported
+					// A positive AssayImportFailedCount names
+					// Experiment.OperatorName through the imported
 					// label, and text2 is ignored.
-					if (HKBCILIFNAMALOBFFPKHBJIBEAKMEENFGCKL > 0)
+					if (AssayImportFailedCount > 0)
 					{
-						string arg = StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.Report_AssayStatus_Imported, GetUserName(KGNMBMJDDKIPHJGPGJBKAEGKBMHGPJANNFPP().OperatorName));
+						string arg = StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.Report_AssayStatus_Imported, GetUserName(Experiment.OperatorName));
 						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, num, arg);
 					}
 					else if (!string.IsNullOrEmpty(text2))
@@ -116,7 +116,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 			private double CreateAuditTrailInformationTable()
 			{
 				// The cast expects the third item of the headline container to be the table.
-				QiaReportTable table = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, 0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Ident.ReportExport.Resources.Labels.lbl_Report_AuditTrail, true).ReportItems[2];
+				QiaReportTable table = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(_qiaReport, 0.2, _currentHeight, DefaultTableWidth, Ident.ReportExport.Resources.Labels.lbl_Report_AuditTrail, true).ReportItems[2];
 				table.Style.DataSetName = "DataSet";
 				table.RepeatColumnHeader = true;
 				table.HeaderHeight = 0.5;
@@ -138,16 +138,16 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				}
 				// Advances by a fixed 2.1 whatever number of rows the data set fills, and returns
 				// the new value.
-				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += 2.1;
+				return _currentHeight += 2.1;
 			}
 
 			private void AddConcludingImage()
 			{
 				// Without an image setting, nothing is added and the position is left unchanged.
-				if (!string.IsNullOrEmpty(JANDEKDPHENEJJIPANNCOHMFEGKFIEPJMCMO.ReportSystemSettings.ReportConcludingImage))
+				if (!string.IsNullOrEmpty(SystemSettings.ReportSystemSettings.ReportConcludingImage))
 				{
 					// Throws FormatException if the setting is not valid Base64.
-					MemoryStream imageStream = new MemoryStream(Convert.FromBase64String(JANDEKDPHENEJJIPANNCOHMFEGKFIEPJMCMO.ReportSystemSettings.ReportConcludingImage));
+					MemoryStream imageStream = new MemoryStream(Convert.FromBase64String(SystemSettings.ReportSystemSettings.ReportConcludingImage));
 					BitmapImage bitmapImage = new BitmapImage();
 					bitmapImage.BeginInit();
 					bitmapImage.StreamSource = imageStream;
@@ -166,8 +166,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
 						byte[] imageBytes = pngStream.ToArray();
 						// This variable name must match the image source name passed to AddImage
 						// below.
-						DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.AddVariable("ReportConcludingImage", GetBase64String(imageBytes));
-						((BasicReportRegion)DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Body).AddImage(0.2, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 7.0, MIMEType.PNG, "ReportConcludingImage");
+						_qiaReport.AddVariable("ReportConcludingImage", GetBase64String(imageBytes));
+						((BasicReportRegion)_qiaReport.Body).AddImage(0.2, _currentHeight, DefaultTableWidth, 7.0, MIMEType.png, "ReportConcludingImage");
 					}
 				}
 			}

@@ -4,14 +4,12 @@ using Ident.Infrastructure.QiaReporting;
 using Ident.Infrastructure.QiaReporting.QiaReportItems;
 using Ident.Infrastructure.QiaReporting.QiaReportRegions;
 using Ident.Infrastructure.QiaReporting.QiaReportStyles;
-using Ident.ObjectModel;
 using Ident.ReportExport.Properties;
 using Ident.ReportExport.Resources;
 using Unity;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Utility;
 using Qiagen.ApplicationFramework.Internationalization;
-using Qiagen.ApplicationFramework.Presentation.StatusManagement.Interfaces;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
@@ -36,8 +34,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
             private double CreateExternalControlsResultsTable()
             {
                 QiaReportRectangle header = ControlSample.IsQuantitative
-                    ? ReportHelper.CreateStandardTableWithHeadlineFooter(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_ExternalControlResults, Labels.lbl_Report_OverviewTable_Footer, true)
-                    : ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_ExternalControlResults, true);
+                    ? ReportHelper.CreateStandardTableWithHeadlineFooter(_qiaReport, leftPositionOfSectiononPage, _currentHeight, DefaultTableWidth, Labels.lbl_ExternalControlResults, Labels.lbl_Report_OverviewTable_Footer, true)
+                    : ReportHelper.CreateStandardTableWithHeadline(_qiaReport, leftPositionOfSectiononPage, _currentHeight, DefaultTableWidth, Labels.lbl_ExternalControlResults, true);
 
                 // add headline under table
                 QiaReportLabel sampleApprovalHeadline = new QiaReportLabel(10, 0.1, 6, 0.8, Labels.lbl_Report_Sample_Approval_Headline);
@@ -78,7 +76,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 {
                     // The cell shows a glyph from the color-box font. Its color comes from the
                     // row's SampleColor value.
-                    myColumn = table.AddGroupingColumnFixedWidth(ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC, string.Empty, "SampleColor", Labels.lbl_Report_ColorBox);
+                    myColumn = table.AddGroupingColumnFixedWidth(VERTICAL_DISTANCE_IN_CM, string.Empty, "SampleColor", Labels.lbl_Report_ColorBox);
 
                     // "Transparent" background so that the Microsoft helper can draw a line, in case the sample result cells should have the gray background.
                     myColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
@@ -96,7 +94,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 if (ReportProfile.ExternalControlsOverview.ShowStyle)
                 {
-                    myColumn = table.AddGroupingColumnFixedWidth(ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC, string.Empty, "SampleStyle", "SampleStyle");
+                    myColumn = table.AddGroupingColumnFixedWidth(VERTICAL_DISTANCE_IN_CM, string.Empty, "SampleStyle", "SampleStyle");
                     myColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
                     myColumn.DataCellStyle.Font.FontFamily = Labels.lbl_Report_Symbol_FontFamily;
                     myColumn.DataCellStyle.Font.FontSize = 14;
@@ -115,7 +113,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Both the profile setting and the sample-result support must be true. Otherwise
                 // the column is left out entirely.
-                if (ReportProfile.ExternalControlsOverview.ShowSampleResult && HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.IsSampleResultSupported())
+                if (ReportProfile.ExternalControlsOverview.ShowSampleResult && ReportService.IsSampleResultSupported())
                 {
                     myColumn = table.AddGroupingColumnFixedWidth(2, Labels.lbl_Report_ExternalControl_SampleResult, "SampleResult", "SampleResult");
                     // Gray marks the result cells. The other columns stay transparent so the gray
@@ -139,7 +137,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     myColumn = table.AddGroupingColumnFixedWidth(1.2, Labels.lbl_Report_ExternalControl_Approval, "Approval", "Approval");
                     myColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
                     myColumn.DataCellStyle.TextAlign = TextAlign.Center;
-                    myColumn.DataCellStyle.VerticalAlign = VerticalAlign.Center;
+                    myColumn.DataCellStyle.VerticalAlign = VerticalAlign.Middle;
                     myColumn.DataCellStyle.Font.FontFamily = Labels.lbl_Report_Symbol_FontFamily;
                     myColumn.DataCellStyle.Font.FontSize = 10;
                     myColumn.ColumnHeaderStyle.TextAlign = TextAlign.Center;
@@ -158,7 +156,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // follow the enumeration order. The invariant culture keeps the field name the
                 // same under any UI culture.
                 int i = 0;
-                foreach (KeyValuePair<string, int> columnHeaderCountPair in HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.GetPluginSpecificColumnHeadersForExternalControlResult(ReportProfile.ExternalControlsOverview))
+                foreach (KeyValuePair<string, int> columnHeaderCountPair in ReportService.GetPluginSpecificColumnHeadersForExternalControlResult(ReportProfile.ExternalControlsOverview))
                 {
                     QiaTableColumn tableColumn = table.AddColumnFixedWidth(1.2, columnHeaderCountPair.Key, StringFormatter.Format(CultureInfo.InvariantCulture, Messages.ReportProfile_SamplePluginColumnValue, i));
                     tableColumn.DataCellStyle.BackgroundColor = Color.FromName("Transparent");
@@ -169,7 +167,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Same rule as the sample result: both the profile setting and the support check
                 // must be true.
-                if (ReportProfile.ExternalControlsOverview.ShowTargetResult && HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.IsTargetResultSupported())
+                if (ReportProfile.ExternalControlsOverview.ShowTargetResult && ReportService.IsTargetResultSupported())
                 {
                     QiaTableColumn tableColumn = table.AddColumnRelativeWidth(6, Labels.lbl_Report_ExternalControl_Result, "Result");
                     tableColumn.DataCellStyle.BackgroundColor = Color.FromName("#DADADA");
@@ -213,30 +211,30 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     // This is the vertical cursor that the legend labels start from. The
                     // quantitative branch moves it 1.0 further than the other branch, matching the
                     // footer only that layout has.
-                    LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += 2.5;
+                    _currentHeight += 2.5;
                 }
                 else
                 {
-                    LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += 1.5;
+                    _currentHeight += 1.5;
                 }
 
                 // Only the text is shown. The legend labels stack downward in dictionary
                 // enumeration order.
-                foreach (KeyValuePair<int, string> value in NCPMOBCNLEOAKGPFAEGJNCIHLIIPOPMEOKOF)
+                foreach (KeyValuePair<int, string> value in m_externalControlApprovalStatus)
                 {
                     this.AddLegendLabel(string.Empty, value.Value);
                 }
 
-                if (LLPFKAMEKGGPJHPCKMFJCHPMMHNLONCAAOJK)
+                if (m_hasExternalControlsResultFlags)
                 {
                     this.AddLegendLabel(Labels.lbl_Report_TargetWithFlagSymbol, Labels.lbl_Report_Sample_TargetSymbolFlag_Note);
                 }
 
                 // This sets the returned cursor. For example, a cursor of 10.0 with a field value
                 // of 0.4 gives 10.0 + 0.4 - 0.3 = 10.1.
-                LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC - 0.3;
+                _currentHeight = _currentHeight + VERTICAL_DISTANCE_IN_CM - 0.3;
 
-                return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG;
+                return _currentHeight;
             }
 
             #endregion
@@ -248,14 +246,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
             /// </summary>
             private QiaReportLabel AddLegendLabel(string legendSymbol, string legendText)
             {
-                double left = LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF;
+                double left = leftPositionOfSectiononPage;
                 // An empty symbol means the text starts the line.
                 if (string.IsNullOrEmpty(legendSymbol))
                 {
                     left -= 0.1; // using the same ALIGNMENT for the text as in the other report children changes the look & feel a lot, so we are using little correction value. That's okay. 
                 }
 
-                QiaReportLabel label = new QiaReportLabel(left, this.LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, 0.8, legendSymbol);
+                QiaReportLabel label = new QiaReportLabel(left, this._currentHeight, DefaultTableWidth, 0.8, legendSymbol);
                 label.Style.Font.FontFamily = Labels.lbl_Report_Symbol_FontFamily;
                 LabelStyles legendPart = new LabelStyles { Text = legendText };
                 // Only the legend text is set not bold. The symbol keeps the label's own style.
@@ -264,10 +262,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 label.Style.TextAlign = TextAlign.Left;
                 // The label goes into the report body, not into the table's rectangle, so its
                 // position is absolute on the page.
-                this.DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Body.Items.Add(label);
+                this._qiaReport.Body.Items.Add(label);
                 // The cursor advances by the label's actual extent height, not by the 0.8 passed
                 // in, so the next line does not overlap this one.
-                this.LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += ((QiaReportItem)label).Extent.Height;
+                this._currentHeight += ((QiaReportItem)label).Extent.Height;
 
                 return label;
             }

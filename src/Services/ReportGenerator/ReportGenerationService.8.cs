@@ -8,32 +8,21 @@ namespace Ident.ReportExport.Services.ReportGenerator
 	using System.Windows;
 	using System.Windows.Media.Imaging;
 	using Ident.Controls.Icons;
-	using Ident.Infrastructure.Events.Localization;
 	using Ident.Infrastructure.Events.ReportViewer;
 	using Ident.Infrastructure.Interfaces.ReportGenerator;
 	using Ident.Infrastructure.QiaReporting;
 	using Ident.Infrastructure.QiaReporting.QiaReportItems;
-	using Ident.Infrastructure.QiaReporting.QiaReportSections;
 	using Ident.Infrastructure.QiaReporting.QiaReportStyles;
-	using Ident.Infrastructure.SampleFlags;
-	using Ident.Infrastructure.Services.Profiles;
-	using Ident.Infrastructure.States;
 	using Ident.Infrastructure.Utility;
 	using Ident.ObjectModel.ApplicationSettings;
 	using Ident.ObjectModel.AuditTrail;
 	using Ident.ObjectModel.DataTypes;
 	using Ident.ObjectModel.Experiments;
-	using Ident.ObjectModel.Experiments.QIAsymphony.FirstLevel;
-	using Ident.ObjectModel.Experiments.QIAsymphony.SecondLevel;
-	using Ident.ObjectModel.Experiments.QIAsymphony.ThirdLevel;
-	using Ident.ObjectModel.Experiments.Rotor;
 	using Ident.ObjectModel.Profiles.Assay;
 	using Ident.ReportExport.Resources;
 	using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 	using Qiagen.ApplicationFramework.Foundation.Exceptions;
 	using Qiagen.ApplicationFramework.Internationalization;
-	using Qiagen.ApplicationFramework.Presentation.ServiceAvailability;
-	using Qiagen.ApplicationFramework.Presentation.Unity;
 	using Qiagen.QiaAuth.Model;
 
 	/// <summary>
@@ -57,19 +46,19 @@ namespace Ident.ReportExport.Services.ReportGenerator
 			{
 				// True only when the overview is enabled and at least one column is selected. An
 				// enabled overview with every column off yields false.
-				if (MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ShowTestResultsOverview &&
-					(MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowPosition ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowColor ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowStyle ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowSampleID ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowSampleResult ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowComment ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowApproval ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowTarget ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowCtValue ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowPlugin ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowTargetResult ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().TestResultsOverview.ShowFlags))
+				if (ReportProfile.ShowTestResultsOverview &&
+					(ReportProfile.TestResultsOverview.ShowPosition ||
+						ReportProfile.TestResultsOverview.ShowColor ||
+						ReportProfile.TestResultsOverview.ShowStyle ||
+						ReportProfile.TestResultsOverview.ShowSampleID ||
+						ReportProfile.TestResultsOverview.ShowSampleResult ||
+						ReportProfile.TestResultsOverview.ShowComment ||
+						ReportProfile.TestResultsOverview.ShowApproval ||
+						ReportProfile.TestResultsOverview.ShowTarget ||
+						ReportProfile.TestResultsOverview.ShowCtValue ||
+						ReportProfile.TestResultsOverview.ShowPlugin ||
+						ReportProfile.TestResultsOverview.ShowTargetResult ||
+						ReportProfile.TestResultsOverview.ShowFlags))
 				{
 					return true;
 				}
@@ -81,19 +70,19 @@ namespace Ident.ReportExport.Services.ReportGenerator
 			{
 				// Same rule as the test results section, applied to the external controls overview
 				// settings.
-				if (MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ShowExternalControlsOverview && 
-					(MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowPosition || 
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowColor || 
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowStyle ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowSampleID ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowSampleResult ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowComment ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowApproval ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowTarget ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowCtValue ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowPlugin ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowTargetResult ||
-						MPGDIHLAOPOJBFNNCNFDNOFOODGAELDJMJLM().ExternalControlsOverview.ShowFlags))
+				if (ReportProfile.ShowExternalControlsOverview && 
+					(ReportProfile.ExternalControlsOverview.ShowPosition || 
+						ReportProfile.ExternalControlsOverview.ShowColor || 
+						ReportProfile.ExternalControlsOverview.ShowStyle ||
+						ReportProfile.ExternalControlsOverview.ShowSampleID ||
+						ReportProfile.ExternalControlsOverview.ShowSampleResult ||
+						ReportProfile.ExternalControlsOverview.ShowComment ||
+						ReportProfile.ExternalControlsOverview.ShowApproval ||
+						ReportProfile.ExternalControlsOverview.ShowTarget ||
+						ReportProfile.ExternalControlsOverview.ShowCtValue ||
+						ReportProfile.ExternalControlsOverview.ShowPlugin ||
+						ReportProfile.ExternalControlsOverview.ShowTargetResult ||
+						ReportProfile.ExternalControlsOverview.ShowFlags))
 				{
 					return true;
 				}
@@ -105,7 +94,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 			{
 				// Index 2 of the items built by CreateStandardTableWithHeadline is taken to be the
 				// table. The cast throws if the helper ever puts something else in that slot.
-				var table = ((QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_ExperimentInformation, true).ReportItems[2]);
+				var table = ((QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(_qiaReport, leftPositionOfSectiononPage, _currentHeight, DefaultTableWidth, Labels.lbl_ExperimentInformation, true).ReportItems[2]);
 
 				table.Style.DataSetName = "ExperimentDataSet";
 
@@ -133,12 +122,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				// Moves the shared vertical cursor below this table and returns it, so the next
 				// section starts there and the call order sets the layout. For example, a cursor
 				// of 3.0 and a spacing of 0.5 give 3.0 + 1.5 + 0.5 = 5.0.
-				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + 1.5 + ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC;
+				return _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM;
 			}
 
 			private double CreateAssayInformationTable()
 			{
-				var table = ((QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_AssayInformation, true).ReportItems[2]);
+				var table = ((QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(_qiaReport, leftPositionOfSectiononPage, _currentHeight, DefaultTableWidth, Labels.lbl_AssayInformation, true).ReportItems[2]);
 
 				table.Style.DataSetName = "AssayDataSet";
 
@@ -161,12 +150,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				table.HeaderHeight = 0d;
 				table.HeaderCanGrow = false;
 
-				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + 1.5 + ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC;
+				return _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM;
 			}
 
 			private double CreateUpstreamProcessDetailsTable()
 			{
-				var table = ((QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF, LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_Report_UpstreamProcessDetails, true).ReportItems[2]);
+				var table = ((QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(_qiaReport, leftPositionOfSectiononPage, _currentHeight, DefaultTableWidth, Labels.lbl_Report_UpstreamProcessDetails, true).ReportItems[2]);
 
 				table.Style.DataSetName = "BatchesDataSet";
 
@@ -187,7 +176,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				table.HeaderHeight = 0d;
 				table.HeaderCanGrow = false;
 
-				return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + 1.5 + ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC;
+				return _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM;
 			}
 
 			/// <summary>
@@ -197,14 +186,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
 			{
 				// The header band is 2 units tall, matching the 2-unit height of both header
 				// images.
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Height = 2;
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Style.BackgroundColor = Color.FromArgb(255, 255, 255);
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Style.Border.Bottom.Style = BorderStyle.Solid;
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Style.Border.Bottom.Width = 2;
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Style.Border.Bottom.Color = Color.Red;
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Style.Border.Left.Style = BorderStyle.None;
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Style.Border.Right.Style = BorderStyle.None;
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Style.Border.Top.Style = BorderStyle.None;
+				_qiaReport.Header.Height = 2;
+				_qiaReport.Header.Style.BackgroundColor = Color.FromArgb(255, 255, 255);
+				_qiaReport.Header.Style.Border.Bottom.Style = BorderStyle.Solid;
+				_qiaReport.Header.Style.Border.Bottom.Width = 2;
+				_qiaReport.Header.Style.Border.Bottom.Color = Color.Red;
+				_qiaReport.Header.Style.Border.Left.Style = BorderStyle.None;
+				_qiaReport.Header.Style.Border.Right.Style = BorderStyle.None;
+				_qiaReport.Header.Style.Border.Top.Style = BorderStyle.None;
 
 				// The title label spans x = 4 to 12, centred between the lab image on the left and
 				// the vendor logo on the right.
@@ -218,19 +207,19 @@ namespace Ident.ReportExport.Services.ReportGenerator
 						Font =
 						{
 							FontWeight = Labels.lbl_Report_FontWeight,
-							FontSize = BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH,
+							FontSize = DefaultTableWidth,
 							FontFamily = "Arial",
 							Color = Color.FromArgb(23, 54, 93)
 						}
 					}
 				};
-				DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.Items.Add(header);
+				_qiaReport.Header.Items.Add(header);
 
 				// The lab image is added only when the setting holds text. Text that is not valid
 				// Base64 makes Convert.FromBase64String throw FormatException.
-				if (!string.IsNullOrEmpty(JANDEKDPHENEJJIPANNCOHMFEGKFIEPJMCMO.ReportSystemSettings.ReportPageHeaderImage))
+				if (!string.IsNullOrEmpty(SystemSettings.ReportSystemSettings.ReportPageHeaderImage))
 				{
-					var imageStream = new MemoryStream(Convert.FromBase64String(JANDEKDPHENEJJIPANNCOHMFEGKFIEPJMCMO.ReportSystemSettings.ReportPageHeaderImage));
+					var imageStream = new MemoryStream(Convert.FromBase64String(SystemSettings.ReportSystemSettings.ReportPageHeaderImage));
 
 					var bmp = new BitmapImage();
 					bmp.BeginInit();
@@ -249,10 +238,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
 						encoder.Save(imageToEmbedStream);
 						imageToEmbedStream.Flush();
 						byte[] t = imageToEmbedStream.ToArray();
-						DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.AddVariable("reportHeaderLogoImage", GetBase64String(t));
+						_qiaReport.AddVariable("reportHeaderLogoImage", GetBase64String(t));
 						// The expression names the variable added just above, so AddVariable must
 						// come first and both names must match exactly.
-						DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.AddImage(0, 0, 5, 2, MIMEType.Bmp, "=Variables!reportHeaderLogoImage.Value");
+						_qiaReport.Header.AddImage(0, 0, 5, 2, MIMEType.bmp, "=Variables!reportHeaderLogoImage.Value");
 					}
 				}
 
@@ -266,11 +255,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
 					encoder.Save(imageToEmbedStream);
 					imageToEmbedStream.Flush();
 					byte[] t = imageToEmbedStream.ToArray();
-					DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.AddVariable("reportQiagenLogoImage", GetBase64String(t));
+					_qiaReport.AddVariable("reportQiagenLogoImage", GetBase64String(t));
 					// Right-aligns the 2-unit-wide logo. With an available width of 17 it starts
 					// at 15 and ends at the right page edge.
 					double rightsideForLogo = ReportHelper.AvailablePageWidth - 2;
-					DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO.Header.AddImage(rightsideForLogo, 0, 2, 2, MIMEType.Bmp, "=Variables!reportQiagenLogoImage.Value");
+					_qiaReport.Header.AddImage(rightsideForLogo, 0, 2, 2, MIMEType.bmp, "=Variables!reportQiagenLogoImage.Value");
 				}
 			}
 
@@ -301,7 +290,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				{
 					// Takes the first user whose name matches exactly, which is case-sensitive.
 					// Without a match, the caller gets back the raw name unchanged.
-					user = DHKGPDNOICFLOPJHDBEJKNMLLIAPGNNPLLLP.Where(m => m.UserName == userName).FirstOrDefault();
+					user = Adusers.Where(m => m.UserName == userName).FirstOrDefault();
 
 					if (user == null)
 					{

@@ -1,15 +1,10 @@
-using Ident.Config.Interfaces;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Ident.Infrastructure.Reporting;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
-using Ident.ObjectModel.Experiments.Quantification;
-using Ident.ObjectModel.Experiments.QIAsymphony.Extensions;
 using Ident.ObjectModel.Experiments.QIAsymphony.ThirdLevel;
-using Ident.ObjectModel.Plugin;
 using Ident.ObjectModel.Profiles.Assay;
-using Ident.ObjectModel.Reporting;
 using Ident.ReportExport.Resources;
 using Microsoft.Reporting.WinForms;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
@@ -50,7 +45,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckAssayComment(Assay assay, List<Tuple<string, string>> assayInformation)
             {
-                if (settings.AssayInformation.ShowAssayComment)
+                if (ReportProfile.AssayInformation.ShowAssayComment)
                 {
                     // The empty value stands in when there is no analysis result or the comment is
                     // empty.
@@ -65,9 +60,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckAssayReuseInformation(Assay assay, List<Tuple<string, string>> assayInformation)
             {
-                if (settings.AssayInformation.ShowReuseInformation)
+                if (ReportProfile.AssayInformation.ShowReuseInformation)
                 {
-                    string result = m_PluginReportDetailsService.GetReusedStandardCurveInformation(assay);
+                    string result = ReportService.GetReusedStandardCurveInformation(assay);
                     // Unlike most rows, the reuse row is left out entirely when no reused standard
                     // curve text comes back.
                     if (!string.IsNullOrEmpty(result))
@@ -79,7 +74,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckAssayStatus(Assay assay, List<Tuple<string, string>> assayInformation)
             {
-                if (workflowExportCapability && settings.AssayInformation.ShowStatus)
+                if (workflowExportCapability && ReportProfile.AssayInformation.ShowStatus)
                 {
                     if (assay.AnalysisResult != null)
                     {
@@ -88,7 +83,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         string status = assayStatusTranslator.Translate(assay.AnalysisResult.AssayStatus).Translation.ToStringUI();
                         // An imported assay gets a second line with the imported note below its
                         // translated status.
-                        if (assay.AnalysisResult.AssayStatus.ToString() == AssayStatus.Imported.ToString())
+                        if (assay.AnalysisResult.AssayStatus.ToString() == AssayStatus.ImportSucceeded.ToString())
                         {
                             status += Environment.NewLine;
                             status += Labels.lbl_Report_AssayInformation_AssayStatus_Imported;
@@ -110,7 +105,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckAssayPluginInformation(PluginKey pluginKey, QiagenVersion originalPluginVersion, List<Tuple<string, string>> assayInformation)
             {
-                if (settings.AssayInformation.ShowAssayPluginInformation)
+                if (ReportProfile.AssayInformation.ShowAssayPluginInformation)
                 {
                     // The row shows the plugin name, the original plugin version passed in, and
                     // the application mode. These are filled into the label template using the
@@ -130,7 +125,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckAssayName(Assay assay, List<Tuple<string, string>> assayInformation)
             {
-                if (workflowExportCapability && settings.AssayInformation.ShowName)
+                if (workflowExportCapability && ReportProfile.AssayInformation.ShowName)
                 {
                     // The version is built from major, minor and maintenance numbers joined by the
                     // separator label. With a "." separator, 1, 2 and 3 give "1.2.3".
@@ -156,7 +151,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     return;
                 }
 
-                if (settings.AssayInformation.ShowAssayKitInformation)
+                if (ReportProfile.AssayInformation.ShowAssayKitInformation)
                 {
                     string materialNumber, expirationDateString, lotNumber, kitInformationString;
 
@@ -170,11 +165,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     {
                         materialNumber = Labels.lbl_Report_AssayInformation_AssayKitMaterialNumberNotDefined;
                     }
-                    else if (m_AssayProfile.AllowedKitMaterialNumbers.Count != 0)
+                    else if (Profile.AllowedKitMaterialNumbers.Count != 0)
                     {
                         // The match is exact and case-sensitive, because Contains on strings uses
                         // default string equality.
-                        if (m_AssayProfile.AllowedKitMaterialNumbers.Select(x => x.MaterialNumber).Contains(assay.AssayKit.MaterialNumber))
+                        if (Profile.AllowedKitMaterialNumbers.Select(x => x.MaterialNumber).Contains(assay.AssayKit.MaterialNumber))
                         {
                             materialNumber = assay.AssayKit.MaterialNumber;
                         }
@@ -192,7 +187,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     {
                         expirationDateString = Labels.lbl_Report_AssayInformation_AssayKitExpirationDateNotDefined;
                     }
-                    else if (assay.AssayKit.ExpiryDate.Value.Date < m_ReportGenerationTime.Date)
+                    else if (assay.AssayKit.ExpiryDate.Value.Date < ReportGenerationTime.Date)
                     {
                         expirationDateString = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_AssayInformation_AssaytKitExpired, assay.AssayKit.ExpiryDate.Value.ToString(Labels.Report_DateFormat, CultureInfo.CurrentCulture));
                     }
@@ -272,7 +267,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
             {
                 // This requires the gateway to hold at least one assay, because First throws on an
                 // empty sequence. Only the samples of that first assay are searched.
-                foreach (var sample in m_ActiveAssayGateway.Assays.First().Samples)
+                foreach (var sample in Experiment.Assays.First().Samples)
                 {
                     // A kit counts as used when a sample refers to it either as its kit or as its
                     // internal control kit.
@@ -291,7 +286,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Without an upstream section in the settings, this data source is returned with
                 // no rows.
-                if (settings.UpstreamProcessDetails != null)
+                if (ReportProfile.UpstreamProcessDetails != null)
                 {
                     // The rows that need instrument data are built only when it exists. The
                     // transfer and elution volume rows below do not depend on it.
@@ -306,7 +301,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         CheckInstrumentSerialNumber(symphonyInformation, upstreamInformation);
                         CheckFileName(symphonyInformation, upstreamInformation);
 
-                        if (settings.UpstreamProcessDetails.ShowSPKitInformation)
+                        if (ReportProfile.UpstreamProcessDetails.ShowSPKitInformation)
                         {
                             string materialNumber = string.Empty;
                             string expirationDateString = string.Empty;
@@ -402,7 +397,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // This has the same precondition as the kit lookup: at least one assay in the
                 // gateway, and only the first one is searched. Batch ids are compared with
                 // ordinary string equality.
-                foreach (var sample in m_ActiveAssayGateway.Assays.First().Samples)
+                foreach (var sample in Experiment.Assays.First().Samples)
                 {
                     if (sample.SPBatchId == sampleBatchId)
                     {
@@ -419,7 +414,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     return;
                 }
 
-                if (settings.UpstreamProcessDetails.ShowAssaySetupRunInformation)
+                if (ReportProfile.UpstreamProcessDetails.ShowAssaySetupRunInformation)
                 {                    
                     string startDateString = string.Empty;
                     string endDateString = string.Empty;
@@ -450,7 +445,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckAssayParameterSet(string assayParameterSetName, List<Tuple<string, string>> upstreamInformation)
             {
-                if (settings.UpstreamProcessDetails.ShowAssayParameterSet)
+                if (ReportProfile.UpstreamProcessDetails.ShowAssayParameterSet)
                 {
                     if (!string.IsNullOrEmpty(assayParameterSetName))
                     {
@@ -465,7 +460,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             private void CheckOperatorId(QIAsymphonyInformation symphonyInformation, List<Tuple<string, string>> upstreamInformation)
             {
-                if (workflowExportCapability && settings.UpstreamProcessDetails.ShowOperatorId)
+                if (workflowExportCapability && ReportProfile.UpstreamProcessDetails.ShowOperatorId)
                 {
                     List<string> operatorNames = new List<string> { };
 
@@ -524,16 +519,16 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     return;
                 }
 
-                if (settings.UpstreamProcessDetails.ShowTransferVolume)
+                if (ReportProfile.UpstreamProcessDetails.ShowTransferVolume)
                 {
                     string transferVolumeFormatted = Labels.lbl_Report_EmptyValue;
 
                     // The payload's volumes are read only when this call returns true. A manually
                     // defined volume takes precedence over the sample volume unit, and the empty
                     // value is shown when neither is available.
-                    if (m_PluginReportDetailsService != null && m_PluginReportDetailsService.GetConcentrationFactor(m_ActiveAssayGateway, m_RunId, m_ConcentrationFactorPayload))
+                    if (ReportService != null && ReportService.GetConcentrationFactor(Experiment, Experiment.Id, ConcFactorPayload))
                     {
-                        transferVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit_ManuallyDefined, m_ConcentrationFactorPayload.SampleInputVolume);
+                        transferVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit_ManuallyDefined, ConcFactorPayload.SampleInputVolume);
                     }
                     else if (!string.IsNullOrEmpty(m_SampleVolumeUnit))
                     {
@@ -551,16 +546,16 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     return;
                 }
 
-                if (settings.UpstreamProcessDetails.ShowElutionVolume)
+                if (ReportProfile.UpstreamProcessDetails.ShowElutionVolume)
                 {
                     string elutionVolumeFormatted = Labels.lbl_Report_EmptyValue;
 
                     // This uses the same precedence as the transfer volume: first the manually
                     // defined eluate volume from the payload, then the elution volume unit, then
                     // the empty value.
-                    if (m_PluginReportDetailsService.GetConcentrationFactor(m_ActiveAssayGateway, m_RunId, m_ConcentrationFactorPayload))
+                    if (ReportService.GetConcentrationFactor(Experiment, Experiment.Id, ConcFactorPayload))
                     {
-                        elutionVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit_ManuallyDefined, m_ConcentrationFactorPayload.EluateVolume);
+                        elutionVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit_ManuallyDefined, ConcFactorPayload.EluateVolume);
                     }
                     else if (!string.IsNullOrEmpty(m_ElutionVolumeUnit))
                     {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using Ident.Infrastructure;
 using Ident.Infrastructure.Events.ReportViewer;
 using Ident.Infrastructure.QiaReporting;
 using Ident.Infrastructure.QiaReporting.QiaReportItems;
@@ -30,16 +29,16 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Quantitative results get a layout with a footer. The offset step near the end of
                 // the method is 1.0 larger for this case to make room for it.
-                if (GetTestSampleResult().IsQuantitative)
+                if (TestSample.IsQuantitative)
                 {
-                    tableRectangle = ReportHelper.CreateStandardTableWithHeadlineFooter(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF,
-                        LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_TestResultsOverview,
+                    tableRectangle = ReportHelper.CreateStandardTableWithHeadlineFooter(_qiaReport, leftPositionOfSectiononPage,
+                        _currentHeight, DefaultTableWidth, Labels.lbl_TestResultsOverview,
                         Labels.lbl_Report_OverviewTable_Footer, true);
                 }
                 else
                 {
-                    tableRectangle = ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF,
-                        LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_TestResultsOverview, true);
+                    tableRectangle = ReportHelper.CreateStandardTableWithHeadline(_qiaReport, leftPositionOfSectiononPage,
+                        _currentHeight, DefaultTableWidth, Labels.lbl_TestResultsOverview, true);
                 }
 
                 QiaReportLabel labelApproval = new QiaReportLabel(10, 0.1, 6, 0.8,
@@ -69,7 +68,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 SetColumnHeaderBorderStyle(groupingColumns.ColumnHeaderStyle);
                 SetDataCellBorderStyle(groupingColumns.DataCellStyle);
 
-                if (GetReportProfile().TestResultsOverview.ShowPosition)
+                if (ReportProfile.TestResultsOverview.ShowPosition)
                 {
                     groupingColumns = table.AddGroupingColumnFixedWidth(0.92,
                         Labels.lbl_TestSampleDetails_SamplePosition, "DummyTestSamplePosition",
@@ -82,10 +81,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     groupingColumns.DataCellStyle.TextAlign = TextAlign.Center;
                 }
 
-                if (GetReportProfile().TestResultsOverview.ShowColor)
+                if (ReportProfile.TestResultsOverview.ShowColor)
                 {
                     groupingColumns =
-                        table.AddGroupingColumnFixedWidth(ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC, string.Empty, "DummyColor",
+                        table.AddGroupingColumnFixedWidth(VERTICAL_DISTANCE_IN_CM, string.Empty, "DummyColor",
                             Labels.lbl_Report_ColorBox);
                     groupingColumns.DataCellStyle.BackgroundColor = Color.FromName("Lavender");
                     groupingColumns.DataCellStyle.Font.FontFamily = Labels.lbl_Report_ColorBox_FontFamily;
@@ -96,9 +95,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     SetDataCellBorderStyle(groupingColumns.DataCellStyle);
                 }
 
-                if (GetReportProfile().TestResultsOverview.ShowStyle)
+                if (ReportProfile.TestResultsOverview.ShowStyle)
                 {
-                    groupingColumns = table.AddGroupingColumnFixedWidth(ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC, string.Empty,
+                    groupingColumns = table.AddGroupingColumnFixedWidth(VERTICAL_DISTANCE_IN_CM, string.Empty,
                         "DummyColorAndStyle", "DummyColorAndStyle");
                     groupingColumns.DataCellStyle.BackgroundColor = Color.FromName("Lavender");
                     groupingColumns.DataCellStyle.Font.FontFamily = Labels.lbl_Report_Symbol_FontFamily;
@@ -108,7 +107,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     SetDataCellBorderStyle(groupingColumns.DataCellStyle);
                 }
 
-                if (GetReportProfile().TestResultsOverview.ShowSampleID)
+                if (ReportProfile.TestResultsOverview.ShowSampleID)
                 {
                     var groupingColumnSampleId = table.AddGroupingColumnFixedWidth(1.5,
                         Labels.lbl_Report_TestResultTable_ID, "NameSampleId", "NameSampleId");
@@ -118,9 +117,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 // The sample result column needs both the profile flag and support reported by
-                // HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE. If either is false, the column is left
+                // ReportService. If either is false, the column is left
                 // out.
-                if (GetReportProfile().TestResultsOverview.ShowSampleResult && HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.IsSampleResultSupported())
+                if (ReportProfile.TestResultsOverview.ShowSampleResult && ReportService.IsSampleResultSupported())
                 {
                     var groupingColumns2 =
                         table.AddGroupingColumnFixedWidth(2.0, Labels.lbl_Report_ExternalControl_SampleResult,
@@ -130,7 +129,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     SetDataCellBorderStyle(groupingColumns2.DataCellStyle);
                 }
 
-                if (GetReportProfile().TestResultsOverview.ShowComment)
+                if (ReportProfile.TestResultsOverview.ShowComment)
                 {
                     QiaGroupingColumn groupingColumnSampleComment = table.AddGroupingColumnRelativeWidth(3,
                         Labels.lbl_Report_TestSampleDetails_SampleComment, "Comment", "Comment");
@@ -139,7 +138,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     SetDataCellBorderStyle(groupingColumnSampleComment.DataCellStyle);
                 }
 
-                if (GetReportProfile().TestResultsOverview.ShowApproval)
+                if (ReportProfile.TestResultsOverview.ShowApproval)
                 {
                     QiaGroupingColumn approvalColumn = table.AddGroupingColumnFixedWidth(1.2,
                         Labels.lbl_Report_TestSampleDetails_Approval, "ApprovalSymbol",
@@ -155,7 +154,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     SetDataCellBorderStyle(approvalColumn.DataCellStyle);
                 }
 
-                if (GetReportProfile().TestResultsOverview.ShowTarget)
+                if (ReportProfile.TestResultsOverview.ShowTarget)
                 {
                     // Nothing sets borders here. The loop over table.Columns further down takes
                     // care of them.
@@ -169,8 +168,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 int pluginColumnNumber = 0;
 
                 var pluginSpecificTitle =
-                    HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.GetPluginSpecificColumnHeadersForTestSampleResult(
-                        GetReportProfile().TestResultsOverview);
+                    ReportService.GetPluginSpecificColumnHeadersForTestSampleResult(
+                        ReportProfile.TestResultsOverview);
                 foreach (var titleAndId in pluginSpecificTitle)
                 {
                     // The header is the entry's key. The data field comes from formatting the
@@ -187,7 +186,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     pluginColumnNumber = pluginColumnNumber + 1;
                 } // end foreach
 
-                if (GetReportProfile().TestResultsOverview.ShowTargetResult && HHDGFOBOCFOAEGMDBLOLOJPIMIJGKGGFIKPE.IsTargetResultSupported())
+                if (ReportProfile.TestResultsOverview.ShowTargetResult && ReportService.IsTargetResultSupported())
                 {
                     // Relative weight 6 is twice the weight of the target and comment columns.
                     var groupingTargetColumn = table.AddColumnRelativeWidth(6,
@@ -197,7 +196,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     groupingTargetColumn.ColumnHeaderStyle.TextAlign = TextAlign.Right;
                 }
 
-                if (GetReportProfile().TestResultsOverview.ShowFlags)
+                if (ReportProfile.TestResultsOverview.ShowFlags)
                 {
                     var groupingTargetColumn = table.AddColumnFixedWidth(0.55,
                         Labels.lbl_Report_TargetWithFlagSymbol, "NameFlagSymbols");
@@ -223,7 +222,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     SetDataCellBorderStyle(column.DataCellStyle);
                 }
 
-                if (GetTestSampleResult().IsQuantitative)
+                if (TestSample.IsQuantitative)
                 {
                     // Item 3 is cast to a label only in the quantitative branch, because only
                     // CreateStandardTableWithHeadlineFooter was used there. This test must stay in
@@ -239,33 +238,33 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     mitavikLabelGAComment.Style.RichText.Add(richText);
                     // Two and a half units: the headline-and-table step plus the one extra unit
                     // taken by the footer label.
-                    LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += 2.5;
+                    _currentHeight += 2.5;
                 }
                 else
                 {
                     // Without a footer the step is 1.5, the same as in the upstream message table.
-                    LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG += 1.5;
+                    _currentHeight += 1.5;
                 }
 
                 // Only each entry's value reaches the legend label, and the first argument is left
                 // empty. The entries appear in the order the collection enumerates them.
-                foreach (var legendEntry in NPMIAKIFABCIPGNLKNJOCLLDEIHFBCHPJIEA)
+                foreach (var legendEntry in m_sampleApprovalStatus)
                 {
                     AddLegendLabel(String.Empty, legendEntry.Value);
                 }
 
                 // Add additional legend entry for "target and flag sample" symbol
-                if (KLKFJGAKFLBNEMKKAHLPJIENKONGDKNBCKCC)
+                if (m_hasTestSamplesResultFlags)
                 {
                     AddLegendLabel(Labels.lbl_Report_TargetWithFlagSymbol, Labels.lbl_Report_Sample_TargetSymbolFlag_Note);
                 }
 
 
-                // Adds the ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC width less 0.3 to the offset as
+                // Adds the VERTICAL_DISTANCE_IN_CM width less 0.3 to the offset as
                 // left after the legend labels. For example, if the offset is 12.5 after the
                 // quantitative step and that width is 0.4, the result is 12.5 + 0.4 − 0.3 = 12.6.
-                LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC - 0.3;
-                return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG;
+                _currentHeight = _currentHeight + VERTICAL_DISTANCE_IN_CM - 0.3;
+                return _currentHeight;
             }
             
             /// <summary>
@@ -275,8 +274,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
             /// </summary>
             private double CreateFlagUpstreamMessageTable()
             {
-                var tableRectangle = ReportHelper.CreateStandardTableWithHeadline(DMFBFEGIMFJEPOFKEEGAGIAHMNNDLKNOFDMO, LOKCJLMDPMHEIMGFEDNEHHLJJOCACBFHEOEF,
-                    LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG, BFFDHHHGANCCHOBBKKJAPCNCFFKHMOMFBLCH, Labels.lbl_FlagUpstreamMessages, true);
+                var tableRectangle = ReportHelper.CreateStandardTableWithHeadline(_qiaReport, leftPositionOfSectiononPage,
+                    _currentHeight, DefaultTableWidth, Labels.lbl_FlagUpstreamMessages, true);
 
                 // Item 2 of the headline-only layout is assumed to be the table, as in the
                 // overview table.
@@ -295,7 +294,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 SetColumnHeaderBorderStyle(groupingColumns.ColumnHeaderStyle);
                 SetDataCellBorderStyle(groupingColumns.DataCellStyle);
 
-                if (GetReportProfile().UpstreamMessage.ShowPosition)
+                if (ReportProfile.UpstreamMessage.ShowPosition)
                 {
                     groupingColumns = table.AddGroupingColumnFixedWidth(0.9,
                         Labels.lbl_FlagsUpstream_Pos, "DummyTestSamplePosition",
@@ -308,7 +307,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     groupingColumns.DataCellStyle.TextAlign = TextAlign.Center;
                 }
 
-                if (GetReportProfile().UpstreamMessage.ShowSampleID)
+                if (ReportProfile.UpstreamMessage.ShowSampleID)
                 {
                     groupingColumns = table.AddGroupingColumnFixedWidth(3.8,
                         Labels.lbl_FlagsUpstream_SampleId, "NameSampleId", "NameSampleId");
@@ -319,7 +318,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     groupingColumns.DataCellStyle.TextAlign = TextAlign.Left;
                 }
 
-                if (GetReportProfile().UpstreamMessage.ShowUpstreamMessages)
+                if (ReportProfile.UpstreamMessage.ShowUpstreamMessages)
                 {
                     groupingColumns = table.AddGroupingColumnFixedWidth(3.8,
                         Labels.lbl_FlagsUpstream_UpstreamMessages, "UpstreamMessages",
@@ -331,7 +330,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     groupingColumns.DataCellStyle.TextAlign = TextAlign.Left;
                 }
 
-                if (GetReportProfile().UpstreamMessage.ShowTarget)
+                if (ReportProfile.UpstreamMessage.ShowTarget)
                 {
                     var groupingTargetColumn = table.AddColumnRelativeWidth(3.8, Labels.lbl_FlagsUpstream_Target,
                         "NameTargetId");
@@ -340,7 +339,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     groupingTargetColumn.DataCellStyle.TextAlign = TextAlign.Left;
                 }
 
-                if (GetReportProfile().UpstreamMessage.ShowAnalysisMessage)
+                if (ReportProfile.UpstreamMessage.ShowAnalysisMessage)
                 {
                     var groupingAnalysisMessageColumn = table.AddColumnRelativeWidth(3.8, Labels.lbl_FlagsUpstream_Flags,
                         "AnalysisMessages");
@@ -362,8 +361,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Example: from an offset of 20 with that width at 0.4, the result is 20 + 1.5 +
                 // 0.4 − 0.3 = 21.6.
-                LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG = LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG + 1.5 + ILDHMFMHNCJKHKNPHMBJPEKKAEMFKECPPJMC - 0.3;
-                return LLLIAOGAHPOHOOKEBHOHFAHJOMDHGJCPCDDG;
+                _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM - 0.3;
+                return _currentHeight;
             }
         }
     }

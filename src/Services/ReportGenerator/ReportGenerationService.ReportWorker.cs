@@ -3,17 +3,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
     using System;
     using System.Collections.Generic;
     using System.Globalization;
-    using Ident.Handling;
-    using Ident.Infrastructure;
     using Ident.Infrastructure.Events.ReportViewer;
-    using Ident.Infrastructure.Interfaces.AuditTrailExport;
-    using Ident.Native.ReportDefinitionHandling.ReportGeneration;
-    using Ident.ObjectModel.Biometrics;
     using Ident.ObjectModel.DataTypes;
     using Ident.ObjectModel.Experiments;
-    using Ident.ObjectModel.Profiles.LayoutProfiles;
     using Ident.ObjectModel.Profiles.Report;
-    using Ident.ObjectModel.Results;
     using Ident.ReportExport.Resources;
     using Unity;
     using Microsoft.Reporting.WinForms;
@@ -39,11 +32,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 #region Property setting
 
                 //Run Name
-                if (this.ReportSettings.ExperimentInformation.ShowRunName)
+                if (this.ReportProfile.ExperimentInformation.ShowRunName)
                 {
-                    if (!string.IsNullOrEmpty(this.ExperimentHeader.Name))
+                    if (!string.IsNullOrEmpty(this.Experiment.Name))
                     {
-                        tuples.Add(new Tuple<string, string>(Labels.lbl_Report_Experiment_Name, this.ExperimentHeader.Name));
+                        tuples.Add(new Tuple<string, string>(Labels.lbl_Report_Experiment_Name, this.Experiment.Name));
                     }
                     else
                     {
@@ -52,26 +45,26 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 //Run Performed With
-                if (this.ReportSettings.ExperimentInformation.ShowRunPerformedWith)
+                if (this.ReportProfile.ExperimentInformation.ShowRunPerformedWith)
                 {
                     // The software version is inserted into a localized template with the current
                     // culture.
-                    tuples.Add(new Tuple<string, string>(Labels.lbl_RGQRunInformation_PerformedWith, StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_RGQRunInformation_ApplicationVersion, this.ExperimentHeader.RunOnSoftwareVersion)));
+                    tuples.Add(new Tuple<string, string>(Labels.lbl_RGQRunInformation_PerformedWith, StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_RGQRunInformation_ApplicationVersion, this.Experiment.RunOnSoftwareVersion)));
                 }
 
                 //Runtime
-                if (this.ReportSettings.ExperimentInformation.ShowRuntime)
+                if (this.ReportProfile.ExperimentInformation.ShowRuntime)
                 {
                     var runtime = this.GetTimeInformation();
                     tuples.Add(new Tuple<string, string>(Labels.Report_Time, runtime));
                 }
 
                 //Run Status
-                if (this.ReportSettings.ExperimentInformation.ShowRunStatus)
+                if (this.ReportProfile.ExperimentInformation.ShowRunStatus)
                 {
                     // If the status translates to an empty string, the placeholder is shown, so
                     // the status line always appears when it is enabled.
-                    string runStatus = new EnumTranslator<ExperimentStatus>().Translate(this.ExperimentHeader.ExperimentStatus).Translation.ToStringUI();
+                    string runStatus = new EnumTranslator<ExperimentStatus>().Translate(this.Experiment.ExperimentStatus).Translation.ToStringUI();
 
                     if (!string.IsNullOrEmpty(runStatus))
                     {
@@ -84,14 +77,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 //Run Operator
-                if (this.ReportSettings.ExperimentInformation.ShowRunOperator)
+                if (this.ReportProfile.ExperimentInformation.ShowRunOperator)
                 {
                     var runOperator = this.GetOperatorName();
                     tuples.Add(new Tuple<string, string>(Labels.Report_Operator, runOperator));
                 }
 
                 //Run Finished By
-                if (this.ReportSettings.ExperimentInformation.ShowRunFinishedBy)
+                if (this.ReportProfile.ExperimentInformation.ShowRunFinishedBy)
                 {
                     releaseOperatorName = this.GetReleaseOperatorName();
 
@@ -106,11 +99,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 //Comment
-                if (this.reportProfile.ExperimentInformation.ShowRunComment)
+                if (this.ReportProfile.ExperimentInformation.ShowRunComment)
                 {
-                    if (!string.IsNullOrEmpty(this.ExperimentHeader.Comment))
+                    if (!string.IsNullOrEmpty(this.Experiment.Comment))
                     {
-                        tuples.Add(new Tuple<string, string>(Labels.lbl_ExperimentInformation_RunComment, this.ExperimentHeader.Comment));
+                        tuples.Add(new Tuple<string, string>(Labels.lbl_ExperimentInformation_RunComment, this.Experiment.Comment));
                     }
                     else
                     {
@@ -119,7 +112,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 //Run Worklist
-                if (this.reportProfile.ExperimentInformation.ShowRunWorklist)
+                if (this.ReportProfile.ExperimentInformation.ShowRunWorklist)
                 {
                     var runWorklist = this.GetWorklistInformation();
 
@@ -134,7 +127,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 //Run rotor type and reaction volume
-                if (this.reportProfile.ExperimentInformation.ShowRunRotorTypeAndReactionVolume)
+                if (this.ReportProfile.ExperimentInformation.ShowRunRotorTypeAndReactionVolume)
                 {
                     // The same error list is passed on so the cycler line can include the run
                     // errors.
@@ -151,7 +144,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 //Run Configuration
-                if (this.reportProfile.ExperimentInformation.ShowRunConfiguration)
+                if (this.ReportProfile.ExperimentInformation.ShowRunConfiguration)
                 {
                     var configuration = this.GetConfigurationInformation();
 
@@ -181,7 +174,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The unclear-sample entry is always written first. In Closed or UserDefinedTest
                 // mode, three more entries follow, so the value has four parts joined by three
                 // separators. In any other mode it has only this one part.
-                if (this.ExperimentHeader.IsProcessingOfUnclearSampleAllowed)
+                if (this.Experiment.IsProcessingOfUnclearSampleAllowed)
                 {
                     // The signed and not-signed audit trail labels serve as the yes or no marker
                     // for each setting shown here.
@@ -192,7 +185,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     config += Labels.lbl_WorklistReport_EnableProcessingOfUnclearSamples + @" " + Labels.lbl_AuditTrailReport_Messages_NotSignedAction;
                 }
 
-                var sessionHandler = this.unityContainer.Resolve<ISessionController>();
+                var sessionHandler = this._container.Resolve<ISessionController>();
 
                 // The mode is read from the session that is current while the report is generated,
                 // not from the run, so the same run can produce different configuration text
@@ -203,7 +196,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     // break. Every multi-part value in this section uses the same token between
                     // parts, so keep it identical when adding parts.
                     config += @" \n ";
-                    if (this.systemSettings.WorklistSystemSettings.RequireMaterialNumberInClosedMode)
+                    if (this.worklistSystemSettings.WorklistSystemSettings.RequireMaterialNumberInClosedMode)
                     {
                         config += Labels.lbl_WorklistReport_MaterialNoRequired + @" " + Labels.lbl_AuditTrailReport_Messages_SignedAction;
                     }
@@ -213,7 +206,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     }
 
                     config += @" \n ";
-                    if (this.systemSettings.WorklistSystemSettings.RequireExpiryDateInClosedMode)
+                    if (this.worklistSystemSettings.WorklistSystemSettings.RequireExpiryDateInClosedMode)
                     {
                         config += Labels.lbl_WorklistReport_ValidExpirationDateRequired + @" " + Labels.lbl_AuditTrailReport_Messages_SignedAction;
                     }
@@ -223,7 +216,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     }
 
                     config += @" \n ";
-                    if (this.systemSettings.WorklistSystemSettings.RequireLotNumberInClosedMode)
+                    if (this.worklistSystemSettings.WorklistSystemSettings.RequireLotNumberInClosedMode)
                     {
                         config += Labels.lbl_WorklistReport_LotNoRequired + @" " + Labels.lbl_AuditTrailReport_Messages_SignedAction;
                     }
@@ -235,7 +228,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 else if (sessionHandler.CurrentSession.Mode == ApplicationModes.UserDefinedTest)
                 {
                     config += @" \n ";
-                        if (this.systemSettings.WorklistSystemSettings.RequireMaterialNumberInUserDefinedTestMode)
+                        if (this.worklistSystemSettings.WorklistSystemSettings.RequireMaterialNumberInUserDefinedTestMode)
                         {
                             config += Labels.lbl_WorklistReport_MaterialNoRequired + @" " + Labels.lbl_AuditTrailReport_Messages_SignedAction;
                         }
@@ -245,7 +238,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         }
 
                         config += @" \n ";
-                        if (this.systemSettings.WorklistSystemSettings.RequireExpiryDateInUserDefinedTestMode)
+                        if (this.worklistSystemSettings.WorklistSystemSettings.RequireExpiryDateInUserDefinedTestMode)
                         {
                             config += Labels.lbl_WorklistReport_ValidExpirationDateRequired + @" " + Labels.lbl_AuditTrailReport_Messages_SignedAction;
                         }
@@ -255,7 +248,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         }
 
                         config += @" \n ";
-                    if (this.systemSettings.WorklistSystemSettings.RequireLotNumberInUserDefinedTestMode)
+                    if (this.worklistSystemSettings.WorklistSystemSettings.RequireLotNumberInUserDefinedTestMode)
                         {
                             config += Labels.lbl_WorklistReport_LotNoRequired + @" " + Labels.lbl_AuditTrailReport_Messages_SignedAction;
                         }
@@ -277,9 +270,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
             private string GetReleaseOperatorName()
             {
                 string releaseOperatorName = string.Empty;
-                if (this.ExperimentHeader.RunRelease.UserId != null)
+                if (this.Experiment.RunRelease.UserId != null)
                 {
-                    releaseOperatorName = this.GetUserName(this.ExperimentHeader.OperatorName);
+                    releaseOperatorName = this.GetUserName(this.Experiment.OperatorName);
                 }
 
                 return releaseOperatorName;
@@ -328,9 +321,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The empty-value placeholder is kept unless a name is present, so GetUserName is
                 // only called with a non-empty name.
                 string operatorName = Labels.lbl_Report_EmptyValue;
-                if (!string.IsNullOrEmpty(this.ExperimentHeader.OperatorName))
+                if (!string.IsNullOrEmpty(this.Experiment.OperatorName))
                 {
-                    operatorName = this.GetUserName(this.ExperimentHeader.OperatorName);
+                    operatorName = this.GetUserName(this.Experiment.OperatorName);
                 }
 
                 return operatorName;
@@ -344,7 +337,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 var locked = string.Empty;
 
-                if (this.ExperimentHeader.WorklistLocked)
+                if (this.Experiment.WorklistLocked)
                 {
                     locked = Labels.lbl_Report_Experiment_WorklistLocked;
                 }
@@ -352,14 +345,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // Empty worklist, creator or modifier names fall back to the not-defined label
                 // instead of being dropped, so each line keeps its fixed shape.
                 var worklistName = Labels.lbl_Report_Experiment_NotDefined;
-                if (!string.IsNullOrEmpty(this.ExperimentHeader.WorklistName))
+                if (!string.IsNullOrEmpty(this.Experiment.WorklistName))
                 {
-                    worklistName = this.ExperimentHeader.WorklistName;
+                    worklistName = this.Experiment.WorklistName;
                 }
 
                 // A manual worklist shows only the manual label. Any other source shows the
                 // imported-from label followed by the translated source value.
-                if (this.ExperimentHeader.WorklistSource == WorklistSource.Manual)
+                if (this.Experiment.WorklistSource == WorklistSource.Manual)
                 {
                     worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorklistName, worklistName, locked, Labels.lbl_Report_Manual + @" ");
                 }
@@ -367,7 +360,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 {
                     worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorklistName, worklistName, locked, Labels.lbl_Report_ImportedFrom + @" ");
                     var worklistSourceTranslator = new EnumTranslator<WorklistSource>();
-                    var translatedWorklistSource = worklistSourceTranslator.Translate(this.ExperimentHeader.WorklistSource).Translation.ToStringUI();
+                    var translatedWorklistSource = worklistSourceTranslator.Translate(this.Experiment.WorklistSource).Translation.ToStringUI();
                     worklistInfomration += translatedWorklistSource;
                 }
 
@@ -380,15 +373,15 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 worklistInfomration += @" ";
 
                 var creatorName = Labels.lbl_Report_Experiment_NotDefined;
-                if (!string.IsNullOrEmpty(this.ExperimentHeader.WorklistCreatorName))
+                if (!string.IsNullOrEmpty(this.Experiment.WorklistCreatorName))
                 {
-                    creatorName = this.GetUserName(this.ExperimentHeader.WorklistCreatorName);
+                    creatorName = this.GetUserName(this.Experiment.WorklistCreatorName);
                 }
 
                 // is only imported
-                if (this.backgroundExcelCount > 0)
+                if (this.AssayImportFailedCount > 0)
                 {
-                    var excelString = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.Report_AssayStatus_Imported, this.GetUserName(this.ExperimentHeader.WorklistCreatorName));
+                    var excelString = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.Report_AssayStatus_Imported, this.GetUserName(this.Experiment.WorklistCreatorName));
                     worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListCreatedBy, excelString);
                 }
                 else
@@ -400,7 +393,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // "d" gives the short date and "T" the long time. In "%K", the % makes K a single
                 // custom specifier (the time zone offset) rather than a standard format letter.
-                worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListCreatedOn, this.ExperimentHeader.WorklistCreationDate.ToLocalTime().ToString(@"d", CultureInfo.CurrentCulture), this.ExperimentHeader.WorklistCreationDate.ToLocalTime().ToString(@"T", CultureInfo.CurrentCulture), this.ExperimentHeader.WorklistCreationDate.ToLocalTime().ToString(@"%K", CultureInfo.CurrentCulture));
+                worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListCreatedOn, this.Experiment.WorklistCreationDate.ToLocalTime().ToString(@"d", CultureInfo.CurrentCulture), this.Experiment.WorklistCreationDate.ToLocalTime().ToString(@"T", CultureInfo.CurrentCulture), this.Experiment.WorklistCreationDate.ToLocalTime().ToString(@"%K", CultureInfo.CurrentCulture));
 
                 if (!string.IsNullOrEmpty(worklistInfomration))
                 {
@@ -411,16 +404,16 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 worklistInfomration += @" ";
 
                 var lastModifiedBy = Labels.lbl_Report_Experiment_NotDefined;
-                if (!string.IsNullOrEmpty(this.ExperimentHeader.WorklistLastModifiedBy))
+                if (!string.IsNullOrEmpty(this.Experiment.WorklistLastModifiedBy))
                 {
-                    lastModifiedBy = this.GetUserName(this.ExperimentHeader.WorklistLastModifiedBy);
+                    lastModifiedBy = this.GetUserName(this.Experiment.WorklistLastModifiedBy);
                 }
 
                 worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListLastChangedBy, lastModifiedBy);
 
                 worklistInfomration += @" ";
 
-                worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListLastChangedOn, this.ExperimentHeader.WorklistLastModified.ToLocalTime().ToString(@"d", CultureInfo.CurrentCulture), this.ExperimentHeader.WorklistLastModified.ToLocalTime().ToString(@"T", CultureInfo.CurrentCulture), this.ExperimentHeader.WorklistLastModified.ToLocalTime().ToString(@"%K", CultureInfo.CurrentCulture));
+                worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListLastChangedOn, this.Experiment.WorklistLastModified.ToLocalTime().ToString(@"d", CultureInfo.CurrentCulture), this.Experiment.WorklistLastModified.ToLocalTime().ToString(@"T", CultureInfo.CurrentCulture), this.Experiment.WorklistLastModified.ToLocalTime().ToString(@"%K", CultureInfo.CurrentCulture));
 
                 #endregion
 
@@ -434,17 +427,17 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 #region Property setting
 
                 var cyclerTypeTranslator = new EnumTranslator<CyclerType>();
-                var translatedCyclerType = cyclerTypeTranslator.Translate(this.ExperimentHeader.CyclerType).Translation.ToStringUI();
+                var translatedCyclerType = cyclerTypeTranslator.Translate(this.Experiment.CyclerType).Translation.ToStringUI();
                 // Serial number and translated cycler type share one part, followed by rotor type
                 // and reaction volume, each as its own part.
-                cyclerInformation += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_SerialNumberWithCyclerType, this.ExperimentHeader.InstrumentSerialNumber, translatedCyclerType);
+                cyclerInformation += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_SerialNumberWithCyclerType, this.Experiment.InstrumentSerialNumber, translatedCyclerType);
 
                 if (!string.IsNullOrEmpty(cyclerInformation))
                 {
                     cyclerInformation += @" \n ";
                 }
 
-                cyclerInformation += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_RotorTypeName, this.ExperimentHeader.RotorTypeName);
+                cyclerInformation += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_RotorTypeName, this.Experiment.RotorTypeName);
 
                 if (!string.IsNullOrEmpty(cyclerInformation))
                 {
@@ -453,7 +446,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // The reaction volume is formatted with the current culture, so the decimal
                 // separator follows the user's locale.
-                cyclerInformation += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_ReactionVolume, this.ExperimentHeader.ReactionVolume.ToString(CultureInfo.CurrentCulture));
+                cyclerInformation += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_ReactionVolume, this.Experiment.ReactionVolume.ToString(CultureInfo.CurrentCulture));
 
                 if (!string.IsNullOrEmpty(cyclerInformation))
                 {
@@ -463,7 +456,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // Errors are appended only when the profile enables them and the list is not
                 // empty. For example, two errors become "first \n second" after the volume part.
                 // The list is only read here.
-                if (this.ReportSettings.ExperimentInformation.ShowRunCyclerErrors && errorList.Count > 0)
+                if (this.ReportProfile.ExperimentInformation.ShowRunCyclerErrors && errorList.Count > 0)
                 {
                     cyclerInformation += string.Join(@" \n ", errorList);
                 }

@@ -23,7 +23,7 @@ using Qiagen.QiaAuth.Model;
 
 namespace Ident.ReportExport.Services.ReportGenerator
 {
-  public class ReportGenerationService : AsyncServiceBase, IReportGenerationService
+  public partial class ReportGenerationService : AsyncServiceBase, IReportGenerationService
   {
     private readonly IUnityContainer _container;
 
@@ -71,7 +71,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
     /// This worker holds every input for one report job. Completion and progress go out through the
     /// typed events named here.
     /// </summary>
-    private class ReportWorker : WorkerThreadBase<ReportGenerationCompletedEvent, ReportGenerationCompletedArgs,
+    private partial class ReportWorker : WorkerThreadBase<ReportGenerationCompletedEvent, ReportGenerationCompletedArgs,
       ReportGenerationProgressEvent, ReportGenerationProgressArgs>
     {
       private  const double SeventyPercentage = 16.0;
@@ -124,9 +124,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
       public double SampleResultDilution { get; set; }
 
-      public List<Sample> TestSample { get; set; }
+      public SampleList TestSample { get; set; }
 
-      public List<Sample> ControlSample { get; set; }
+      public SampleList ControlSample { get; set; }
 
       public SystemSettings SystemSettings { get; set; }
 
@@ -174,6 +174,100 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
       private MemoryStream _memoryStream;
 
+      // Layout: places and sizes in centimetres.
+      private const double VERTICAL_DISTANCE_IN_CM = 0.6;
+
+      private const double IMG_WIDTH_IN_CM = 16.0;
+
+      private const double DefaultTableWidth = 16.0;
+
+      private const double DefaultRowHeight = 0.2;
+
+      private const string HtmlNewLine = "<br/>";
+
+      private const string _lineBreak = "\n";
+
+      private const string _fontFamilyBold = "Arial";
+
+      private const string _dateFormatFooter = "d";
+
+      private const string _timeZoneNameKeyFallback = "zzz";
+
+      private QiaReport _qiaReport;
+
+      private double _currentHeight;
+
+      private double leftPositionOfSectiononPage = 0.2;
+
+      // Taken from the payload.
+      private bool _takeAllTestSamples;
+
+      private string ReportSelectedUnit;
+
+      private ConcentrationDisplayFormat _displayFormat;
+
+      private string _concentrationSource;
+
+      private string _reportFileName;
+
+      // Loaded with the experiment.
+      private Assay ReportSelectedSampleSet;
+
+      private SystemSettings worklistSystemSettings;
+
+      private int AssayImportFailedCount;
+
+      private DateTime beginTime;
+
+      private DateTime endTime;
+
+      private DateTime? dateOfRelease;
+
+      private string releaseUserId;
+
+      private string _instrumentSerialNo;
+
+      private string _spDeviceSerialNumber;
+
+      private string m_SampleVolumeUnit;
+
+      private string m_ElutionVolumeUnit;
+
+      private string m_sampleVolumesType;
+
+      private string m_externalControlVolumesType;
+
+      private bool showGraphics = true;
+
+      private bool workflowExportCapability = true;
+
+      private List<Sample> selectedSamples;
+
+      private List<Sample> flaggedSamples;
+
+      private Dictionary<int, string> sortedMerkmalFields;
+
+      private Dictionary<int, string> targetIdsForColumnHeaders;
+
+      private readonly Dictionary<int, string> m_sampleApprovalStatus;
+
+      private readonly Dictionary<int, string> m_externalControlApprovalStatus;
+
+      private bool m_hasTestSamplesResultFlags;
+
+      private bool m_hasExternalControlsResultFlags;
+
+      // The graphics: image per title, and the targets that show a standard curve instead.
+      private IExperimentPlotDataService _experimentPlotDataService;
+
+      private readonly Dictionary<string, string> _reportParametersList = new Dictionary<string, string>();
+
+      private readonly List<TargetProfile> _curveData = new List<TargetProfile>();
+
+      private string ADOLAKBOGCPFKKFMEOFPGJFBFABIPEHNINMN;
+
+      private string GFEHGNJCANMJEEEGANJJOOBFAHDMDHNDEFIC;
+
       public ReportWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher,
         IQiagenLoggerFacade logger, IUnityContainer container, ApartmentState state)
         : base(name, handle, eventAggregator, dispatcher, logger, state)
@@ -193,10 +287,15 @@ namespace Ident.ReportExport.Services.ReportGenerator
         // checking first.
         UpstreamMessages = new List<ReportUpstreamMessage>();
         SampleViewerList = new List<ReportSample>();
+        TestSample = new SampleList();
+        ControlSample = new SampleList();
+        m_sampleApprovalStatus = new Dictionary<int, string>();
+        m_externalControlApprovalStatus = new Dictionary<int, string>();
         _container = container;
         // The repository is resolved once, when the worker is built. If Unity cannot resolve it,
         // the constructor throws and no worker is created.
         _assayProfileRepository = container.Resolve<IAssayProfileRepository>();
+        _experimentPlotDataService = container.Resolve<IExperimentPlotDataService>();
         // This runs last, after every field above is assigned. It leaves TargetProfiles empty and
         // ConcFactorPayload at its defaults.
         Initialization();

@@ -14,6 +14,12 @@ namespace Ident.Controls.Icons
             get { return Blank(155, 130); }
         }
 
+        /// <summary>The logo of the report header: a blank image.</summary>
+        public static ImageSource QiagenReportLogo
+        {
+            get { return Blank(400, 100); }
+        }
+
         internal static BitmapSource Blank(int width, int height)
         {
             var pixels = new byte[width * height * 4];
@@ -29,9 +35,9 @@ namespace Ident.Infrastructure.Utility
     public static class ReportLogoHelper
     {
         /// <summary>Scales the image down, keeping its proportions, so that it fits within the given pixels.</summary>
-        public static BitmapSource ResizeImage(BitmapSource image, int maxWidth, int maxHeight)
+        public static BitmapSource ResizeImage(BitmapSource image, double maxWidth, double maxHeight)
         {
-            var scale = Math.Min(1.0, Math.Min((double)maxWidth / image.PixelWidth, (double)maxHeight / image.PixelHeight));
+            var scale = Math.Min(1.0, Math.Min(maxWidth / image.PixelWidth, maxHeight / image.PixelHeight));
             var resized = new TransformedBitmap(image, new ScaleTransform(scale, scale));
             resized.Freeze();
             return resized;

@@ -21,8 +21,10 @@ using Unity;
 
 namespace Ident.Infrastructure.Host
 {
-    public class InMemoryExperimentData : IAssayProfileRepository, IAuditTrailRepository, IInstrumentRepository
+    public class InMemoryExperimentData : IAssayProfileRepository, IAuditTrailRepository, IInstrumentRepository, IExperimentRepositoryProxy
     {
+        public List<Experiment> Experiments { get; } = new List<Experiment>();
+
         public List<AssayProfile> AssayProfiles { get; } = new List<AssayProfile>();
 
         public List<AuditTrailMessage> AuditTrailMessages { get; } = new List<AuditTrailMessage>();
@@ -34,9 +36,14 @@ namespace Ident.Infrastructure.Host
             return AssayProfiles.FirstOrDefault(p => p.AssayProfileKey == assayProfileKey);
         }
 
-        public IList<AuditTrailMessage> GetAllAuditTrailMessageForExperimentId(int experimentId)
+        public IList<AuditTrailMessage> GetAllAuditTrailMessageForExperimentId(Guid experimentId)
         {
             return AuditTrailMessages.Where(m => m.ExperimentId == experimentId).ToList();
+        }
+
+        public Experiment GetByNamePrefetched(string experimentName)
+        {
+            return Experiments.FirstOrDefault(e => e.Name == experimentName);
         }
 
         public Instrument GetBySerialNumberSystemWide(string serialNumber)

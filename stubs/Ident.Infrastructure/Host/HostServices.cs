@@ -40,6 +40,11 @@ namespace Ident.Infrastructure.Host
             container.RegisterInstance<IAssayProfileRepository>(experimentData);
             container.RegisterInstance<IAuditTrailRepository>(experimentData);
             container.RegisterInstance<IInstrumentRepository>(experimentData);
+            container.RegisterInstance<IExperimentRepositoryProxy>(experimentData);
+            container.RegisterType<IRunProfileCompatibilityCheckService, RunProfileCompatibilityCheckService>();
+            container.RegisterType<IPluginBehaviorService, PluginBehaviorService>();
+            container.RegisterType<IPluginReportDetailsService, PluginReportDetailsService>();
+            container.RegisterType<IExperimentPlotDataService, ExperimentPlotDataService>();
             var users = new UserManagementService();
             users.Users.Add(container.Resolve<ISessionController>().CurrentSession.CurrentUser);
             container.RegisterInstance<IUserManagementService>(users);

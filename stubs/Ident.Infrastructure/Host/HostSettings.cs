@@ -5,6 +5,7 @@ using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Services;
 using Ident.ObjectModel.ApplicationSettings;
 using Ident.ObjectModel.DataTypes;
+using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Versioning;
 using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.QiaAuth.Model;
@@ -29,6 +30,11 @@ namespace Ident.Infrastructure.Host
             return SystemSettings;
         }
 
+        public SystemSettings GetSystemSettingsByWorklistSettingsPrefetched()
+        {
+            return SystemSettings;
+        }
+
         public LocalSettings GetLocalSettingsForCurrentApplicationPrefetched()
         {
             return LocalSettings;
@@ -44,12 +50,14 @@ namespace Ident.Infrastructure.Host
     {
         public UserInfo CurrentUser { get; set; } = new UserInfo { UserName = "labuser", FirstName = "Lab", LastName = "User" };
 
+        public ApplicationModes Mode { get; set; }
+
         public ISession CurrentSession
         {
             get { return this; }
         }
 
-        public List<Permissions> Permissions { get; } = new List<Permissions> { Interfaces.Permissions.PermissionToChangeReportProfileSettings };
+        public List<Permissions> Permissions { get; } = new List<Permissions> { Qiagen.ApplicationFramework.Foundation.Security.Permissions.PermissionToChangeReportProfileSettings };
 
         public bool CurrentUserHasPermission(Permissions permission)
         {

@@ -2,6 +2,7 @@
 // module implements.
 using System.Collections.Generic;
 using System.IO;
+using Ident.Infrastructure.Reporting;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.AuditTrail;
 using Microsoft.Reporting.WinForms;
@@ -35,5 +36,12 @@ namespace Ident.Infrastructure.Interfaces.ReportGenerator
         void GenerateAuditTrailReportAsync(ServiceHandle handle, List<AuditTrailMessage> auditTrailMessages, AuditTrailFilterTO auditTrailFilterTO, bool verifyAllContextsSelected, string auditTrailReportFileName);
 
         void CancelGenerateAuditTrailReport(ServiceHandle handle);
+    }
+
+    public interface IReportGenerationService
+    {
+        void GenerateReportAsync(ServiceHandle handle, ReportPayload reportPayload);
+
+        void CancelGenerateReport(ServiceHandle handle);
     }
 }

@@ -16,7 +16,11 @@ namespace Ident.ObjectModel.AuditTrail
     /// <summary>One stored entry of the audit trail.</summary>
     public class AuditTrailMessage
     {
-        public int ExperimentId { get; set; }
+        public Guid ExperimentId { get; set; }
+
+        public Guid SourceId { get; set; }
+
+        public Guid TargetId { get; set; }
 
         public string ExperimentName { get; set; }
 

@@ -49,6 +49,8 @@ namespace Ident.ObjectModel.DataTypes
         public string Name { get; set; }
 
         public QiagenVersion Version { get; set; }
+
+        public Qiagen.ApplicationFramework.Foundation.Security.ApplicationModes ApplicationMode { get; set; }
     }
 
     /// <summary>Names one assay profile: name, version and the mode it runs in. Keys with the same parts are equal.</summary>
@@ -85,5 +87,26 @@ namespace Ident.ObjectModel.DataTypes
         {
             return !(left == right);
         }
+    }
+
+    /// <summary>A colour of a curve.</summary>
+    public class RgbColor
+    {
+        public byte Red { get; set; }
+
+        public byte Green { get; set; }
+
+        public byte Blue { get; set; }
+    }
+
+    /// <summary>How a curve is drawn.</summary>
+    public enum CurveStyle
+    {
+        SolidThin,
+        DottedThin,
+        DashedDottedThin,
+        SolidThick,
+        DottedThick,
+        DashedDottedThick
     }
 }

@@ -4,16 +4,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ident.ObjectModel.DataTypes;
+using Ident.ObjectModel.Experiments.QIAsymphony.ThirdLevel;
+using Ident.ObjectModel.Profiles.Assay;
+using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
 
 namespace Ident.ObjectModel.Experiments
 {
-    public enum ApplicationModes
-    {
-        Closed,
-        UserDefinedTest
-    }
-
     public enum WorklistSource
     {
         Manual,
@@ -27,7 +24,30 @@ namespace Ident.ObjectModel.Experiments
         Valid,
         Invalid,
         ToBeRepeated,
-        Imported
+        ImportSucceeded
+    }
+
+    public enum ExperimentStatus
+    {
+        Created,
+        Running,
+        Finished,
+        Aborted,
+        Released
+    }
+
+    public enum CyclerType
+    {
+        RotorGeneQ,
+        RotorGene6000
+    }
+
+    public enum SampleReleaseStatus
+    {
+        NotReleased,
+        Approved,
+        Released,
+        IncludedWithFlags
     }
 
     public enum SampleType
@@ -88,7 +108,20 @@ namespace Ident.ObjectModel.Experiments
 
     public class Experiment
     {
-        public int Id { get; set; }
+        public Guid Id { get; set; }
+
+        public ExperimentStatus ExperimentStatus { get; set; }
+
+        public CyclerType CyclerType { get; set; }
+
+        public bool WorklistLocked { get; set; }
+
+        public bool IsProcessingOfUnclearSampleAllowed { get; set; }
+
+        public QIAsymphonyInformation QIAsymphonyInformation { get; set; }
+
+        /// <summary>The assay profiles of the run merged into one.</summary>
+        public AssayProfile MergedRunProfile { get; set; }
 
         public string Name { get; set; }
 
@@ -126,7 +159,15 @@ namespace Ident.ObjectModel.Experiments
 
         public List<string> Errors { get; } = new List<string>();
 
-        public List<Assay> Assays { get; } = new List<Assay>();
+        public IQiagenObservableList<Assay> Assays { get; } = new QiagenObservableList<Assay>();
+
+        /// <summary>A copy that the repository takes for a new experiment.</summary>
+        public Experiment DeepCloneWithoutPersistenceInformation()
+        {
+            var clone = (Experiment)MemberwiseClone();
+            clone.Id = Guid.Empty;
+            return clone;
+        }
     }
 
     public class RunResult
@@ -174,6 +215,8 @@ namespace Ident.ObjectModel.Experiments
     public class AssayAnalysisResult
     {
         public AssayStatus AssayStatus { get; set; }
+
+        public string Comment { get; set; }
     }
 
     public class Sample
@@ -187,6 +230,16 @@ namespace Ident.ObjectModel.Experiments
         public UpstreamStatus UpstreamStatus { get; set; }
 
         public string OrderComment { get; set; }
+
+        public string KitRef { get; set; }
+
+        public string ICKitRef { get; set; }
+
+        public string SPBatchId { get; set; }
+
+        public CurveVisualization CurveVisualization { get; set; } = new CurveVisualization();
+
+        public List<StateHistoryItemExperiment> StateHistoryItems { get; } = new List<StateHistoryItemExperiment>();
 
         public SampleAnalysisResult AnalysisResult { get; set; }
 
@@ -219,7 +272,32 @@ namespace Ident.ObjectModel.Experiments
 
         public string UserId { get; set; }
 
-        public ReleaseStatus ReleaseStatus { get; set; }
+        public SampleReleaseStatus ReleaseStatus { get; set; }
+    }
+
+    /// <summary>How a sample's curve is drawn.</summary>
+    public class CurveVisualization
+    {
+        public CurveStyle Style { get; set; }
+
+        public RgbColor Color { get; set; } = new RgbColor();
+    }
+
+    /// <summary>A change of a sample's upstream state, and why.</summary>
+    public class StateHistoryItemExperiment
+    {
+        public string Reason { get; set; }
+
+        public int ReasonCode { get; set; }
+    }
+
+    /// <summary>Samples of one kind; quantitative when one of them has a target with a concentration.</summary>
+    public class SampleList : List<Sample>
+    {
+        public bool IsQuantitative
+        {
+            get { return this.Any(s => s.Targets.Any(t => t.Concentration != 0)); }
+        }
     }
 
     public class Target

@@ -16,6 +16,20 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportItems
         jpeg
     }
 
+    /// <summary>How an image fills its place.</summary>
+    public enum Sizing
+    {
+        AutoSize,
+        Fit,
+        FitProportional,
+        Clip
+    }
+
+    public class ImageStyles : CommonStyles
+    {
+        public Sizing Sizing { get; set; } = Sizing.FitProportional;
+    }
+
     /// <summary>Where an item is placed, in centimetres.</summary>
     public class Extent
     {
@@ -121,13 +135,16 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportItems
 
         public string VariableName { get; }
 
+        public ImageStyles Style { get; } = new ImageStyles();
+
         internal override XElement ToRdl(RdlWriter writer)
         {
             return Placed(writer, "Image",
                 new XElement(writer.Ns + "Source", "Database"),
                 new XElement(writer.Ns + "Value", "=System.Convert.FromBase64String(Variables!" + VariableName + ".Value)"),
                 new XElement(writer.Ns + "MIMEType", "image/" + MimeType),
-                new XElement(writer.Ns + "Sizing", "FitProportional"));
+                new XElement(writer.Ns + "Sizing", Style.Sizing),
+                writer.Style(Style));
         }
     }
 
@@ -152,7 +169,19 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportItems
 
         public LabelStyles ColumnHeaderStyle { get; } = new LabelStyles();
 
-        public LabelStyles DataCellStyle { get; } = new LabelStyles();
+        public DataFieldStyles DataCellStyle { get; } = new DataFieldStyles();
+    }
+
+    /// <summary>A column whose repeated values belong to one group of rows, such as the targets of one sample.</summary>
+    public class QiaGroupingColumn : QiaTableColumn
+    {
+        internal QiaGroupingColumn(string header, string dataField, string groupField, double width, bool isRelative)
+            : base(header, dataField, width, isRelative)
+        {
+            GroupField = groupField;
+        }
+
+        public string GroupField { get; }
     }
 
     /// <summary>A table that lists the rows of a data set, one column per field.</summary>
@@ -185,7 +214,17 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportItems
             return Add(new QiaTableColumn(header, dataField, share, true));
         }
 
-        private QiaTableColumn Add(QiaTableColumn column)
+        public QiaGroupingColumn AddGroupingColumnFixedWidth(double width, string header, string dataField, string groupField)
+        {
+            return Add(new QiaGroupingColumn(header, dataField, groupField, width, false));
+        }
+
+        public QiaGroupingColumn AddGroupingColumnRelativeWidth(double share, string header, string dataField, string groupField)
+        {
+            return Add(new QiaGroupingColumn(header, dataField, groupField, share, true));
+        }
+
+        private T Add<T>(T column) where T : QiaTableColumn
         {
             Columns.Add(column);
             return column;
@@ -206,6 +245,7 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportItems
                 new XElement(ns + "TablixCells", Columns.Select(c => Cell(writer, c.Header, c.ColumnHeaderStyle))));
             var data = new XElement(ns + "TablixRow", new XElement(ns + "Height", RdlWriter.Cm(RowHeight)),
                 new XElement(ns + "TablixCells", Columns.Select(c => Cell(writer, "=Fields!" + c.DataField + ".Value", c.DataCellStyle))));
+            var groups = Columns.OfType<QiaGroupingColumn>().Where(c => !string.IsNullOrEmpty(c.GroupField)).Select(c => c.GroupField).Distinct().ToList();
             return Placed(writer, "Tablix",
                 new XElement(ns + "TablixBody",
                     new XElement(ns + "TablixColumns", ColumnWidths().Select(w => new XElement(ns + "TablixColumn", new XElement(ns + "Width", RdlWriter.Cm(w))))),
@@ -213,7 +253,8 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportItems
                 new XElement(ns + "TablixColumnHierarchy", new XElement(ns + "TablixMembers", Columns.Select(c => new XElement(ns + "TablixMember")))),
                 new XElement(ns + "TablixRowHierarchy", new XElement(ns + "TablixMembers",
                     new XElement(ns + "TablixMember", new XElement(ns + "KeepWithGroup", "After"), new XElement(ns + "RepeatOnNewPage", RepeatColumnHeader)),
-                    new XElement(ns + "TablixMember", new XElement(ns + "Group", new XAttribute("Name", writer.NextName("Details")))))),
+                    new XElement(ns + "TablixMember", new XElement(ns + "Group", new XAttribute("Name", writer.NextName("Details")),
+                        groups.Count == 0 ? null : new XElement(ns + "GroupExpressions", groups.Select(g => new XElement(ns + "GroupExpression", "=Fields!" + g + ".Value"))))))),
                 new XElement(ns + "DataSetName", Style.DataSetName),
                 writer.Style(Style));
         }
@@ -269,7 +310,10 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportItems
                     new XElement(Ns + "FontWeight", font.FontWeight),
                     new XElement(Ns + "FontStyle", font.FontStyle),
                     new XElement(Ns + "Color", Rgb(font.Color))));
-            var paragraph = new XElement(Ns + "Paragraph", new XElement(Ns + "TextRuns", run),
+            var runs = new[] { run }.Concat(style.RichText.Select(part => new XElement(Ns + "TextRun", new XElement(Ns + "Value", part.Text ?? string.Empty),
+                new XElement(Ns + "Style", new XElement(Ns + "FontFamily", part.Font.FontFamily), new XElement(Ns + "FontSize", Pt(part.Font.FontSize)),
+                    new XElement(Ns + "FontWeight", part.Font.FontWeight), new XElement(Ns + "Color", Rgb(part.Font.Color))))));
+            var paragraph = new XElement(Ns + "Paragraph", new XElement(Ns + "TextRuns", runs),
                 new XElement(Ns + "Style", new XElement(Ns + "TextAlign", style.TextAlign)));
             var boxStyle = Style(style);
             boxStyle.Add(new XElement(Ns + "VerticalAlign", style.VerticalAlign),

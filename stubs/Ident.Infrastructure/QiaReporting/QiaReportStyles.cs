@@ -1,4 +1,5 @@
 // Stand-in for the host's report layout builder (Ident.Infrastructure.QiaReporting): the styles of report items.
+using System.Collections.Generic;
 using System.Drawing;
 
 namespace Ident.Infrastructure.QiaReporting.QiaReportStyles
@@ -110,5 +111,16 @@ namespace Ident.Infrastructure.QiaReporting.QiaReportStyles
         public double SpaceBefore { get; set; }
 
         public double SpaceAfter { get; set; }
+
+        /// <summary>The text of a run that follows the item's own text.</summary>
+        public string Text { get; set; }
+
+        /// <summary>Further runs of text, each in its own style, after the item's own text.</summary>
+        public List<LabelStyles> RichText { get; } = new List<LabelStyles>();
+    }
+
+    /// <summary>The style of the data cells of a table.</summary>
+    public class DataFieldStyles : LabelStyles
+    {
     }
 }

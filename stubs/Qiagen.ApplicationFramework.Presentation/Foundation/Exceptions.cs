@@ -22,6 +22,12 @@ namespace Qiagen.ApplicationFramework.Foundation.Exceptions
         public MessageWrapper MessageWrapper { get; }
     }
 
+    /// <summary>The data changed, or was removed, while it was being worked on.</summary>
+    [Serializable]
+    public class OptimisticLockException : Exception
+    {
+    }
+
     public static class ExceptionExtensions
     {
         /// <summary>True when the exception or one of its inner exceptions is a T.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the framework's session events (Qiagen.ApplicationFramework.Foundation.Security).
 using Microsoft.Practices.Composite.Events;
+using Qiagen.QiaAuth.Model;
 
 namespace Qiagen.ApplicationFramework.Foundation.Security
 {
@@ -29,5 +30,33 @@ namespace Qiagen.ApplicationFramework.Foundation.Security
     public interface ISecurityConfiguration
     {
         string ApplicationVersion { get; }
+    }
+
+    /// <summary>The mode the application runs in: fixed assays only, or tests the user defines.</summary>
+    public enum ApplicationModes
+    {
+        Closed,
+        UserDefinedTest
+    }
+
+    /// <summary>The session of the user who is logged in.</summary>
+    public interface ISession
+    {
+        UserInfo CurrentUser { get; }
+
+        ApplicationModes Mode { get; }
+    }
+
+    public interface ISessionController
+    {
+        ISession CurrentSession { get; }
+
+        bool CurrentUserHasPermission(Permissions permission);
+    }
+
+    /// <summary>What a user may do.</summary>
+    public enum Permissions
+    {
+        PermissionToChangeReportProfileSettings
     }
 }

@@ -46,3 +46,14 @@ namespace Ident.Infrastructure.TransferObjects
         public bool IsContextSelected { get; set; }
     }
 }
+
+namespace Ident.Infrastructure.TransferObjects
+{
+    /// <summary>Names one sample of an assay by its ID and the tube it starts at.</summary>
+    public class SampleIdentifierTO
+    {
+        public string SampleId { get; set; }
+
+        public int FirstTubePosition { get; set; }
+    }
+}
