@@ -16,6 +16,7 @@ using Ident.ReportExport.Services.ReportProfileImportExport;
 using Ident.ReportExport.Services;
 using Microsoft.Practices.Composite.Modularity;
 using Unity;
+using Unity.Lifetime;
 using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.ApplicationFramework.Presentation.Utility;
 
