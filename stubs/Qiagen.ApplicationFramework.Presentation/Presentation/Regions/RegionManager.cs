@@ -10,8 +10,6 @@ namespace Qiagen.ApplicationFramework.Presentation.Regions
         void Show(string regionName, IView view);
 
         void Hide(string regionName, IView view);
-
-        IList<IView> GetActiveViews(string regionName);
     }
 
     public class RegionManager : IRegionManager
@@ -20,7 +18,7 @@ namespace Qiagen.ApplicationFramework.Presentation.Regions
 
         public void Show(string regionName, IView view)
         {
-            var views = GetActiveViews(regionName);
+            var views = ActiveViews(regionName);
             if (view != null && !views.Contains(view))
             {
                 views.Add(view);
@@ -29,10 +27,10 @@ namespace Qiagen.ApplicationFramework.Presentation.Regions
 
         public void Hide(string regionName, IView view)
         {
-            GetActiveViews(regionName).Remove(view);
+            ActiveViews(regionName).Remove(view);
         }
 
-        public IList<IView> GetActiveViews(string regionName)
+        private List<IView> ActiveViews(string regionName)
         {
             if (!_activeViews.TryGetValue(regionName ?? string.Empty, out var views))
             {
