@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Ident.Infrastructure.Interfaces;
 using Ident.ReportExport.Resources;
 using Ident.ReportExport.Services;
 using Ident.ReportExport.Services.ReportProfileImportExport;
@@ -45,7 +46,10 @@ namespace Ident.ReportExport.Tests
         [Fact]
         public void AnExportedProfileImportsBackEqual()
         {
-            var profile = _container.Resolve<ReportProfileService>().GetDefaultReportProfile();
+            var service = _container.Resolve<ReportProfileService>();
+            var profile = service.GetDefaultReportProfile();
+            profile.Name = "Oncology";
+            service.SaveReportProfile(profile);
             profile.Name = "Lab A";
             profile.ShowGraphics = false;
             profile.UpstreamMessage.ShowTarget = false;
@@ -56,6 +60,7 @@ namespace Ident.ReportExport.Tests
             Assert.Null(exported.Error);
             Assert.Equal("Lab A", exported.ProfileName);
             Assert.Equal(path, exported.TargetPath);
+            Assert.DoesNotContain("<Id>", File.ReadAllText(path));
 
             var imported = Import(path);
             Assert.Null(imported.Error);
@@ -63,6 +68,10 @@ namespace Ident.ReportExport.Tests
             Assert.Equal(DateTimeKind.Utc, imported.ReportProfile.CreationDate.Kind);
             Assert.Equal(created.ToUniversalTime(), imported.ReportProfile.CreationDate);
             Assert.Equal(profile.Version.ToString(), imported.ReportProfile.Version.ToString());
+
+            // Saved as the page saves a new name, the imported profile replaces none of the stored ones.
+            _container.Resolve<IReportProfileRepository>().SaveOrUpdate(imported.ReportProfile);
+            Assert.Equal(new[] { "Oncology", "Lab A" }, service.GetAllReportProfileNames());
         }
 
         [Fact]

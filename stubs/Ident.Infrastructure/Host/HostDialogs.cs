@@ -1,8 +1,11 @@
 // Stand-in for the host's dialogs, which the framework's dialog contracts hand in: plain WPF message boxes and
-// file dialogs, and a wait cursor for the busy dialog. Registered by HostServices.RegisterDialogs (WPF only).
+// file dialogs, a wait cursor for the busy dialog, and the user interface thread's dispatcher. Registered by
+// HostServices.RegisterDialogs (WPF only).
+using System;
 using System.Windows;
 using System.Windows.Input;
 using Microsoft.Win32;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
 using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.ApplicationFramework.Presentation.Dialogs;
 using Qiagen.ApplicationFramework.Presentation.Dialogs.Files;
@@ -77,6 +80,29 @@ namespace Ident.Infrastructure.Host
         public void Close()
         {
             Mouse.OverrideCursor = null;
+        }
+    }
+
+    /// <summary>Runs each action on the user interface thread of the dispatcher it was made with.</summary>
+    public class UserInterfaceDispatcher : IDispatcher
+    {
+        private readonly System.Windows.Threading.Dispatcher _dispatcher;
+
+        public UserInterfaceDispatcher(System.Windows.Threading.Dispatcher dispatcher)
+        {
+            _dispatcher = dispatcher;
+        }
+
+        public void Invoke(Action action)
+        {
+            if (_dispatcher.CheckAccess())
+            {
+                action();
+            }
+            else
+            {
+                _dispatcher.Invoke(action);
+            }
         }
     }
 }

@@ -59,9 +59,11 @@ namespace Ident.Infrastructure.Host
             return container;
         }
 
-        /// <summary>Registers the host's WPF dialogs; only a WPF host calls this.</summary>
+        /// <summary>Registers the host's WPF dialogs and its user interface thread's dispatcher; only a WPF host calls
+        /// this, on that thread.</summary>
         public static IUnityContainer RegisterDialogs(IUnityContainer container)
         {
+            container.RegisterInstance<IDispatcher>(new UserInterfaceDispatcher(System.Windows.Threading.Dispatcher.CurrentDispatcher));
             container.RegisterType<IConfirmationDialogViewModel, ConfirmationDialogViewModel>();
             container.RegisterType<IErrorDialogViewModel, ErrorDialogViewModel>();
             container.RegisterType<IInformationDialogViewModel, InformationDialogViewModel>();
@@ -77,7 +79,7 @@ namespace Ident.Infrastructure.Host
     {
     }
 
-    /// <summary>Runs each action on the calling thread; the host has no user interface thread here.</summary>
+    /// <summary>Runs each action on the calling thread, for a host without a user interface thread.</summary>
     public class Dispatcher : IDispatcher
     {
         public void Invoke(Action action)

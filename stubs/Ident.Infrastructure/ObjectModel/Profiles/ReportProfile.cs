@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
 using Ident.ObjectModel.DataTypes;
 
 namespace Ident.ObjectModel.Profiles.Report
@@ -59,7 +60,8 @@ namespace Ident.ObjectModel.Profiles.Report
             CreationDate = DateTime.UtcNow;
         }
 
-        /// <summary>The repository's key; 0 for a profile that was never stored.</summary>
+        /// <summary>The repository's key; 0 for a profile that was never stored. A profile file carries none.</summary>
+        [XmlIgnore]
         public int Id { get; set; }
 
         public string Name { get => _name; set => Set(ref _name, value); }
