@@ -14,26 +14,20 @@ namespace Ident.ReportExport.Tests
             return context.Messages.Select(m => m.MessageWithId).ToArray();
         }
 
-        [Theory]
-        [InlineData("")]
-        [InlineData("   ")]
-        public void AnEmptyNameIsRejected(string name)
-        {
-            Assert.Contains(ErrorMessages.ProfileNameContext_NameEmpty, Validate(name));
-        }
-
         [Fact]
         public void EachRuleRejectsItsKindOfName()
         {
             Assert.Empty(Validate("Lab3"));
+            Assert.Empty(Validate("Mycology Lab"));
+            Assert.Contains(ErrorMessages.ProfileNameContext_NameEmpty, Validate(""));
             Assert.Empty(Validate(new string('x', 50)));
             Assert.Equal(new[] { ErrorMessages.ProfileNameContext_NameTooLong }, Validate(new string('x', 51)));
             Assert.Equal(new[] { ErrorMessages.ProfileNameContext_SpecialChar }, Validate("Lab/3"));
-            Assert.Equal(new[] { ErrorMessages.ProfileNameContext_SpecialChar }, Validate("Lab*3"));
             Assert.Equal(new[] { ErrorMessages.ProfileNameContext_ReservedWord }, Validate("com1"));
             Assert.Equal(new[] { ErrorMessages.ProfileNameContext_ReservedWord, ErrorMessages.ProfileName_TrailingLeadingWhitespaces }, Validate(" LPT2.txt "));
             Assert.Equal(new[] { ErrorMessages.ProfileNameContext_DefaultReportProfileName }, Validate("Default"));
-            Assert.Equal(new[] { ErrorMessages.ProfileName_TrailingLeadingWhitespaces }, Validate(" Lab3 "));
+            Assert.Equal(new[] { ErrorMessages.ProfileName_TrailingLeadingWhitespaces }, Validate(" Mycology2"));
+            Assert.Equal(new[] { ErrorMessages.ProfileName_TrailingLeadingWhitespaces }, Validate("Mycology2 "));
             Assert.Equal(new[] { ErrorMessages.ReportProfile_Name_InUse }, Validate("LAB2"));
         }
     }

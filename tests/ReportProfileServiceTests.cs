@@ -43,6 +43,7 @@ namespace Ident.ReportExport.Tests
             var readBack = service.GetReportProfile("Lab A");
             Assert.True(readBack.DeepEquals(edited));
             Assert.False(readBack.Graphics.ShowRawData);
+            Assert.Equal("2.1.1", readBack.Version.ToString());
             Assert.Equal(new[] { "Report profile new profile created: Lab A", "Report profile new profile created: Lab B", "Report profile updated: Lab A" },
                 AuditTrail.Entries.Select(e => e.Item2.Text));
             Assert.All(AuditTrail.Entries, e => Assert.Equal(AuditTrailContext.Process, e.Item1));

@@ -172,7 +172,7 @@ namespace Ident.ReportExport.Dialogs
         public void CheckFileNameInput(ValidationResults results)
         {
             // fileName
-            var leadingOrTrailingWhiteSpaceRegex = @"(\S+\s+)|(\s+\S+\s)";
+            var leadingOrTrailingWhiteSpaceRegex = @"(^\s+)|(\s+$)";
 
             // Every check runs on its own, so one name can produce several messages. ProfileName
             // must not be null, or this first access throws.

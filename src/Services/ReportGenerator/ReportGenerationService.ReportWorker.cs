@@ -272,7 +272,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 string releaseOperatorName = string.Empty;
                 if (this.Experiment.RunRelease.UserId != null)
                 {
-                    releaseOperatorName = this.GetUserName(this.Experiment.OperatorName);
+                    releaseOperatorName = this.GetUserName(this.Experiment.RunRelease.UserId);
                 }
 
                 return releaseOperatorName;

@@ -41,9 +41,10 @@ namespace Ident.Infrastructure.Host
             return AuditTrailMessages.Where(m => m.ExperimentId == experimentId).ToList();
         }
 
+        /// <summary>A fresh copy of the stored run each call, so that a caller's changes stay its own.</summary>
         public Experiment GetByNamePrefetched(string experimentName)
         {
-            return Experiments.FirstOrDefault(e => e.Name == experimentName);
+            return Experiments.FirstOrDefault(e => e.Name == experimentName)?.DeepClone();
         }
 
         public Instrument GetBySerialNumberSystemWide(string serialNumber)

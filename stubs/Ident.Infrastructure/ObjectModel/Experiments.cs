@@ -159,7 +159,16 @@ namespace Ident.ObjectModel.Experiments
 
         public List<string> Errors { get; } = new List<string>();
 
-        public IQiagenObservableList<Assay> Assays { get; } = new QiagenObservableList<Assay>();
+        public IQiagenObservableList<Assay> Assays { get; private set; } = new QiagenObservableList<Assay>();
+
+        /// <summary>A copy with its own assays and run profile, as a repository that loads from storage gives.</summary>
+        public Experiment DeepClone()
+        {
+            var clone = (Experiment)MemberwiseClone();
+            clone.Assays = new QiagenObservableList<Assay>(Assays.Select(a => a.DeepClone()));
+            clone.MergedRunProfile = MergedRunProfile?.DeepCloneWithoutPersistenceInformation();
+            return clone;
+        }
 
         /// <summary>A copy that the repository takes for a new experiment.</summary>
         public Experiment DeepCloneWithoutPersistenceInformation()
@@ -200,7 +209,15 @@ namespace Ident.ObjectModel.Experiments
 
         public AssayAnalysisResult AnalysisResult { get; set; }
 
-        public List<Sample> Samples { get; } = new List<Sample>();
+        public List<Sample> Samples { get; private set; } = new List<Sample>();
+
+        /// <summary>A copy with its own list of samples.</summary>
+        public Assay DeepClone()
+        {
+            var clone = (Assay)MemberwiseClone();
+            clone.Samples = new List<Sample>(Samples);
+            return clone;
+        }
     }
 
     public class AssayKit
