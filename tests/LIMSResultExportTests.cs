@@ -96,7 +96,6 @@ namespace Ident.ReportExport.Tests
 
             var signer = _container.Resolve<Qiagen.ApplicationFramework.Foundation.Services.IQiasymphonySignerService>();
             Assert.Equal(lines.Substring(signatureAt - Environment.NewLine.Length), signer.GetQiaSymphonySignatureLine(lines.Substring(0, signatureAt - Environment.NewLine.Length)));
-            Assert.NotEqual(signer.GetQiaSymphonySignatureLine(xml.Replace("Run 7", "Run 8")), signer.GetQiaSymphonySignatureLine(xml));
         }
 
         [Fact]

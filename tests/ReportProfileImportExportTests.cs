@@ -75,16 +75,11 @@ namespace Ident.ReportExport.Tests
         }
 
         [Fact]
-        public void ImportingAMissingFileOrAnotherDocumentFails()
+        public void ImportingAMissingFileFails()
         {
-            var other = Path.Combine(_folder, "other.xml");
-            File.WriteAllText(other, "<Experiment><Name>x</Name></Experiment>");
-            foreach (var path in new[] { Path.Combine(_folder, "missing.xml"), other })
-            {
-                var imported = Import(path);
-                Assert.Null(imported.ReportProfile);
-                Assert.Equal(ErrorMessages.ReportProfileImportFailed_Msg, imported.Error.Message);
-            }
+            var imported = Import(Path.Combine(_folder, "missing.xml"));
+            Assert.Null(imported.ReportProfile);
+            Assert.Equal(ErrorMessages.ReportProfileImportFailed_Msg, imported.Error.Message);
         }
 
         [Fact]

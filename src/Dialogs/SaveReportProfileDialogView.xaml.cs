@@ -23,8 +23,8 @@ namespace Ident.ReportExport.Dialogs
         /// </summary>
         public SaveReportProfileDialogView()
         {
-            // Loads the XAML layout: a name text box, a list box, and two buttons. No bindings or
-            // event handlers are declared in this view.
+            // Loads the XAML layout: a name text box, a list box, and two buttons, bound to the
+            // dialog's view model. No event handlers are declared in this view.
             InitializeComponent();
         }
 

@@ -14,8 +14,8 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         /// </summary>
         public ReportContentSelectionView()
         {
-            // Loads the XAML, which declares no content. This view adds no behaviour beyond
-            // QiaViewBase.
+            // Loads the XAML: a switch and a label for each content section. This view adds no
+            // behaviour beyond QiaViewBase.
             InitializeComponent();
         }
     }

@@ -64,7 +64,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         /// Marks the unsaved placeholder entry in the drop-down. Names starting with it are treated
         /// as not yet saved.
         /// </summary>
-        private const string NewReportProfilePrefix = Services.ReportProfileService.UnsavedProfileIndicator;
+        private const string NewReportProfilePrefix = "*";
         /// <summary>
         /// Result of the last save-name dialog, read by import and export after they run the save
         /// command.

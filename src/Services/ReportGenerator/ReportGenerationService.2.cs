@@ -51,7 +51,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 _reportFileName = payload.ReportFileName;
                 _takeAllTestSamples = payload.TakeAllTestSamples;
                 ReportSelectedUnit = payload.ReportSelectedUnit;
-                _displayFormat = payload.SelectedDisplayFormat;
+                ConcentrationDisplayFormat = payload.SelectedDisplayFormat;
                 _concentrationSource = payload.SelectedConcentrationSource;
                 // Cleared on every run so a report from an earlier run is never reused. It is only
                 // rebuilt when no stop was requested.

@@ -373,7 +373,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
             private void SetPluginSpecificSetting(Assay assay)
             {
                 PluginSpecificSettings pluginSpecificSetting = new PluginSpecificSettings();
-                pluginSpecificSetting.SelectedDisplayFormat = _displayFormat;
+                pluginSpecificSetting.SelectedDisplayFormat = ConcentrationDisplayFormat;
                 pluginSpecificSetting.SelectedConcentrationSource = _concentrationSource;
                 ReportService = _container.Resolve<IPluginManager>().Resolve<IPluginReportDetailsService>(Profile.PluginKey);
                 ReportService.PluginSpecificSetting = pluginSpecificSetting;

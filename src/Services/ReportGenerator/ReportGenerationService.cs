@@ -204,8 +204,6 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
       private string ReportSelectedUnit;
 
-      private ConcentrationDisplayFormat _displayFormat;
-
       private string _concentrationSource;
 
       private string _reportFileName;

@@ -38,8 +38,8 @@ namespace Ident.ObjectModel.Experiments
 
     public enum CyclerType
     {
-        RotorGeneQ,
-        RotorGene6000
+        Standard,
+        Legacy
     }
 
     public enum SampleReleaseStatus
