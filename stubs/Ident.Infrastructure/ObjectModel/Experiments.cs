@@ -173,7 +173,7 @@ namespace Ident.ObjectModel.Experiments
         /// <summary>A copy that the repository takes for a new experiment.</summary>
         public Experiment DeepCloneWithoutPersistenceInformation()
         {
-            var clone = (Experiment)MemberwiseClone();
+            var clone = DeepClone();
             clone.Id = Guid.Empty;
             return clone;
         }
