@@ -765,7 +765,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                     Ident.ReportExport.Resources.Messages.ReportProfile_ConfirmationCaption) == MessageBoxResult.OK)
                 {
                     // The save command leaves its dialog result in workResult, so a cancelled save
-                    // dialog stops the import.
+                    // dialog or a refused name stops the import.
                     SaveReportProfileCommand.Execute(EmptyCommandArgument.Empty);
 
                     if (workResult != MessageBoxResult.OK)
@@ -971,13 +971,10 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 {
                     savedProfileName = profileNameContext.ProfileName;
 
-                    CurrentReportProfile.Name = savedProfileName;
-
-                    CurrentReportProfile.IsQiagenProfile = saveProfileNameDialog.IsQiagenProfile;
-
                     // When a named profile is saved under a different name, the new name must not
                     // exist yet. The profile is then saved from a clone without persistence
-                    // information.
+                    // information. The name and the edition flag are set only after this check,
+                    // so a refused name leaves the profile as it was.
                     if (savedProfileName != desiredProfileName && !string.IsNullOrEmpty(desiredProfileName))
                     {
                         if (ReportProfileService.GetReportProfile(savedProfileName) != null)
@@ -986,6 +983,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                                 new QiagenMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
 
                             SelectedReportProfileName = desiredProfileName;
+                            workResult = MessageBoxResult.Cancel;
 
                             return;
                         }
@@ -993,10 +991,14 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                         CurrentReportProfile = CurrentReportProfile.DeepCloneWithoutPersistenceInformation();
 
                     }
-                    else if (ReportProfileService.GetReportProfile(CurrentReportProfile.Name) == null)
+                    else if (ReportProfileService.GetReportProfile(savedProfileName) == null)
                     {
                         CurrentReportProfile = CurrentReportProfile.DeepCloneWithoutPersistenceInformation();
                     }
+
+                    CurrentReportProfile.Name = savedProfileName;
+
+                    CurrentReportProfile.IsQiagenProfile = saveProfileNameDialog.IsQiagenProfile;
                     ReportProfileService.SaveReportProfile(CurrentReportProfile);
                 }
                 else
@@ -1005,6 +1007,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                         new QiagenMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
 
                     SelectedReportProfileName = desiredProfileName;
+                    workResult = MessageBoxResult.Cancel;
                     return;
                 }
 
@@ -1086,7 +1089,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         {
 
             // Export needs a stored profile. A "*" placeholder or unsaved edits must be saved
-            // first, and a declined prompt or a cancelled save dialog ends the export.
+            // first, and a declined prompt, a cancelled save dialog or a refused name ends the export.
             if (SelectedReportProfileName.StartsWith(NewReportProfilePrefix, StringComparison.OrdinalIgnoreCase) || ReportProfileService.AreUnsavedChangesPresent())
             {
                 if (Container.Resolve<IConfirmationDialogViewModel>().ShowConfirmation(
