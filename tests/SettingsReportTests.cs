@@ -42,18 +42,18 @@ namespace Ident.ReportExport.Tests
 
         private SettingsReportGenerationService Service => _container.Resolve<SettingsReportGenerationService>();
 
-        private SettingsReportGenerationCompletedArgs Generate(SettingsReportGenerationService service, Action<ServiceHandle> onFirstProgress = null)
+        private SettingsReportGenerationCompletedArgs Generate(SettingsReportGenerationService service, Action<ServiceHandle> onProgress = null, int atPercentage = 40)
         {
             var handle = new ServiceHandle();
             var events = _container.Resolve<IEventAggregator>();
             var completed = new CompletedEvents<SettingsReportGenerationCompletedEvent, SettingsReportGenerationCompletedArgs>(events, handle);
-            if (onFirstProgress != null)
+            if (onProgress != null)
             {
                 events.GetEvent<SettingsReportGenerationProgressEvent>().Subscribe(p =>
                 {
-                    if (p.Handle == handle && p.ProgressPercentage == 40)
+                    if (p.Handle == handle && p.ProgressPercentage == atPercentage)
                     {
-                        onFirstProgress(handle);
+                        onProgress(handle);
                     }
                 });
             }
@@ -93,6 +93,16 @@ namespace Ident.ReportExport.Tests
             Assert.True(args.Cancelled);
             Assert.Null(args.DataSources);
             Assert.Null(args.ReportDefinition);
+        }
+
+        [Fact]
+        public void ARunStartedWhileAnotherFinishesLeavesItItsOwnDefinition()
+        {
+            var service = Service;
+            SettingsReportGenerationCompletedArgs second = null;
+            var first = Generate(service, handle => second = Generate(service), 100);
+            Assert.NotNull(first.ReportDefinition);
+            Assert.NotSame(second.ReportDefinition, first.ReportDefinition);
         }
 
         [Fact]

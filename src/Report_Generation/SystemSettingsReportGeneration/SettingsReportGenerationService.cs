@@ -43,8 +43,8 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
         private const string SettingsReportFileName = "Ident.ReportExport.Resources.SettingsReport.rdlc";
         /// <summary>
         /// Static, so one stream is shared by every service instance and every worker. Each DoWork
-        /// run replaces it, and RefreshReport disposes it after loading. Each refresh therefore
-        /// needs a DoWork run that has finished since the previous refresh.
+        /// run that loads its definition replaces it, and RefreshReport disposes it after loading.
+        /// Each refresh therefore needs a DoWork run that has finished since the previous refresh.
         /// </summary>
         private static Stream reportDefinition;
 
@@ -182,7 +182,8 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
             get
             {
                 // Returning false means a new worker can always be started while another one is
-                // still running. Every worker writes the same static reportDefinition.
+                // still running. Every worker keeps its own definition and then writes it to the
+                // same static reportDefinition.
                 return false;
             }
         }
@@ -276,10 +277,10 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
             public override void DoWork(object data)
             {
                 List<ReportDataSource> reportDataSourceList = null;
-                // Resetting the shared field first means a run that is cancelled or fails before
-                // loading completes with a null definition, not with a stream left from an earlier
+                // This run's own definition, so a run that is cancelled or fails before loading
+                // completes with a null definition, not with a stream of an earlier or a parallel
                 // run.
-                reportDefinition = null;
+                Stream definition = null;
                 QiagenException reportNotGenerated = null;
 
                 try
@@ -316,8 +317,9 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                             if (!ShouldStop())
                             {
                                 // get report definition from resources
-                                reportDefinition = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(
+                                definition = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(
                                     SettingsReportFileName);
+                                reportDefinition = definition;
                                 SendProgressEvent(new SettingsReportGenerationProgressArgs(100, Handle));
                             }
                         }
@@ -335,7 +337,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                 // This is reached on success, on cancellation and on error. ShouldStop is read
                 // again here, so a stop requested after the last step still marks the result as
                 // cancelled even though data and definition are set.
-                SendCompletedEvent(new SettingsReportGenerationCompletedArgs(reportNotGenerated, ShouldStop(), Handle, reportDataSourceList, reportDefinition));
+                SendCompletedEvent(new SettingsReportGenerationCompletedArgs(reportNotGenerated, ShouldStop(), Handle, reportDataSourceList, definition));
             }
 
             /// <summary>
