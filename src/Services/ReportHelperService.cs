@@ -90,6 +90,10 @@ namespace Ident.ReportExport.Services
                 {
                     throw new QiagenException(new QiagenMessage(MessageKeys.ReportViewer_FailedToLaunchApplication, fileName), ex);
                 }
+                finally
+                {
+                    documentProcess.Dispose();
+                }
             }
         }
 

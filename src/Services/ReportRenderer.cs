@@ -29,12 +29,6 @@ namespace Ident.ReportExport.Services
             // One viewer is kept and reused for every RefreshReport call. Its state is cleared on
             // each call rather than a new viewer being built.
             this.reportViewer = new ReportViewer();
-            // Local mode renders from the loaded definition and the supplied data sources, without
-            // a report server.
-            this.reportViewer.ProcessingMode = ProcessingMode.Local;
-            // Lets the template show images and links from outside the report definition.
-            this.reportViewer.LocalReport.EnableExternalImages = true;
-            this.reportViewer.LocalReport.EnableHyperlinks = true;
         }
 
         /// <summary>
@@ -46,6 +40,13 @@ namespace Ident.ReportExport.Services
         /// <returns>Returns report as byte stream.</returns>
         public byte[] RefreshReport(List<ReportDataSource> dataSources, Stream reportStream)
         {
+            // Set on each call, because the Reset at the end of the last call restored the
+            // viewer's defaults. Local mode renders from the loaded definition and the supplied
+            // data sources, without a report server.
+            this.reportViewer.ProcessingMode = ProcessingMode.Local;
+            // Lets the template show images and links from outside the report definition.
+            this.reportViewer.LocalReport.EnableExternalImages = true;
+            this.reportViewer.LocalReport.EnableHyperlinks = true;
             this.reportViewer.LocalReport.LoadReportDefinition(reportStream);
             // Clears the data sources left by an earlier call, so only the ones passed in now
             // reach the report.

@@ -176,10 +176,10 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                     dataSetAts.AddField("MessageId", "MessageId");
 
                     this.SendProgressEvent(new AuditTrailReportGenerationProgressArgs(10, this.Handle));
-                }
 
-                // Needs qiaReport, which is created only in the block above.
-                GenerateCodeForReport();
+                    // Needs qiaReport, which is created only in this block.
+                    GenerateCodeForReport();
+                }
 
                 if (!this.ShouldStop())
                 {
@@ -710,7 +710,7 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
            Dim reversedString As String
 
            For i As Integer = value.Length-1 to 0 Step -1
-                reversedString = reversedString + Mid(value, i, 1)
+                reversedString = reversedString + Mid(value, i + 1, 1)
                 if(length = reversedString.Length) then  Return reversedString
            Next  
      

@@ -40,7 +40,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         // Aggregate without a seed throws on an empty list, which the Count check
                         // above prevents. The earliest start wins, and on equal times the batch
                         // met first is kept: starts of 09:10, 08:45 and 08:45 give the second
-                        // batch's 08:45.
+                        // batch's 08:45. A batch without a start time wins, so the start is unknown
+                        // and stays empty.
                         var minBatchStartTime =
                             symphonyInformation.SamplePreparationTrack.SPBatches.Aggregate((curMin, batch) =>
                                 curMin != null
@@ -53,13 +54,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         // The outer template is filled with the invariant culture. The date inside
                         // uses the current culture's short date pattern, and the time uses the
                         // label's short time pattern.
-                        startTime = StringFormatter.Format(CultureInfo.InvariantCulture,
+                        startTime = minBatchStartTime == null ? string.Empty : StringFormatter.Format(CultureInfo.InvariantCulture,
                             Labels.lbl_Report_DateWithoutTimeZone,
                             minBatchStartTime.Value.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture),
                                 minBatchStartTime.Value.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture));
 
                         // The latest end wins, and on equal times the batch met first is kept:
-                        // ends of 11:20, 12:05 and 12:05 give the second batch's 12:05.
+                        // ends of 11:20, 12:05 and 12:05 give the second batch's 12:05. A batch
+                        // without an end time, still running, wins, so the end stays empty.
                         var maxBatchEndTime =
                             symphonyInformation.SamplePreparationTrack.SPBatches.Aggregate((curMax, batch) =>
                                 curMax != null
@@ -69,7 +71,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                                     : batch)
                                 .EndBatchTime;
 
-                        endTime = StringFormatter.Format(CultureInfo.InvariantCulture,
+                        endTime = maxBatchEndTime == null ? string.Empty : StringFormatter.Format(CultureInfo.InvariantCulture,
                             Labels.lbl_Report_DateWithoutTimeZone,
                             maxBatchEndTime.Value.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture),
                                 maxBatchEndTime.Value.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture));

@@ -212,10 +212,6 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     // sample of the first assay refers to.
                     if (spLoadedKitExperiment.Count > 0)
                     {
-                        materialNumber = string.Empty;
-                        expirationDateString = string.Empty;
-                        lotNumber = string.Empty;
-
                         // This line break separates the assay kit text from the sample preparation
                         // kit lines that follow.
                         information.Append(Environment.NewLine);
@@ -225,6 +221,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         {
                             if (AtLeastOneSampleRefersToKitRef(kit.KitRef))
                             {
+                                materialNumber = string.Empty;
+                                expirationDateString = string.Empty;
+                                lotNumber = string.Empty;
+
                                 if (!string.IsNullOrEmpty(kit.MaterialNumber))
                                 {
                                     materialNumber = kit.MaterialNumber;
@@ -303,9 +303,6 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                         if (ReportProfile.UpstreamProcessDetails.ShowSPKitInformation)
                         {
-                            string materialNumber = string.Empty;
-                            string expirationDateString = string.Empty;
-                            string lotNumber = string.Empty;
                             string kitInformation = string.Empty;
 
                             StringBuilder kits = new StringBuilder();
@@ -318,15 +315,19 @@ namespace Ident.ReportExport.Services.ReportGenerator
                                 // an earlier one.
                                 var identNosAdded = new List<string>();
 
+                                // The counter runs over all batches, so every kit line after the
+                                // first starts on a new line.
+                                int kitInfo = 0;
                                 foreach (var batch in symphonyInformation.SamplePreparationTrack.SPBatches)
                                 {
                                     if (AtLeastOneSampleRefersBatchId(batch.BatchId))
                                     {
-                                        // The counter restarts for each batch, so each batch
-                                        // decides its own line breaks.
-                                        int kitInfo = 0;
                                         foreach (var kit in batch.KitInformation)
                                         {
+                                            string materialNumber = string.Empty;
+                                            string expirationDateString = string.Empty;
+                                            string lotNumber = string.Empty;
+
                                             if (!string.IsNullOrEmpty(kit.IdentNo))
                                             {
                                                 materialNumber = kit.IdentNo;
@@ -351,7 +352,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                                                 // duplicate that is skipped therefore never adds a
                                                 // line break with no text after it.
                                                 kitInfo++;
-                                                if (kitInfo > 1 && kitInfo <= batch.KitInformation.Count())
+                                                if (kitInfo > 1)
                                                 {
                                                     kits.Append(Environment.NewLine);
                                                 }

@@ -381,7 +381,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // is only imported
                 if (this.AssayImportFailedCount > 0)
                 {
-                    var excelString = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.Report_AssayStatus_Imported, this.GetUserName(this.Experiment.WorklistCreatorName));
+                    var excelString = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.Report_AssayStatus_Imported, creatorName);
                     worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListCreatedBy, excelString);
                 }
                 else
@@ -448,7 +448,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // separator follows the user's locale.
                 cyclerInformation += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_ReactionVolume, this.Experiment.ReactionVolume.ToString(CultureInfo.CurrentCulture));
 
-                if (!string.IsNullOrEmpty(cyclerInformation))
+                if (!string.IsNullOrEmpty(cyclerInformation) && this.ReportProfile.ExperimentInformation.ShowRunCyclerErrors && errorList.Count > 0)
                 {
                     cyclerInformation += @" \n ";
                 }

@@ -248,9 +248,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
             rectangle.ReportItems.Add(table);
 
-            // The footer label is placed at 0.8 + 0.5 + 1 = 2.3 within the rectangle and is 0.8
-            // high.
-            QiaReportLabel lblFooter = new QiaReportLabel(0, headlineHeight + 0.5 + 1, width, 0.8, footer);
+            // The footer label takes the last 0.8 of the rectangle: it is placed at 2.5 - 0.8 = 1.7.
+            QiaReportLabel lblFooter = new QiaReportLabel(0, StandardTableWithHeadlineFooterHeight - 0.8, width, 0.8, footer);
 
             rectangle.ReportItems.Add(lblFooter);
 
