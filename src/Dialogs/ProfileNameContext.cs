@@ -30,10 +30,10 @@ namespace Ident.ReportExport.Dialogs
         /// <summary>
         /// Max Profile name length
         /// </summary>
-        private const int MaxprofileNameLength = 50;
+        private const int DefaultMaxProfileNameLength = 50;
 
         /// <summary>
-        /// Created only by the constructors that take a name. ValidationMethod clears and refills
+        /// Created only by the constructors that take a name. Validate clears and refills
         /// it, so it holds only the messages from the latest validation.
         /// </summary>
         private readonly IQiagenObservableList<MessageItem> messages;
@@ -70,33 +70,33 @@ namespace Ident.ReportExport.Dialogs
         /// Initializes a new instance of the <see cref="ProfileNameContext"/> class.
         /// </summary>
         /// <param name="exclusionList">The file name exclusion list.</param>
-        /// <param name="defaultProfileName">Default profile name.</param>
-        public ProfileNameContext(IEnumerable<string> exclusionList, string defaultProfileName)
+        /// <param name="initialProfileName">The initial profile name.</param>
+        public ProfileNameContext(IEnumerable<string> exclusionList, string initialProfileName)
         {
             defaultReportProfileName = DefaultProfileNames.DefaultReportProfileName;
-            // Must be set before ValidationMethod runs below, so the first validation already
+            // Must be set before Validate runs below, so the first validation already
             // reports names that are in use. A null list throws in the foreach.
             SetFileNameExclusionList(exclusionList);
-            ProfileName = defaultProfileName;
-            MaxProfileNameLength = MaxprofileNameLength;
+            ProfileName = initialProfileName;
+            MaxProfileNameLength = DefaultMaxProfileNameLength;
             messages = new QiagenObservableList<MessageItem>();
             // Validates the initial name so Messages is filled as soon as the object is built.
-            ValidationMethod();
+            Validate();
         }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ProfileNameContext"/> class.
         /// </summary>
-        /// <param name="defaultFileName">Default file name.</param>
-        public ProfileNameContext(string defaultFileName)
+        /// <param name="initialProfileName">The initial profile name.</param>
+        public ProfileNameContext(string initialProfileName)
         {
             // No exclusion list is set here, so the "in use" check is skipped until
             // SetFileNameExclusionList is called.
             defaultReportProfileName = DefaultProfileNames.DefaultReportProfileName;
-            ProfileName = defaultFileName;
-            MaxProfileNameLength = MaxprofileNameLength;
+            ProfileName = initialProfileName;
+            MaxProfileNameLength = DefaultMaxProfileNameLength;
             messages = new QiagenObservableList<MessageItem>();
-            ValidationMethod();
+            Validate();
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace Ident.ReportExport.Dialogs
             set
             {
                 // Skips notification when the value is unchanged. Setting a name does not
-                // revalidate; call ValidationMethod to refresh Messages.
+                // revalidate; call Validate to refresh Messages.
                 if (profileName == value)
                 {
                     return;
@@ -235,9 +235,9 @@ namespace Ident.ReportExport.Dialogs
         }
 
         /// <summary>
-        /// Validations the method.
+        /// Validates the profile name and refills Messages.
         /// </summary>
-        public void ValidationMethod()
+        public void Validate()
         {
             // Remove all existing messages
             Messages.Clear();

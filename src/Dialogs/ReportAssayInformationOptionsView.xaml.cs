@@ -18,7 +18,7 @@ namespace Ident.ReportExport.Dialogs
         /// </summary>
         public ReportAssayInformationOptionsView()
         {
-            // Loads the XAML, which declares only an empty layout grid. This view adds no
+            // Loads the XAML, which lays out the option check boxes. This view adds no
             // behaviour of its own beyond the options view interface.
             InitializeComponent();
         }

@@ -132,17 +132,17 @@ namespace Ident.ReportExport.Dialogs
         }
 
         ///<inheritdoc />
-        public MessageBoxResult ShowDialog(ProfileNameContext profileNameContext, string caption, string inputLabel, bool verifyTheQiagenProfile)
+        public MessageBoxResult ShowDialog(ProfileNameContext profileNameContext, string caption, string inputLabel, bool initialIsQiagenProfile)
         {
             // Keep the caller's context so it can be updated on OK. The dialog edits a deep clone,
             // so Cancel leaves the caller's context unchanged.
-            currentProfileNameContext = profileNameContext;
+            originalProfileNameContext = profileNameContext;
             NameContext = profileNameContext.DeepClone();
             TitleMessage = caption;
             MessageLine = inputLabel;
             // Starts from the caller's flag. This value is never written back to the profile name
             // context.
-            IsQiagenProfile = verifyTheQiagenProfile;
+            IsQiagenProfile = initialIsQiagenProfile;
 
             // Each ShowDialog call subscribes to its own new clone. The handler is removed once
             // ShowModal returns, so handlers never pile up across calls.
@@ -172,7 +172,7 @@ namespace Ident.ReportExport.Dialogs
         private void UpdateOriginalProfileNameContext()
         {
             // Only ProfileName is copied back. Other edits on the clone are dropped.
-            currentProfileNameContext.ProfileName = NameContext.ProfileName;
+            originalProfileNameContext.ProfileName = NameContext.ProfileName;
         }
 
         private void OnProfileNameContext_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -180,7 +180,7 @@ namespace Ident.ReportExport.Dialogs
             // Validation runs first, because the Okay can-execute check reads
             // NameContext.IsValid(). The cast holds because CreateLocalCommands always builds
             // OkayCommand as a QiagenCommand.
-            NameContext.ValidationMethod();
+            NameContext.Validate();
             ((QiagenCommand)OkayCommand).RaiseCanExecuteChanged();
         }
 
@@ -262,7 +262,7 @@ namespace Ident.ReportExport.Dialogs
         private ProfileNameContext nameContext;
         private string titleMessage;
         private string messageLine;
-        private ProfileNameContext currentProfileNameContext;
+        private ProfileNameContext originalProfileNameContext;
 
         private bool isQiagenProfile;
         private bool isQiagenProfileOptionVisible;

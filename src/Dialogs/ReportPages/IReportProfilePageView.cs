@@ -28,11 +28,11 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         /// <summary>
         /// The region of the content selection.
         /// </summary>
-        public const string IsReportContentSelectionAvailable = "ReportContentSelectionRegion";
+        public const string ReportContentSelectionRegion = "ReportContentSelectionRegion";
 
         /// <summary>
         /// The region of the option page of the selected content section.
         /// </summary>
-        public const string IsAssayInformationAvailable = "ReportOptionsRegion";
+        public const string ReportOptionsRegion = "ReportOptionsRegion";
     }
 }

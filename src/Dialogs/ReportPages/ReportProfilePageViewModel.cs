@@ -69,14 +69,14 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         /// Result of the last save-name dialog, read by import and export after they run the save
         /// command.
         /// </summary>
-        private MessageBoxResult workResult;
+        private MessageBoxResult saveDialogResult;
         private IIdentAuditTrailLogger _auditLogger;
         private string _updatedNewReportProfileName;
         /// <summary>
         /// One-shot flag set after a save. The next non-empty selection skips the unsaved-changes
         /// prompt and clears the flag.
         /// </summary>
-        private bool isReloadingProfiles;
+        private bool skipUnsavedChangesPrompt;
 
 
         #endregion
@@ -123,14 +123,14 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             if (_assayInformationOptionsViewModel == null)
             {
                 _assayInformationOptionsViewModel = Container.Resolve<IReportAssayInformationOptionsViewModel>();
-                _assayInformationOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _assayInformationOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             if (_reportContentSelectionViewModel == null)
             {
                 _reportContentSelectionViewModel = Container.Resolve<IReportContentSelectionViewModel>();
                 _reportContentSelectionViewModel.Prepare(base.ScopedRegionManager,
-                    ReportParts.IsReportContentSelectionAvailable);
+                    ReportParts.ReportContentSelectionRegion);
                 _reportContentSelectionViewModel.CurrentReportProfile = CurrentReportProfile;
                 // Attached before Activate, so a view selection made during activation already
                 // updates the detail pane.
@@ -141,43 +141,43 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             if (_experimentInformationOptionsViewModel == null)
             {
                 _experimentInformationOptionsViewModel = Container.Resolve<IReportExperimentInformationOptionsViewModel>();
-                _experimentInformationOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _experimentInformationOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             if (_upstreamProcessDetailsOptionsViewModel == null)
             {
                 _upstreamProcessDetailsOptionsViewModel = Container.Resolve<IReportUpstreamProcessDetailsOptionsViewModel>();
-                _upstreamProcessDetailsOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _upstreamProcessDetailsOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             if (_graphicsOptionsViewModel == null)
             {
                 _graphicsOptionsViewModel = Container.Resolve<IReportGraphicsOptionsViewModel>();
-                _graphicsOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _graphicsOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             if (_externalControlsOverviewOptionsViewModel == null)
             {
                 _externalControlsOverviewOptionsViewModel = Container.Resolve<IReportExternalControlsOverviewOptionsViewModel>();
-                _externalControlsOverviewOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _externalControlsOverviewOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             if (_testResultsOverviewOptionsViewModel == null)
             {
                 _testResultsOverviewOptionsViewModel = Container.Resolve<IReportTestResultsOverviewOptionsViewModel>();
-                _testResultsOverviewOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _testResultsOverviewOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             if (_upstreamMessageOptionsViewModel == null)
             {
                 _upstreamMessageOptionsViewModel = Container.Resolve<IReportUpstreamMessageOptionsViewModel>();
-                _upstreamMessageOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _upstreamMessageOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             if (_auditTrailOptionsViewModel == null)
             {
                 _auditTrailOptionsViewModel = Container.Resolve<IReportAuditTrailOptionsViewModel>();
-                _auditTrailOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.IsAssayInformationAvailable);
+                _auditTrailOptionsViewModel.Prepare(base.ScopedRegionManager, ReportParts.ReportOptionsRegion);
             }
 
             // Only users with PermissionToChangeReportProfileSettings may activate this page.
@@ -469,16 +469,16 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                     // loads the profile, even when it is the same name as before.
                     if (!string.IsNullOrEmpty(value))
                     {
-                        // isReloadingProfiles lets one assignment after a save skip the
+                        // skipUnsavedChangesPrompt lets one assignment after a save skip the
                         // unsaved-changes prompt, and it is reset just below, so only that one
                         // assignment is affected. A true result means the user declined, and the
                         // prompt has already put the displayed name back.
-                        if (isReloadingProfiles == false && ConfirmationDialogShown())
+                        if (skipUnsavedChangesPrompt == false && IsProfileSwitchDeclined())
                         {
                             return;
                         }
 
-                        isReloadingProfiles = false;
+                        skipUnsavedChangesPrompt = false;
                         SetSelectedReportProfile(value);
                     }
 
@@ -495,20 +495,20 @@ namespace Ident.ReportExport.Dialogs.ReportPages
         /// is editable in this edition (the same rule as Save and Export) and the service reports
         /// unsaved changes. OK means discard the edits and go on with the switch.
         /// </summary>
-        private bool ConfirmationDialogShown()
+        private bool IsProfileSwitchDeclined()
         {
-            // This local hides the workResult field, so the answer given here never reaches import
-            // or export; they read only the save dialog's result.
-            var workResult = MessageBoxResult.None;
-            IConfirmationDialogViewModel isWarningShown = Container.Resolve<IConfirmationDialogViewModel>();
+            // This local is separate from the saveDialogResult field, so the answer given here
+            // never reaches import or export; they read only the save dialog's result.
+            var confirmationResult = MessageBoxResult.None;
+            IConfirmationDialogViewModel confirmationDialog = Container.Resolve<IConfirmationDialogViewModel>();
 
             if (Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled() || !CurrentReportProfile.IsQiagenProfile)
             {
                 if (ReportProfileService.AreUnsavedChangesPresent()){
             
-                    workResult = isWarningShown.ShowConfirmation(
+                    confirmationResult = confirmationDialog.ShowConfirmation(
                         new QiagenMessage(Messages.MessageKeys.ReportProfile_ConfirmationDialogText), Labels.lbl_ReportProfile_ConfirmationDialogHeader);
-                    if ( workResult != MessageBoxResult.OK)
+                    if ( confirmationResult != MessageBoxResult.OK)
                     {
                         // Set on the field, not the property, so the drop-down shows the current
                         // profile's name again without another prompt or load. LoadReportProfile
@@ -624,7 +624,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             // Runs for every property change of the content selection view model, not only
             // SelectedView. The current detail view model is deactivated first. If no branch below
             // replaces it, the previous one stays selected and is activated again.
-            bool IsBasicInformationVMShown = false;
+            bool isOptionsPageEnabled = false;
             if (CurrentSelectedViewModel != null)
             {
                 CurrentSelectedViewModel.Deactivate();
@@ -638,7 +638,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 || currentReportProfile.Name == UpdatedNewReportProfileName))
             {
                 CurrentSelectedViewModel = _assayInformationOptionsViewModel;
-                IsBasicInformationVMShown = true;
+                isOptionsPageEnabled = true;
             }
             else if (_reportContentSelectionViewModel.SelectedView == AvailableView.NoView &&
                 !(currentReportProfile.Name == ReportProfileService.DefaultName || currentReportProfile.Name == UpdatedNewReportProfileName))
@@ -654,7 +654,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _assayInformationOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowAssayInformation;
+                isOptionsPageEnabled = currentReportProfile.ShowAssayInformation;
             }
             if (_reportContentSelectionViewModel.SelectedView == AvailableView.ExperimentInformationView &&
                 _experimentInformationOptionsViewModel != null &&
@@ -662,7 +662,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _experimentInformationOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowExperimentInformation;
+                isOptionsPageEnabled = currentReportProfile.ShowExperimentInformation;
             }
             if (_reportContentSelectionViewModel.SelectedView == AvailableView.UpstreamProcessDetailsView &&
                 _upstreamProcessDetailsOptionsViewModel != null &&
@@ -670,7 +670,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _upstreamProcessDetailsOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowUpstreamProcessDetails;
+                isOptionsPageEnabled = currentReportProfile.ShowUpstreamProcessDetails;
             }
             if (_reportContentSelectionViewModel.SelectedView == AvailableView.GraphicsView &&
                 _graphicsOptionsViewModel != null &&
@@ -678,7 +678,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _graphicsOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowGraphics;
+                isOptionsPageEnabled = currentReportProfile.ShowGraphics;
             }
             if (_reportContentSelectionViewModel.SelectedView == AvailableView.ExternalControlsOverviewView &&
                 _externalControlsOverviewOptionsViewModel != null &&
@@ -686,7 +686,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _externalControlsOverviewOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowExternalControlsOverview;
+                isOptionsPageEnabled = currentReportProfile.ShowExternalControlsOverview;
             }
             if (_reportContentSelectionViewModel.SelectedView == AvailableView.TestResultsOverviewView &&
                 _testResultsOverviewOptionsViewModel != null &&
@@ -694,7 +694,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _testResultsOverviewOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowTestResultsOverview;
+                isOptionsPageEnabled = currentReportProfile.ShowTestResultsOverview;
             }
             if (_reportContentSelectionViewModel.SelectedView == AvailableView.UpstreamMessageView &&
                 _upstreamMessageOptionsViewModel != null &&
@@ -702,7 +702,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _upstreamMessageOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowUpstreamMessage;
+                isOptionsPageEnabled = currentReportProfile.ShowUpstreamMessage;
             }
             if (_reportContentSelectionViewModel.SelectedView == AvailableView.AuditTrailView &&
                 _auditTrailOptionsViewModel != null &&
@@ -710,19 +710,19 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 currentReportProfile != null)
             {
                 CurrentSelectedViewModel = _auditTrailOptionsViewModel;
-                IsBasicInformationVMShown = currentReportProfile.ShowAuditTrail;
+                isOptionsPageEnabled = currentReportProfile.ShowAuditTrail;
             }
 
             if (CurrentSelectedViewModel != null)
             {
                 CurrentSelectedViewModel.Activate();
-                CurrentSelectedViewModel.IsEnabled = IsBasicInformationVMShown;
+                CurrentSelectedViewModel.IsEnabled = isOptionsPageEnabled;
                 ///detach the event handler before setting a new profile, due to a messed up state in reportcontentselection
                 _reportContentSelectionViewModel.PropertyChanged -= ReportContentSelectionViewModel_PropertyChanged;
                 CurrentSelectedViewModel.CurrentReportProfile = CurrentReportProfile;
                 //reattach handler
                 _reportContentSelectionViewModel.PropertyChanged += ReportContentSelectionViewModel_PropertyChanged;
-                CurrentSelectedViewModel.IsEnabled = IsBasicInformationVMShown; // Do it again because it was overwritten in CurrentReportProfile setter
+                CurrentSelectedViewModel.IsEnabled = isOptionsPageEnabled; // Do it again because it was overwritten in CurrentReportProfile setter
                 // Same edition rule as in SetSelectedReportProfile: IsQiagenProfile profiles stay
                 // read-only unless ISQiagenEditionInstalled returns true.
                 CurrentSelectedViewModel.IsReadOnly = !Container.Resolve<IIdentEditionService>().ISQiagenEditionInstalled() && CurrentReportProfile.IsQiagenProfile;
@@ -764,11 +764,11 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                     new QiagenMessage(Messages.MessageKeys.ReportProfilePageViewModel_UnsavedChanges),
                     Ident.ReportExport.Resources.Messages.ReportProfile_ConfirmationCaption) == MessageBoxResult.OK)
                 {
-                    // The save command leaves its dialog result in workResult, so a cancelled save
+                    // The save command leaves its dialog result in saveDialogResult, so a cancelled save
                     // dialog or a refused name stops the import.
                     SaveReportProfileCommand.Execute(EmptyCommandArgument.Empty);
 
-                    if (workResult != MessageBoxResult.OK)
+                    if (saveDialogResult != MessageBoxResult.OK)
                     {
                         return;
                     }
@@ -962,8 +962,8 @@ namespace Ident.ReportExport.Dialogs.ReportPages
             profileNameContext.SetFileNameExclusionList(ReportProfileService.GetExcludedProfileNames(desiredProfileName));
 
             //get return value from ShowDialog
-            workResult = saveProfileNameDialog.ShowDialog(profileNameContext, Labels.lbl_ReportProfileSaveAsDialog_Title, Labels.lbl_ReportSaveAsDialog_ProfileName, CurrentReportProfile.IsQiagenProfile);
-            if (workResult == MessageBoxResult.OK)
+            saveDialogResult = saveProfileNameDialog.ShowDialog(profileNameContext, Labels.lbl_ReportProfileSaveAsDialog_Title, Labels.lbl_ReportSaveAsDialog_ProfileName, CurrentReportProfile.IsQiagenProfile);
+            if (saveDialogResult == MessageBoxResult.OK)
             {
                 // DefaultName can never be saved over. It is reported as in use, and the selection
                 // goes back to the proposed name.
@@ -983,7 +983,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                                 new QiagenMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
 
                             SelectedReportProfileName = desiredProfileName;
-                            workResult = MessageBoxResult.Cancel;
+                            saveDialogResult = MessageBoxResult.Cancel;
 
                             return;
                         }
@@ -1007,15 +1007,15 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                         new QiagenMessage(ErrorMessages.MessageKeys.ReportProfile_Name_InUse), Labels.lbl_Error);
 
                     SelectedReportProfileName = desiredProfileName;
-                    workResult = MessageBoxResult.Cancel;
+                    saveDialogResult = MessageBoxResult.Cancel;
                     return;
                 }
 
 
-                // Clear, reload and reselect with isReloadingProfiles set, so the just-saved
+                // Clear, reload and reselect with skipUnsavedChangesPrompt set, so the just-saved
                 // profile is loaded without an unsaved-changes prompt.
                 SelectedReportProfileName = string.Empty;
-                isReloadingProfiles = true;
+                skipUnsavedChangesPrompt = true;
 
                 LoadReportProfile();
                 SelectedReportProfileName = savedProfileName;
@@ -1098,7 +1098,7 @@ namespace Ident.ReportExport.Dialogs.ReportPages
                 {
                     SaveReportProfileCommand.Execute(obj);
 
-                    if (workResult != MessageBoxResult.OK)
+                    if (saveDialogResult != MessageBoxResult.OK)
                     {
                         return;
                     }
@@ -1114,21 +1114,20 @@ namespace Ident.ReportExport.Dialogs.ReportPages
 
         private void ExportReportProfile()
         {
-            ISaveFileDialogViewModel vm = Container.Resolve<ISaveFileDialogViewModel>();
+            ISaveFileDialogViewModel saveFileDialog = Container.Resolve<ISaveFileDialogViewModel>();
 
             // The profile name is offered as the file name.
-            if (vm.ShowDialog(Labels.ReportProfileExportSaveDialog_Headline_lbl,
+            if (saveFileDialog.ShowDialog(Labels.ReportProfileExportSaveDialog_Headline_lbl,
                 _mostRecentlyUsedService.ReportProfileImportExportPath, Labels.ReportProfile_Filefilter_lbl, CurrentReportProfile.Name) == MessageBoxResult.OK)
             {
-                _mostRecentlyUsedService.ReportProfileImportExportPath = vm.SelectedPath;
+                _mostRecentlyUsedService.ReportProfileImportExportPath = saveFileDialog.SelectedPath;
 
                 // Subscribed before the export starts; the handler unsubscribes itself.
                 Container.Resolve<IEventAggregator>().GetEvent<ReportProfileExportCompletedEvent>().Subscribe(OnReportProfileExportCompleted);
 
                 IReportProfileExportService exportService = Container.Resolve<IReportProfileExportService>();
                 // The export works on a clone, not on the instance the page keeps editing.
-                ReportProfile newRP = currentReportProfile.DeepClone();
-                exportService.ExportReportProfileAsync(new ServiceHandle(), newRP, vm.SelectedPath);
+                exportService.ExportReportProfileAsync(new ServiceHandle(), currentReportProfile.DeepClone(), saveFileDialog.SelectedPath);
 
                 _busyDialog.Show(Labels.ReportProfileExport_Progress_Msg);
 

@@ -15,7 +15,7 @@ namespace Ident.ReportExport.ReportProfileManagement.Dialogs.ReportPages.OptionP
         /// </summary>
         public ReportUpstreamProcessDetailsOptionsView()
         {
-            // Loads the XAML, which holds only an empty layout Grid. The x:Class there must keep
+            // Loads the XAML, which lays out the option check boxes. The x:Class there must keep
             // naming this class, or InitializeComponent has no generated part.
             this.InitializeComponent();
         }

@@ -28,7 +28,7 @@ namespace Ident.ReportExport.Dialogs
             ProfileNameContext profileNameContext,
             string caption,
             string inputLabel,
-            bool verifyTheQiagenProfile);
+            bool initialIsQiagenProfile);
     }
 }
 
