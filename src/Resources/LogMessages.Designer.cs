@@ -32,8 +32,7 @@ namespace Ident.ReportExport.Resources {
         public static object InternalSyncObject {
             get {
                 if (object.ReferenceEquals(LogMessages._internalSyncObject, null)) {
-                    object emptyObject = new object();
-                    global::System.Threading.Interlocked.CompareExchange(ref LogMessages._internalSyncObject, emptyObject, null);
+                    global::System.Threading.Interlocked.CompareExchange(ref LogMessages._internalSyncObject, new object(), null);
                 }
                 return LogMessages._internalSyncObject;
             }

@@ -1,6 +1,3 @@
-using System.Resources;
-using System.Runtime.CompilerServices;
-
 namespace Ident.ReportExport.Resources
 {
 	public partial class Labels

@@ -21,7 +21,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return INMMDBIABFGFGGEEJCFEGKMGPLGOBENKPMAE;
+            		return _Report_LotNumberRequired;
             	}
             }
             #endregion
@@ -34,7 +34,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return LJPPJPOCKFBMMEKLIMAOECMAGBCIMPIHIFJB;
+            		return _Report_MaterialNumberRequired;
             	}
             }
             #endregion
@@ -47,7 +47,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return PFIIJJDOIIKJMBHFCHAEMOICDJMAKPIPCMEN;
+            		return _Report_Minutes;
             	}
             }
             #endregion
@@ -60,7 +60,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HECOGMINNNBHCBBOFFMAFBBFEPEPBPCPKHJK;
+            		return _Report_Operator;
             	}
             }
             #endregion
@@ -73,7 +73,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HBHOGMIBPHEOBPDGIIHJBKNFFNGIFEHAGFFJ;
+            		return _Report_PageConcludingImage;
             	}
             }
             #endregion
@@ -86,7 +86,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return FKOODGBNFNLKHOHHABCMKEFCOFGMIMLECIDF;
+            		return _Report_PageHeaderImage;
             	}
             }
             #endregion
@@ -99,7 +99,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return DMCAIGADMLNPCGCNAMDCBLLHHFEFDJJGLFGA;
+            		return _Report_PasswordRenewalInterval;
             	}
             }
             #endregion
@@ -112,7 +112,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return KJMPOHFJMHHAEDDKDIFDKHEHJFHHDIGBIKMN;
+            		return _Report_ReleaseOfRunHasSigned;
             	}
             }
             #endregion
@@ -125,7 +125,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return AINBDBMJCEJHJEBOOJNNDFIIKHLFONDHOEFF;
+            		return _Report_ReleaseOfTestResultHasSigned;
             	}
             }
             #endregion
@@ -138,7 +138,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return KBHKKLCDCMCJJJMCNGJOOILNOODJHONPBPJN;
+            		return _Report_ReportFolder;
             	}
             }
             #endregion
@@ -151,7 +151,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return CPLIBANHLCDOPIHABOGEGLEIOONCEBPKOBBJ;
+            		return _Report_ReportingTitle;
             	}
             }
             #endregion
@@ -164,7 +164,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return NLMKBCBIDBGDJOJABDBJOFIDEIKFHMLILKDA;
+            		return _Report_ReportProfiles;
             	}
             }
             #endregion
@@ -177,7 +177,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return IPLPAPCIBBOFMEAGAMCIHAFNDBBOFNFCJLIJ;
+            		return _Report_RGQInfoTable_TimeFormat;
             	}
             }
             #endregion
@@ -190,7 +190,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return DINMAENDHCIAGBDLEDHDFHFEADDDJKNFBCMD;
+            		return _Report_RoterGeneExperimentsForAssayProfileTesting;
             	}
             }
             #endregion
@@ -203,7 +203,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return JOACEDHLIFJEIFNCEEEMIAIHCHNALLAGKANB;
+            		return _Report_RoterGeneExperimentTemplateFiles;
             	}
             }
             #endregion
@@ -216,7 +216,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HJEEKACLBKPMGOJPEMFHLLNMILAOOEAPFICM;
+            		return _Report_RoterGeneQuantitationTemplateFiles;
             	}
             }
             #endregion
@@ -229,7 +229,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return MFBPPIAEJLMDLJGNIIKBHBAKIKGAAIOCKLHG;
+            		return _Report_RunHasReleasedBeforeStartingApproval;
             	}
             }
             #endregion
@@ -242,7 +242,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HDKOKOHCOBMBPGFHJPOBAPIDBAKNLLDGPHKH;
+            		return _Report_SelectPattern;
             	}
             }
             #endregion
@@ -255,7 +255,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return GGMNNECEBNDCMMGIBHCBKHJPDMHGPGNCJOBF;
+            		return _Report_SupportPackages;
             	}
             }
             #endregion
@@ -268,7 +268,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return IHLLBJGABDCKCFEGKKCPJEIPGMOFJAIJGBBP;
+            		return _Report_Time;
             	}
             }
             #endregion
@@ -281,7 +281,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return PNCNEHLFHJOLHHCDECCKNEDKGCBNINHJIHBM;
+            		return _Report_TimeFormat;
             	}
             }
             #endregion
@@ -294,7 +294,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return OCINHKGLLPECBIMHFCOHEHNPGPPJGOIIFNAL;
+            		return _Report_TimeZoneFormat;
             	}
             }
             #endregion
@@ -307,7 +307,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return JCOCCPCIGCFDJLPNCIBIDABAHLOLKLCOAEDK;
+            		return _Report_Title;
             	}
             }
             #endregion
@@ -320,7 +320,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HPKBKFIEBMBPFDCGMAANOHPECHBIFFMEACHM;
+            		return _Report_UDTMode;
             	}
             }
             #endregion
@@ -333,7 +333,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return EJMCJMJCHFBMFIAAECIKNNBPIBBHEGEAOFJB;
+            		return _Report_UseCLIACompliantPasswordRules;
             	}
             }
             #endregion
@@ -346,7 +346,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return OLMOPFIIELIFOHOMFKDDIBKNAHMCLBDBOEJB;
+            		return _Report_UserDefinableSection;
             	}
             }
             #endregion
@@ -359,7 +359,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return OFBDKECBMBCBJEHEKKJEBFOAAPLKCMFBDNAB;
+            		return _Report_UserManagementTitle;
             	}
             }
             #endregion
@@ -372,7 +372,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HHCDPAPPGGHJKIAAGGCECHEGCMDFJLAFEBOJ;
+            		return _Report_UserName;
             	}
             }
             #endregion
@@ -385,7 +385,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return LOPAKOFBDJLEBAEMPPKGDEDPBEPBJPPOLLLN;
+            		return _Report_UseWorklistName;
             	}
             }
             #endregion
@@ -398,7 +398,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return DBECLFDICPJIEBNFPFOFCMIKNCDDFBCMDJDE;
+            		return _Report_ValidExpiryDateRequired;
             	}
             }
             #endregion
@@ -411,7 +411,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return IDHPCCFADEJGLKNBDDIKAEOGACMMDKDIKJDF;
+            		return _Report_WorklistTitle;
             	}
             }
             #endregion
@@ -424,7 +424,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return LKHLMLCBIDPJBFDHODLIAELHIGOKCLGPGHIG;
+            		return _ReportProfile_Filefilter_lbl;
             	}
             }
             #endregion
@@ -437,7 +437,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return MCCABOCFICJCGELMCMBMEOOBABGEHEAFEFGA;
+            		return _ReportProfileExport_Progress_Msg;
             	}
             }
             #endregion
@@ -450,7 +450,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return EILMHGLELNBEIKLENOPBDOOEGBPDLDNAKCLK;
+            		return _ReportProfileExportSaveDialog_Headline_lbl;
             	}
             }
             #endregion
@@ -463,7 +463,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return MKACNDNMNKOBGDIHHCOGAEJDJMOEAEKJHJEN;
+            		return _ScientificFormatting_E2_lbl;
             	}
             }
             #endregion
@@ -476,7 +476,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return NCGDIBJMIJEJBENKLBGOFDDGBBNAHPBKJGDJ;
+            		return _ScientificFormatting_EPlus_lbl;
             	}
             }
             #endregion
@@ -489,7 +489,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HECIMPGIFKJLBJLDJCADFKDNHBEINMMNIEOC;
+            		return _ScientificFormatting_Minus_lbl;
             	}
             }
             #endregion
@@ -502,7 +502,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return CPKPICKLLOFJDJFIFHADBIGHNDJGGFONLLEM;
+            		return _ScientificFormatting_Plus_lbl;
             	}
             }
             #endregion
@@ -515,7 +515,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return CMMKJHDHFGHCENINPNBHGPNCPAIKEHNHHBDL;
+            		return _ScientificFormatting_Space_lbl;
             	}
             }
             #endregion
@@ -528,7 +528,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return HDDNIHPAGEKJKOJCGMCKIAIBDBDKDIBFIIKI;
+            		return _UpstreamMessage_AnalysisMessage;
             	}
             }
             #endregion
@@ -541,7 +541,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return LJMIAIABNNINKBENCDKDHDCBLHKOGNGDCEDP;
+            		return _UpstreamMessage_Position;
             	}
             }
             #endregion
@@ -554,7 +554,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return FDCKLPCAOCOMGOMNBODNIKDOLMEDPNPMEMHA;
+            		return _UpstreamMessage_SampleID;
             	}
             }
             #endregion
@@ -567,7 +567,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return PPMANDGIGHACLDMJPJFOAOEBKIMNFPGJCFEC;
+            		return _UpstreamMessage_Target;
             	}
             }
             #endregion
@@ -580,7 +580,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return ECJJMDODKIAGHBKPLDDCBLCEDNAFEBAKHAHN;
+            		return _UpstreamMessage_UpstreamMessages;
             	}
             }
             #endregion
@@ -593,7 +593,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return BJECLOILNHHOLEPMANCLMONKGNAALCBNCFJA;
+            		return _UpstreamProcessDetails_AssayParameterSet;
             	}
             }
             #endregion
@@ -606,7 +606,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return BEIGHNHLIBEGPOKDJOPCOKNLMHHDDLGOFKLN;
+            		return _UpstreamProcessDetails_AssaySetupTime;
             	}
             }
             #endregion
@@ -619,7 +619,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return GOHAGGPENPGDEKDKBHPIMANFGCNJKACADBJE;
+            		return _UpstreamProcessDetails_Configuration;
             	}
             }
             #endregion
@@ -632,7 +632,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return MNNFDOHEFFMEACOOFALFMIIOFELPIOELAIKJ;
+            		return _UpstreamProcessDetails_ElutionVolume;
             	}
             }
             #endregion
@@ -645,7 +645,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return BCIBGFOOEJIMAIJJAFGBAJPGCBFOOOPOMOAA;
+            		return _UpstreamProcessDetails_ExtractionTime;
             	}
             }
             #endregion
@@ -658,7 +658,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return GCHCOPHFMHKIBJJEMIAEOGKIFKJEAPPFDBJG;
+            		return _UpstreamProcessDetails_InstrumentSerialNo;
             	}
             }
             #endregion
@@ -671,7 +671,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return EKIBAIJAPGJBMLCPDJPNCLCPJNPHLIPELBBG;
+            		return _UpstreamProcessDetails_OperatorId;
             	}
             }
             #endregion
@@ -684,7 +684,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return JFDAIHBPEGBMMPNGPGEKCCMIJAHOMNJDIOBE;
+            		return _UpstreamProcessDetails_ResultFile;
             	}
             }
             #endregion
@@ -697,7 +697,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return BFIOBDGCPNAOCJCBICGDDKKKNMBHDEGCFPNK;
+            		return _UpstreamProcessDetails_SoftwareVersion;
             	}
             }
             #endregion
@@ -710,7 +710,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return MPCHGEPDHIJMDOCKOMLICBGDGJEGFHPAPEDH;
+            		return _UpstreamProcessDetails_SPDeviceSerialNo;
             	}
             }
             #endregion
@@ -723,7 +723,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return EDMAPNMAGBKJAMKHCHINFMFPAGFMEEEIGNGM;
+            		return _UpstreamProcessDetails_SPKitInformation;
             	}
             }
             #endregion
@@ -736,7 +736,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return AGMLEFDBFNBMHCDAJCNLDDGAKJLNDDDEFFJF;
+            		return _UpstreamProcessDetails_TransferVolume;
             	}
             }
             #endregion
@@ -749,7 +749,7 @@ namespace Ident.ReportExport.Resources
             {
             	get
             	{
-            		return DLECDLPHHPCDFCKEJGDNFGGGPADAHDNFOFMB;
+            		return _UpstreamProcessDetails_Upstreamprocessdetails;
             	}
             }
             #endregion
