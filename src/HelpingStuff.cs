@@ -1,5 +1,3 @@
-using Qiagen.ApplicationFramework.Presentation.Commands;
-using Qiagen.ApplicationFramework.Presentation.Regions;
 
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using Ident.Infrastructure.BaseClasses;
-using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Ident.Infrastructure.Services.LIMSExport;
 using Ident.ReportExport.ReportProfileManagement.Dialogs.ReportPages.OptionPages;
@@ -17,7 +16,6 @@ using Ident.ReportExport.Services;
 using Microsoft.Practices.Composite.Modularity;
 using Unity;
 using Unity.Lifetime;
-using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.ApplicationFramework.Presentation.Utility;
 
 namespace Ident.ReportExport

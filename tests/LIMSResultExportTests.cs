@@ -80,9 +80,9 @@ namespace Ident.ReportExport.Tests
             Assert.Null(args.Error);
             Assert.False(args.Failed);
             Assert.Equal(path, args.ExportFilePath);
-            var lines = File.ReadAllText(path);
-            var signatureAt = lines.LastIndexOf("<!-- Signature:", StringComparison.Ordinal);
-            var xml = lines.Substring(0, signatureAt).TrimEnd();
+            var text = File.ReadAllText(path);
+            var signatureAt = text.LastIndexOf("<!-- Signature:", StringComparison.Ordinal);
+            var xml = text.Substring(0, signatureAt).TrimEnd();
             var file = XDocument.Parse(xml).Root;
             Assert.Equal("LIMSResultFile", file.Name.LocalName);
             Assert.Equal("Run 7", file.Element("Experiment").Element("Name").Value);
@@ -95,7 +95,7 @@ namespace Ident.ReportExport.Tests
             Assert.Equal(new[] { "Run started", "Samples released" }, file.Descendants("AuditTrailNode").Select(a => a.Element("Action").Value));
 
             var signer = _container.Resolve<Qiagen.ApplicationFramework.Foundation.Services.IQiasymphonySignerService>();
-            Assert.Equal(lines.Substring(signatureAt - Environment.NewLine.Length), signer.GetQiaSymphonySignatureLine(lines.Substring(0, signatureAt - Environment.NewLine.Length)));
+            Assert.Equal(text.Substring(signatureAt - Environment.NewLine.Length), signer.GetQiaSymphonySignatureLine(text.Substring(0, signatureAt - Environment.NewLine.Length)));
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using Qiagen.ApplicationFramework.Foundation.Model;
-using Ident.Infrastructure.Interfaces;
 
 namespace Ident.ReportExport.TransferObjects
 {

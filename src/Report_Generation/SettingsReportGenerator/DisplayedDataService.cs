@@ -117,9 +117,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
 
             // The result is always a one-element list, so whatever binds it sees exactly one row
             // of labels. Every Get method below follows the same pattern.
-            var listOfReportresources = new List<ReportResourceTO> {reportResourcesItem};
-
-            return listOfReportresources;
+            return new List<ReportResourceTO> {reportResourcesItem};
         }
 
         /// <summary>
@@ -156,9 +154,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 ReportFooter = StringFormatter.Format(CultureInfo.CurrentUICulture, Labels.Report_Footer, userName, currentDateTime, programVersion, fileNameOfReport)
             };
 
-            var reportHeaderFooture = new List<ReportHeaderFooterTO> {reportHeaderFooterItem};
-
-            return reportHeaderFooture;
+            return new List<ReportHeaderFooterTO> {reportHeaderFooterItem};
         }
 
         /// <summary>
@@ -182,9 +178,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 ShouldSelectOperator = experimentSystemSettings.ShouldSelectOperator
             };
 
-            var listOfExperimentSystemSettings = new List<ExperimentSystemSettingsTO> {experimentSystemSettingsItem};
-
-            return listOfExperimentSystemSettings;
+            return new List<ExperimentSystemSettingsTO> {experimentSystemSettingsItem};
         }
 
         /// <summary>
@@ -216,9 +210,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 RequireLotNumberInUserDefinedTestMode = worklistSystemSettings.RequireLotNumberInUserDefinedTestMode
             };
 
-            var listOfWorklistSystemSettings = new List<WorklistSystemSettingsTO> {worklistSystemSettingsItem};
-
-            return listOfWorklistSystemSettings;
+            return new List<WorklistSystemSettingsTO> {worklistSystemSettingsItem};
         }
 
         /// <summary>
@@ -234,9 +226,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 UserMustSignReleaseOfRun = finishRunSystemSettings.UserMustSignReleaseOfRun
             };
 
-            var listOfFinishRunSystemSetings = new List<FinishRunSystemSettingsTO> {finishRunSystemSettingsItem};
-
-            return listOfFinishRunSystemSetings;
+            return new List<FinishRunSystemSettingsTO> {finishRunSystemSettingsItem};
         }
 
         /// <summary>
@@ -252,9 +242,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 UserMustSignApprovalRelease = analysisSystemSettings.UserMustSignApprovalRelease
             };
 
-            var listOfAnalysisSystemSettings = new List<AnalysisSystemSettingsTO> {analysisSystemSettingsItem};
-
-            return listOfAnalysisSystemSettings;
+            return new List<AnalysisSystemSettingsTO> {analysisSystemSettingsItem};
         }
 
         /// <summary>
@@ -266,18 +254,13 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
         {
             // The image values pass through untouched. An unset image stays whatever the settings
             // hold, and any placeholder text such as ReportingNoImage is applied elsewhere.
-            var reportHeaderImage = reportSystemSettings.ReportPageHeaderImage;
-            var reportConcludingImage = reportSystemSettings.ReportConcludingImage;
-
             var reportSystemSettingsItem = new ReportSystemSettingsTO
             {
-                ReportPageHeaderImage = reportHeaderImage,
-                ReportConcludingImage = reportConcludingImage
+                ReportPageHeaderImage = reportSystemSettings.ReportPageHeaderImage,
+                ReportConcludingImage = reportSystemSettings.ReportConcludingImage
             };
 
-            var listOfReportSystemSetings = new List<ReportSystemSettingsTO> {reportSystemSettingsItem};
-
-            return listOfReportSystemSetings;
+            return new List<ReportSystemSettingsTO> {reportSystemSettingsItem};
         }
 
         /// <summary>
@@ -292,9 +275,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 DisableUncalibratedCyclers = calibrationSystemSettings.DisableUncalibratedCyclers
             };
 
-            var listOfCalibrationSystemSettings = new List<CalibrationSystemSettingsTO> {calibrationSystemSettingsItem};
-
-            return listOfCalibrationSystemSettings;
+            return new List<CalibrationSystemSettingsTO> {calibrationSystemSettingsItem};
         }
 
         /// <summary>
@@ -320,9 +301,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 AutoLockTimeInterval = autoLockInterval
             };
 
-            var listOfUserManagementSystemSetings = new List<UserManagementSystemSettingsTO> {userManagementSystemSettingsItem};
-
-            return listOfUserManagementSystemSetings;
+            return new List<UserManagementSystemSettingsTO> {userManagementSystemSettingsItem};
         }
 
         /// <summary>
@@ -374,9 +353,7 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
                 IgnoreErrorForMissingAssayProfile = localSettings.IgnoreErrorForMissingAssayProfile
             };
 
-            var listOfUserSetings = new List<LocalSettingsTO> {localSettingsItem};
-
-            return listOfUserSetings;
+            return new List<LocalSettingsTO> {localSettingsItem};
         }
 
         /// <summary>
@@ -393,9 +370,8 @@ namespace Ident.ReportExport.Report_Generation.SettingsReportGenerator
             // values, treating Unspecified as UTC. A Local value, like the one passed in from
             // GetReportHeaderFooter, is returned unchanged, so all three parts describe the same
             // moment.
-            var text = StringFormatter.Format(CultureInfo.InvariantCulture, format, dateTime.ToLocalTime().ToString(Labels.Report_DateFormat, CultureInfo.CurrentCulture),
+            return StringFormatter.Format(CultureInfo.InvariantCulture, format, dateTime.ToLocalTime().ToString(Labels.Report_DateFormat, CultureInfo.CurrentCulture),
                 dateTime.ToLocalTime().ToString(Labels.Report_TimeFormat, CultureInfo.CurrentCulture), dateTime.ToLocalTime().ToString(Labels.Report_TimeZoneFormat, CultureInfo.CurrentCulture));
-            return text;
         }
 
         #endregion

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System;
 using System.IO;
-using System.Reflection;
 using Microsoft.Reporting.WinForms;
-using System.Threading;
 using Qiagen.ApplicationFramework.Foundation.AsyncServices;
 using Qiagen.ApplicationFramework.Foundation.Exceptions;
 using Qiagen.ApplicationFramework.Foundation.Logging;
@@ -15,8 +13,6 @@ using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Interfaces.ReportGenerator;
 using Qiagen.ApplicationFramework.Foundation.Data;
 using Ident.ReportExport.Report_Generation.SettingsReportGenerator;
-using static Ident.ReportExport.Resources.ErrorMessages;
-using static Ident.ReportExport.Resources.TechnicalMessages;
 using Qiagen.QiaAuth.Model;
 using Microsoft.Practices.Composite.Events;
 
@@ -40,7 +36,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
         /// it does not match, GetManifestResourceStream returns null instead of throwing, and the
         /// completed event carries a null definition with no error.
         /// </summary>
-        private const string SettingsReportFileName = "Ident.ReportExport.Resources.SettingsReport.rdlc";
+        private const string SettingsReportResourceName = "Ident.ReportExport.Resources.SettingsReport.rdlc";
         /// <summary>
         /// Static, so one stream is shared by every service instance and every worker. Each DoWork
         /// run that loads its definition replaces it, and RefreshReport disposes it after loading.
@@ -156,18 +152,18 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                     // This throw happens inside the try, so the catch below wraps it again. The
                     // caller receives FailedToGenerateAuditTrailReport with ReportNotGenerated as
                     // its inner exception.
-                    SendError(new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.ReportNotGenerated)));
+                    ThrowReportError(new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.ReportNotGenerated)));
                 }
             }
             catch (Exception exception)
             {
-                SendError(exception);
+                ThrowReportError(exception);
             }
         }
 
-        private void SendError(Exception exception)
+        private void ThrowReportError(Exception exception)
         {
-            // This always throws and never returns, so no code after a SendError call runs. The
+            // This always throws and never returns, so no code after a ThrowReportError call runs. The
             // original exception is kept as the inner exception.
             throw new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.FailedToGenerateAuditTrailReport), exception);
         }
@@ -318,7 +314,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
                             {
                                 // get report definition from resources
                                 definition = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(
-                                    SettingsReportFileName);
+                                    SettingsReportResourceName);
                                 reportDefinition = definition;
                                 SendProgressEvent(new SettingsReportGenerationProgressArgs(100, Handle));
                             }
@@ -446,9 +442,7 @@ namespace Ident.ReportExport.Report_Generation.SystemSettingsReportGeneration
             {
                 // Builds the error-only completed result. It has no data sources, no definition,
                 // and its cancelled flag is always false, whatever the stop state is.
-                MessageKey messageText = Resources.ErrorMessages.MessageKeys.ReportProfile_ErrorCaption;
-                QiagenMessage exceptionMessage = new QiagenMessage(messageText);
-                QiagenException exception = new QiagenException(exceptionMessage, ex);
+                QiagenException exception = new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.ReportProfile_ErrorCaption), ex);
 
                 return new SettingsReportGenerationCompletedArgs(
                     exception,

@@ -5,7 +5,6 @@ using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.Services;
 using Ident.ObjectModel.ApplicationSettings;
 using Ident.ObjectModel.DataTypes;
-using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Versioning;
 using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.QiaAuth.Model;

@@ -10,7 +10,6 @@ using Ident.ObjectModel.Profiles.Assay;
 using Ident.ObjectModel.Profiles.Report;
 using Ident.ObjectModel.Versioning;
 using Qiagen.ApplicationFramework.Internationalization;
-using Qiagen.QiaAuth.Model;
 
 namespace Ident.Infrastructure.Interfaces
 {

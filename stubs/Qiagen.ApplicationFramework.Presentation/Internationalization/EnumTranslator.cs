@@ -1,6 +1,5 @@
 // Stand-in for the framework's enum translation (Qiagen.ApplicationFramework.Internationalization): the text of an
 // enum value is its name, split into words.
-using System;
 using System.Text.RegularExpressions;
 
 namespace Qiagen.ApplicationFramework.Internationalization

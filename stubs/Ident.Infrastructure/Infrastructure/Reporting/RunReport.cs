@@ -1,10 +1,8 @@
 // Stand-in for the host's run report contracts (Ident.Infrastructure.Reporting): what the caller asks for, and
 // what an assay plugin adds to the report.
-using System;
 using System.Collections.Generic;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.DataTypes;
-using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ObjectModel.Profiles.Report;
 
