@@ -104,8 +104,8 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
             #region privateMembers
 
             private readonly IUnityContainer container;
-            private const double PageImageHeight = 16;
-            private const double PageImageWidth = 0.2;
+            private const double ContentWidth = 16;
+            private const double ContentInset = 0.2;
             private const double BreakBetweenTables = 1.1;
 
             #region Data tables for the report datasource
@@ -258,17 +258,17 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                         // The variable name must match the name given to AddImage below, and the
                         // image is embedded as base64 PNG text.
                         qiaReport.AddVariable("Logo", GetBase64String(imageBytes));
-                        // PageImageWidth is passed as the left offset and PageImageHeight as the
+                        // ContentInset is passed as the left offset and ContentWidth as the
                         // width. This is the same horizontal span used by the title rule and both
                         // tables: left 0.2, width 16, height 2, matching the header height.
-                        qiaReport.Header.AddImage(PageImageWidth, 0, PageImageHeight, 2, MIMEType.png, "Logo");
+                        qiaReport.Header.AddImage(ContentInset, 0, ContentWidth, 2, MIMEType.png, "Logo");
                     }
                 }
                 else
                 {
                     // Without a logo, an empty zero-height label with the same width stands in its
                     // place.
-                    qiaReport.Header.AddLabel(0, 0, PageImageHeight, 0, string.Empty);
+                    qiaReport.Header.AddLabel(0, 0, ContentWidth, 0, string.Empty);
                 }
 
             }
@@ -296,8 +296,8 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                     DateTime.Now.ToString(ConfigurationFormatStrings.UniversalTimePattern, System.Globalization.CultureInfo.CurrentCulture),
                     DateTime.Now.ToString(ConfigurationFormatStrings.TimeFormatWithSeconds, System.Globalization.CultureInfo.CurrentCulture));
 
-                var swverion = container.Resolve<ISecurityConfiguration>();
-                string secondLine = StringFormatter.Format(System.Globalization.CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, swverion.ApplicationVersion);
+                var securityConfiguration = container.Resolve<ISecurityConfiguration>();
+                string secondLine = StringFormatter.Format(System.Globalization.CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, securityConfiguration.ApplicationVersion);
 
                 // The file name is formatted with the invariant culture, unlike the other footer
                 // lines.
@@ -328,7 +328,7 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                     // Placed so its 1.55 width ends at the right edge of the available width. It
                     // starts 0.2 down and is 1.3 high inside the 2-high footer.
                     Double positionX = ReportHelper.AvailablePageWidth - 1.55;
-                    footer.AddImage(positionX, PageImageWidth, 1.55, 1.3, MIMEType.png, "QiagenSmallLogo");
+                    footer.AddImage(positionX, ContentInset, 1.55, 1.3, MIMEType.png, "QiagenSmallLogo");
                 }
             }
 
@@ -585,7 +585,7 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                 yPosition += headline.Extent.Height;
 
                 //Create Horizontal line
-                QiaReportRectangle line = new QiaReportRectangle(PageImageWidth, yPosition, PageImageHeight, 0.01, Color.FromArgb(54, 95, 145));
+                QiaReportRectangle line = new QiaReportRectangle(ContentInset, yPosition, ContentWidth, 0.01, Color.FromArgb(54, 95, 145));
                 qiaReport.Body.Items.Add(line);
                 yPosition += line.Extent.Height;
 
@@ -615,13 +615,13 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
             {
                 // The helper returns a container whose item at index 1 is taken as the table. The
                 // cast throws InvalidCastException if that item is another type.
-                QiaReportTable reportTable = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(qiaReport, PageImageWidth, yPosition, PageImageHeight, Labels.lbl_AuditTrailReport_FilterSettingsHeader, false).ReportItems[1];
+                QiaReportTable reportTable = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(qiaReport, ContentInset, yPosition, ContentWidth, Labels.lbl_AuditTrailReport_FilterSettingsHeader, false).ReportItems[1];
                 reportTable.Style.DataSetName = FilterSettingsReportDataTable;
                 reportTable.AddColumnFixedWidth(3.2, "Labels", "ContextDesc");
                 reportTable.AddColumnRelativeWidth(1, "Content", "DateTime");
 
-                (reportTable.Columns[0].DataCellStyle as LabelStyles).Font.FontWeight = ReportHelper.FontWeight;
-                (reportTable.Columns[1].DataCellStyle as LabelStyles).Font.FontStyle = "Italic";
+                reportTable.Columns[0].DataCellStyle.Font.FontWeight = ReportHelper.FontWeight;
+                reportTable.Columns[1].DataCellStyle.Font.FontStyle = "Italic";
 
                 // A header height of 0 hides the column header row, so the table shows only label
                 // and value rows.
@@ -632,17 +632,17 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
 
                 foreach (QiaTableColumn item in reportTable.Columns)
                 {
-                    (item.DataCellStyle as LabelStyles).BackgroundColor = backgroundColor;
+                    item.DataCellStyle.BackgroundColor = backgroundColor;
                 }
 
                 // Reserves a fixed 1.5 for the table plus the 1.1 gap, whatever the row count. For
                 // example, from 3.0 the next table starts at 5.6.
-                return yPosition = yPosition + 1.5 + BreakBetweenTables;
+                return yPosition = yPosition + ReportHelper.StandardTableWithHeadlineHeight + BreakBetweenTables;
             }
 
             private double CreateAuditTrailMessagesTable()
             {
-                QiaReportTable reportTable = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(qiaReport, PageImageWidth, yPosition, PageImageHeight, Labels.lbl_AuditTrailReport_MessagesTableHeader, false).ReportItems[1];
+                QiaReportTable reportTable = (QiaReportTable)ReportHelper.CreateStandardTableWithHeadline(qiaReport, ContentInset, yPosition, ContentWidth, Labels.lbl_AuditTrailReport_MessagesTableHeader, false).ReportItems[1];
                 reportTable.Style.DataSetName = AuditTrailMessages;
                 // Column headers repeat on every page the message table spans.
                 reportTable.RepeatColumnHeader = true;
@@ -652,10 +652,10 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                 reportTable.RowHeight = 0.5;
 
                 //Column 1
-                (reportTable.AddColumnFixedWidth(2, Labels.lbl_AuditTrailReport_MessageTable_Context, "ContextDesc").DataCellStyle as LabelStyles).VerticalAlign = VerticalAlign.Top;
+                reportTable.AddColumnFixedWidth(2, Labels.lbl_AuditTrailReport_MessageTable_Context, "ContextDesc").DataCellStyle.VerticalAlign = VerticalAlign.Top;
 
                 //Column 2
-                (reportTable.AddColumnFixedWidth(3, Labels.lbl_AuditTrailReport_MessageTable_DateTime, "DateTime").DataCellStyle as LabelStyles).VerticalAlign = VerticalAlign.Top;
+                reportTable.AddColumnFixedWidth(3, Labels.lbl_AuditTrailReport_MessageTable_DateTime, "DateTime").DataCellStyle.VerticalAlign = VerticalAlign.Top;
 
                 //Column 3
                 reportTable.AddColumnRelativeWidth(2.0, Labels.lbl_AuditTrailReport_MessageTable_User, "User");
@@ -665,17 +665,17 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
 
                 //Column 5
                 QiaTableColumn messageIdColumn = reportTable.AddColumnFixedWidth(2, Labels.lbl_AuditTrailReport_MessageTable_MessageID, "MessageId");
-                (messageIdColumn.DataCellStyle as LabelStyles).TextAlign = TextAlign.Right;
-                (messageIdColumn.DataCellStyle as LabelStyles).VerticalAlign = VerticalAlign.Top;
+                messageIdColumn.DataCellStyle.TextAlign = TextAlign.Right;
+                messageIdColumn.DataCellStyle.VerticalAlign = VerticalAlign.Top;
 
 
                 //Column 6
                 reportTable.AddColumnRelativeWidth(4, Labels.lbl_AuditTrailReport_MessageTable_MessageText, "MessageText");
 
                 //Column 7
-                QiaTableColumn signedColumn = reportTable.AddColumnFixedWidth(1.5, Labels.lbl_AuditTrail_Signed, ("Signed"));
-                (signedColumn.DataCellStyle as LabelStyles).TextAlign = TextAlign.Right;
-                (signedColumn.DataCellStyle as LabelStyles).VerticalAlign = VerticalAlign.Top;
+                QiaTableColumn signedColumn = reportTable.AddColumnFixedWidth(1.5, Labels.lbl_AuditTrail_Signed, "Signed");
+                signedColumn.DataCellStyle.TextAlign = TextAlign.Right;
+                signedColumn.DataCellStyle.VerticalAlign = VerticalAlign.Top;
 
                 Color backgroundColor = Color.FromName("LightSkyBlue");
 
@@ -683,19 +683,19 @@ namespace Ident.ReportExport.Services.AuditTrailReportGenerator
                 // cells, plus the shared data background.
                 foreach (QiaTableColumn item in reportTable.Columns)
                 {
-                    (item.ColumnHeaderStyle as CommonStyles).Border.Default.Style = BorderStyle.Dashed;
-                    (item.ColumnHeaderStyle as CommonStyles).Border.Default.Color = Color.FromName("LightGray");
-                    (item.ColumnHeaderStyle as CommonStyles).Border.Default.Width = 0.25;
+                    item.ColumnHeaderStyle.Border.Default.Style = BorderStyle.Dashed;
+                    item.ColumnHeaderStyle.Border.Default.Color = Color.FromName("LightGray");
+                    item.ColumnHeaderStyle.Border.Default.Width = 0.25;
 
-                    (item.DataCellStyle as LabelStyles).BackgroundColor = backgroundColor;
-                    (item.DataCellStyle as CommonStyles).Border.Default.Style = BorderStyle.Dashed;
-                    (item.DataCellStyle as CommonStyles).Border.Default.Color = Color.FromName("LightGray");
-                    (item.DataCellStyle as CommonStyles).Border.Default.Width = 0.25;
+                    item.DataCellStyle.BackgroundColor = backgroundColor;
+                    item.DataCellStyle.Border.Default.Style = BorderStyle.Dashed;
+                    item.DataCellStyle.Border.Default.Color = Color.FromName("LightGray");
+                    item.DataCellStyle.Border.Default.Width = 0.25;
 
                     item.ColumnHeaderStyle.Font.FontWeight = ReportHelper.FontWeight;
                 }
                 // Same fixed advance as the filter table: 1.5 plus the 1.1 gap.
-                return yPosition = yPosition + 1.5 + BreakBetweenTables;
+                return yPosition = yPosition + ReportHelper.StandardTableWithHeadlineHeight + BreakBetweenTables;
             }
 
             private void GenerateCodeForReport()

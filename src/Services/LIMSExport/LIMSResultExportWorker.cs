@@ -64,7 +64,7 @@ namespace Ident.ReportExport.Services.LIMSExport {
             limsResultFile = new LIMSResultFile();
             limsResultFile.Version = container.Resolve<ISystemConstantsService>().LimsExportVersion;
             MapLIMSResultFile();
-            String exportFile = null;
+            String exportText = null;
             // The plugin's data type is passed as an extra type so the serializer can write the
             // plugin-specific objects held in the plugin data properties. XmlSerializer rejects a
             // runtime type it was not told about.
@@ -79,20 +79,20 @@ namespace Ident.ReportExport.Services.LIMSExport {
                 // The stream is rewound before reading; otherwise ReadToEnd starts at the end and
                 // returns an empty string.
                 memoryStream.Position = 0;
-                exportFile = new StreamReader(memoryStream).ReadToEnd();
+                exportText = new StreamReader(memoryStream).ReadToEnd();
             }
             // The signature line is computed over the serialized text exactly as it stands, so
             // nothing may change that text after this call. The line is appended after the XML,
             // not embedded in it.
-            exportFile +=
+            exportText +=
                 container.Resolve<Qiagen.ApplicationFramework.Foundation.Services.IQiasymphonySignerService>()
-                    .GetQiaSymphonySignatureLine(exportFile);
+                    .GetQiaSymphonySignatureLine(exportText);
             // Only IOException from writing the file is turned into a failure event. Errors from
             // mapping, serializing or signing leave DoWork as exceptions.
             try {
                 // This overwrites an existing file at the target path.
                 using (TextWriter textWriter = new StreamWriter(exportFilePath)) {
-                    textWriter.Write(exportFile);
+                    textWriter.Write(exportText);
                 }
                 // The success event carries no exception, reports whether a stop was requested,
                 // and passes false as the last argument, where the failure path passes true.

@@ -379,7 +379,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 }
 
                 // is only imported
-                if (this.AssayImportFailedCount > 0)
+                if (this.importedAssayCount > 0)
                 {
                     var excelString = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.Report_AssayStatus_Imported, creatorName);
                     worklistInfomration += StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_Experiment_WorkListCreatedBy, excelString);

@@ -187,11 +187,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
       private const string _lineBreak = "\n";
 
-      private const string _fontFamilyBold = "Arial";
+      private const string _footerFontFamily = "Arial";
 
       private const string _dateFormatFooter = "d";
 
-      private const string _timeZoneNameKeyFallback = "zzz";
+      private const string _timeZoneOffsetFormat = "zzz";
 
       private QiaReport _qiaReport;
 
@@ -213,7 +213,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
       private SystemSettings worklistSystemSettings;
 
-      private int AssayImportFailedCount;
+      private int importedAssayCount;
 
       private DateTime beginTime;
 
@@ -227,9 +227,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
       private string _spDeviceSerialNumber;
 
-      private string m_SampleVolumeUnit;
+      private string m_sampleInputVolume;
 
-      private string m_ElutionVolumeUnit;
+      private string m_eluateVolume;
 
       private string m_sampleVolumesType;
 
@@ -260,11 +260,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
       private readonly Dictionary<string, string> _reportParametersList = new Dictionary<string, string>();
 
-      private readonly List<TargetProfile> _curveData = new List<TargetProfile>();
+      private readonly List<TargetProfile> _standardCurveTargets = new List<TargetProfile>();
 
-      private string ADOLAKBOGCPFKKFMEOFPGJFBFABIPEHNINMN;
+      private string _externalControlsFooterText;
 
-      private string GFEHGNJCANMJEEEGANJJOOBFAHDMDHNDEFIC;
+      private string _testSamplesFooterText;
 
       public ReportWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher,
         IQiagenLoggerFacade logger, IUnityContainer container, ApartmentState state)

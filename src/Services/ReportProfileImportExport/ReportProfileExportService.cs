@@ -36,14 +36,14 @@ namespace Ident.ReportExport.Services.ReportProfileImportExport
         public void ExportReportProfileAsync(ServiceHandle handle, ReportProfile reportProfile, string targetPath)
         {
             // reportProfile and targetPath are packed without validation.
-            var objADStaffDataPayload = new ReportProfileExportPayload();
-            objADStaffDataPayload.ReportProfileToExport = reportProfile;
-            objADStaffDataPayload.TargetPath = targetPath;
+            var exportPayload = new ReportProfileExportPayload();
+            exportPayload.ReportProfileToExport = reportProfile;
+            exportPayload.TargetPath = targetPath;
 
 
             // The export runs on a worker thread, so no result or error comes back through this
             // method.
-            base.StartThread(handle, objADStaffDataPayload);
+            base.StartThread(handle, exportPayload);
         }
 
         /// <summary>

@@ -205,17 +205,17 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     // Index 3 exists only in the quantitative layout, because only that helper
                     // call creates a footer.
                     QiaReportLabel footer = (QiaReportLabel)header.ReportItems[3];
-                    LabelStyles standardCurveStyles = new LabelStyles { Text = ADOLAKBOGCPFKKFMEOFPGJFBFABIPEHNINMN, Font = { FontWeight = ReportHelper.FontWeight } };
+                    LabelStyles standardCurveStyles = new LabelStyles { Text = _externalControlsFooterText, Font = { FontWeight = ReportHelper.FontWeight } };
                     footer.Style.RichText.Add(standardCurveStyles);
 
                     // This is the vertical cursor that the legend labels start from. The
                     // quantitative branch moves it 1.0 further than the other branch, matching the
                     // footer only that layout has.
-                    _currentHeight += 2.5;
+                    _currentHeight += ReportHelper.StandardTableWithHeadlineFooterHeight;
                 }
                 else
                 {
-                    _currentHeight += 1.5;
+                    _currentHeight += ReportHelper.StandardTableWithHeadlineHeight;
                 }
 
                 // Only the text is shown. The legend labels stack downward in dictionary
@@ -265,7 +265,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 this._qiaReport.Body.Items.Add(label);
                 // The cursor advances by the label's actual extent height, not by the 0.8 passed
                 // in, so the next line does not overlap this one.
-                this._currentHeight += ((QiaReportItem)label).Extent.Height;
+                this._currentHeight += label.Extent.Height;
 
                 return label;
             }

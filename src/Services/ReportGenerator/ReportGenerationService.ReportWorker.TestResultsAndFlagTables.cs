@@ -228,22 +228,22 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     // CreateStandardTableWithHeadlineFooter was used there. This test must stay in
                     // step with the one at the top of the method, or the index will not match the
                     // layout.
-                    var mitavikLabelGAComment = (QiaReportLabel)tableRectangle.ReportItems[3];
+                    var footerLabel = (QiaReportLabel)tableRectangle.ReportItems[3];
                     var richText = new LabelStyles
                     {
-                        Text = GFEHGNJCANMJEEEGANJJOOBFAHDMDHNDEFIC,
+                        Text = _testSamplesFooterText,
                         Font = {FontWeight = ReportHelper.FontWeight},
                     };
                     
-                    mitavikLabelGAComment.Style.RichText.Add(richText);
+                    footerLabel.Style.RichText.Add(richText);
                     // Two and a half units: the headline-and-table step plus the one extra unit
                     // taken by the footer label.
-                    _currentHeight += 2.5;
+                    _currentHeight += ReportHelper.StandardTableWithHeadlineFooterHeight;
                 }
                 else
                 {
                     // Without a footer the step is 1.5, the same as in the upstream message table.
-                    _currentHeight += 1.5;
+                    _currentHeight += ReportHelper.StandardTableWithHeadlineHeight;
                 }
 
                 // Only each entry's value reaches the legend label, and the first argument is left
@@ -361,7 +361,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 // Example: from an offset of 20 with that width at 0.4, the result is 20 + 1.5 +
                 // 0.4 − 0.3 = 21.6.
-                _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM - 0.3;
+                _currentHeight = _currentHeight + ReportHelper.StandardTableWithHeadlineHeight + VERTICAL_DISTANCE_IN_CM - 0.3;
                 return _currentHeight;
             }
         }

@@ -317,9 +317,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                            string standardCurveDataImagePath = _experimentPlotDataService.GetStandardCurveDataImage(ReportSelectedSampleSet, targetProfile.Name);
                            
                            _reportParametersList.Add(StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_Graphics_StandardCurve, targetProfile.Name), standardCurveDataImagePath);
-                           // The target is recorded alongside its image, so _curveData lists
+                           // The target is recorded alongside its image, so _standardCurveTargets lists
                            // exactly the targets that got a standard-curve entry.
-                           _curveData .Add(targetProfile);
+                           _standardCurveTargets .Add(targetProfile);
 
 
                        }

@@ -42,7 +42,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 if (_takeAllTestSamples)
                 {
                     databaseSamples.AddRange(assay.Samples.Where(s => s.SampleType == SampleType.Test));
-                    TestSample.AddRange(databaseSamples.Select(d => d));
+                    TestSample.AddRange(databaseSamples);
                     return;
                 }
 

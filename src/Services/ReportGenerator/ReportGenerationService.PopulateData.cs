@@ -83,7 +83,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 double graphicsImageHeight = 7.0;
                 // This counts the targets that do have graphics. It is also the first index
                 // treated as a target without graphics.
-                int totalGraphicsCount = _reportParametersList.Count - _curveData.Count;
+                int totalGraphicsCount = _reportParametersList.Count - _standardCurveTargets.Count;
 
                 if (_reportParametersList.Count > 0)
                 {
@@ -101,8 +101,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     QiaReportRectangle graphicsHeadLineUnderline = new QiaReportRectangle(0.0, sectionHeadlineHeight, imageWidth, 0.01, ReportHelper.DarkBlue);
                     graphicsReportSectionRectangle.ReportItems.Add(graphicsHeadLineUnderline);
 
-                    BasicReportRegion externalControlControlMainReportPart = _qiaReport.Body as BasicReportRegion;
-                    externalControlControlMainReportPart.Items.Add(graphicsReportSectionRectangle);
+                    BasicReportRegion reportBody = _qiaReport.Body;
+                    reportBody.Items.Add(graphicsReportSectionRectangle);
 
                     // The net shift moves the next section 2.1 cm down, less the standard vertical
                     // gap, below the 1.5 cm headline block.
@@ -145,19 +145,19 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                             qGraphicsTable.ReportItems.Add(qreportgraphicsrectangle);
 
-                            (_qiaReport.Body as BasicReportRegion).Items.Add(qGraphicsTable);
+                            _qiaReport.Body.Items.Add(qGraphicsTable);
                             // The next target table starts below this one's extent plus the
                             // standard gap.
                             _currentHeight = _currentHeight + qGraphicsTable.Extent.Height + VERTICAL_DISTANCE_IN_CM;
 
                             // The last entries with a non-empty value are matched in order to
-                            // _curveData, and each gets a standard curve details
+                            // _standardCurveTargets, and each gets a standard curve details
                             // table. With 5 pairs and 2 targets without graphics,
                             // totalGraphicsCount is 3, so indexes 3 and 4 map to elements 0 and 1.
                             if (variableIndex >= totalGraphicsCount)
                             {
-                                TargetProfile targetProfileWithoutGraphicsData = _curveData.ElementAt(variableIndex - totalGraphicsCount);
-                                CreateStandardCurveDetailsTable(targetProfileWithoutGraphicsData.Name);
+                                TargetProfile standardCurveTarget = _standardCurveTargets.ElementAt(variableIndex - totalGraphicsCount);
+                                CreateStandardCurveDetailsTable(standardCurveTarget.Name);
                             }
 
                             variableIndex += 1;
@@ -176,9 +176,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                 List<string> errorList = new List<string>();
                 List<string> warningList = new List<string>();
-                List<ReportSample> commonSample
+                List<ReportSample> externalControlRows
                     = new List<ReportSample>();
-                List<ReportSample> sampleSampleIdList
+                List<ReportSample> testSampleRows
                     = new List<ReportSample>();
                 List<System.Tuple<string, string, string, string>> auditTrailInfo = new List<Tuple<string, string, string, string>>();
                 List<Sample> auditSamples = new List<Sample>();
@@ -282,7 +282,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     dataSources.Add(GetUpstreamProcessDetailsDataSource(Experiment.QIAsymphonyInformation, parameterSetName));
                 }
 
-                AddSampleControlDataSource(samples, dataSources, selAssay, commonSample, sampleSampleIdList);
+                AddSampleControlDataSource(samples, dataSources, selAssay, externalControlRows, testSampleRows);
 
                 AddAuditTrailDataSource(dataSources, auditTrailInfo);
 
@@ -315,7 +315,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 if (ShowAuditTrailInformationSection())
                 {
                     // The data source name must match the dataset name in the report definition.
-                    dataSources.Add(new ReportDataSource("DataSetAuditTrail", auditTrailInfo));
+                    dataSources.Add(new ReportDataSource(AuditTrailDataSetName, auditTrailInfo));
                 }
             }
 
@@ -363,7 +363,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 {
                     if (assay.AnalysisResult != null && assay.AnalysisResult.AssayStatus == AssayStatus.ImportSucceeded)
                     {
-                        AssayImportFailedCount++;
+                        importedAssayCount++;
                     }
                 }
             }
@@ -405,12 +405,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 if (Profile.SampleInputVolume.HasValue)
                 {
                     // The nullable value's ToString uses the current culture's number format.
-                    m_SampleVolumeUnit = Profile.SampleInputVolume.ToString();
+                    m_sampleInputVolume = Profile.SampleInputVolume.ToString();
                 }
 
                 if (Profile.EluateVolume.HasValue)
                 {
-                    m_ElutionVolumeUnit = Profile.EluateVolume.ToString();
+                    m_eluateVolume = Profile.EluateVolume.ToString();
                 }
             }
 

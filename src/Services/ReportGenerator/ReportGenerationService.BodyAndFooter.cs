@@ -202,7 +202,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // The user name comes from the current session, resolved from the container each
                 // time the footer is built. Date, time and the zone part are each formatted in the
                 // current culture.
-                var ownerLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_FirstLineFooter, GetUserName(_container.Resolve<ISessionController>().CurrentSession.CurrentUser), DateTime.Now.ToString(_dateFormatFooter, CultureInfo.CurrentCulture), DateTime.Now.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture), DateTime.Now.ToString(_timeZoneNameKeyFallback, CultureInfo.CurrentCulture));
+                var ownerLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_FirstLineFooter, GetUserName(_container.Resolve<ISessionController>().CurrentSession.CurrentUser), DateTime.Now.ToString(_dateFormatFooter, CultureInfo.CurrentCulture), DateTime.Now.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture), DateTime.Now.ToString(_timeZoneOffsetFormat, CultureInfo.CurrentCulture));
                 var qiaCloudLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, _container.Resolve<ISecurityConfiguration>().ApplicationVersion);
                 // The footer text is three lines: owner and timestamp, application version, and
                 // file name, joined by the line break field. The height set below depends only on
@@ -216,28 +216,28 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 var footerLabel = footer.AddLabel(0, 0, ReportHelper.AvailablePageWidth - 1.5, 0.4, footerText);
                 footerLabel.Style.Font.FontSize = 8;
                 footerLabel.Style.VerticalAlign = VerticalAlign.Middle;
-                footerLabel.Style.Font.FontFamily = _fontFamilyBold;
+                footerLabel.Style.Font.FontFamily = _footerFontFamily;
 
                 // The page number is built as rich text: the current page label, then the
                 // separator, then the total page label, in the order they are added.
                 var pageNumberLabel = Labels.lbl_Footer_CurrentPageNumber;
                 var pageNumber = footer.AddLabel(ReportHelper.AvailablePageWidth - 1.5, 0, 1.5, 0.4, pageNumberLabel);
                 pageNumber.Style.Font.FontSize = 9;
-                pageNumber.Style.Font.FontFamily = _fontFamilyBold;
+                pageNumber.Style.Font.FontFamily = _footerFontFamily;
                 pageNumber.Style.Font.FontWeight = ReportHelper.FontWeight;
                 pageNumber.Style.TextAlign = TextAlign.Center;
 
                 var slash = new LabelStyles();
                 slash.Text = Labels.lbl_Footer_PageNumberSeparator;
                 slash.Font.FontSize = 9;
-                slash.Font.FontFamily = _fontFamilyBold;
+                slash.Font.FontFamily = _footerFontFamily;
                 slash.TextAlign = TextAlign.Center;
                 pageNumber.Style.RichText.Add(slash);
 
                 var totalNumber = new LabelStyles();
                 totalNumber.Text = Labels.lbl_Footer_TotalPageNumber;
                 totalNumber.Font.FontSize = 9;
-                totalNumber.Font.FontFamily = _fontFamilyBold;
+                totalNumber.Font.FontFamily = _footerFontFamily;
                 totalNumber.TextAlign = TextAlign.Center;
                 pageNumber.Style.RichText.Add(totalNumber);
             }
@@ -301,11 +301,11 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 commentContentRegion.AddColumnFixedWidth(DefaultTableWidth, "lbl_Report_Comment_Header", Labels.lbl_Report_CommentTable_Header);
 
                 var gray = Color.FromName(Colors.lbl_Report_Color_LightGray);
-                foreach (var row in commentContentRegion.Columns)
+                foreach (var column in commentContentRegion.Columns)
                 {
-                    SetColumnHeaderBorderStyle(row.ColumnHeaderStyle);
-                    SetDataCellBorderStyle(row.DataCellStyle);
-                    row.DataCellStyle.BackgroundColor = gray;
+                    SetColumnHeaderBorderStyle(column.ColumnHeaderStyle);
+                    SetDataCellBorderStyle(column.DataCellStyle);
+                    column.DataCellStyle.BackgroundColor = gray;
                 }
                 // With the header row at zero height and not allowed to grow, only the gray data
                 // cell shows under the headline.

@@ -24,25 +24,25 @@ namespace Ident.ReportExport.Services.ReportGenerator
 		{
 			private double CreateStandardCurveDetailsTable(string targetProfileName)
 			{
-				QiaReportRectangle mitavikReportRectangle = new QiaReportRectangle(0.2, _currentHeight, DefaultTableWidth, 1.0, Color.Transparent);
-				mitavikReportRectangle.Style.KeepTogether = true;
-				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Style = BorderStyle.Solid;
-				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Color = Color.Black;
-				((CommonStyles)mitavikReportRectangle.Style).Border.Default.Width = 0.25;
-				double num = 3.2;
-				QiaReportLabel mitavikReportLabel = new QiaReportLabel(0.0, 0.0, num, 1.0, Ident.ReportExport.Resources.Labels.lbl_Report_Graphics_StandardCurve_Details);
-				mitavikReportLabel.Style.Font.FontWeight = ReportHelper.FontWeight;
-				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel);
-				string @string = ReportService.GetStandardCurveDetails(Experiment, targetProfileName);
+				QiaReportRectangle detailsRectangle = new QiaReportRectangle(0.2, _currentHeight, DefaultTableWidth, 1.0, Color.Transparent);
+				detailsRectangle.Style.KeepTogether = true;
+				detailsRectangle.Style.Border.Default.Style = BorderStyle.Solid;
+				detailsRectangle.Style.Border.Default.Color = Color.Black;
+				detailsRectangle.Style.Border.Default.Width = 0.25;
+				double captionWidth = 3.2;
+				QiaReportLabel captionLabel = new QiaReportLabel(0.0, 0.0, captionWidth, 1.0, Ident.ReportExport.Resources.Labels.lbl_Report_Graphics_StandardCurve_Details);
+				captionLabel.Style.Font.FontWeight = ReportHelper.FontWeight;
+				detailsRectangle.ReportItems.Add(captionLabel);
+				string standardCurveDetails = ReportService.GetStandardCurveDetails(Experiment, targetProfileName);
 				// Width is what remains after the 3.2 caption, so both labels span the box. A
 				// width of 18.0 leaves 14.8.
-				QiaReportLabel mitavikReportLabel2 = new QiaReportLabel(num, 0.0, DefaultTableWidth - ((QiaReportItem)mitavikReportLabel).Extent.Width, 1.0, @string);
-				SetLabelBorderStyle(mitavikReportLabel2.Style);
-				mitavikReportRectangle.ReportItems.Add(mitavikReportLabel2);
-				((BasicReportRegion)_qiaReport.Body).Items.Add(mitavikReportRectangle);
+				QiaReportLabel detailsLabel = new QiaReportLabel(captionWidth, 0.0, DefaultTableWidth - captionLabel.Extent.Width, 1.0, standardCurveDetails);
+				SetLabelBorderStyle(detailsLabel.Style);
+				detailsRectangle.ReportItems.Add(detailsLabel);
+				_qiaReport.Body.Items.Add(detailsRectangle);
 				// Advances _currentHeight by the box height plus a 0.6 gap
 				// and returns it. For example, 5.0 with a 1.0-high box gives 6.6.
-				_currentHeight = _currentHeight + ((QiaReportItem)mitavikReportRectangle).Extent.Height + 0.6;
+				_currentHeight = _currentHeight + detailsRectangle.Extent.Height + VERTICAL_DISTANCE_IN_CM;
 				return _currentHeight;
 			}
 
@@ -50,41 +50,41 @@ namespace Ident.ReportExport.Services.ReportGenerator
 			{
 				string text = string.Empty;
 				DateTime? dateTime = DateTime.MinValue;
-				string text2 = string.Empty;
-				int num = 0;
+				string releasedBy = string.Empty;
+				int approvalNumber = 0;
 				// With getSampleApprovalCount set, the number is the last key of the list in
 				// enumeration order (not the largest key); otherwise it is one past that key. For
 				// example, keys 1, 2, 3 give 3 or 4. An empty list yields key 0, so the number is
 				// 0 or 1.
-				num = ((!getSampleApprovalCount) ? (sampleApprovalDetailsList.LastOrDefault().Key + 1) : sampleApprovalDetailsList.LastOrDefault().Key);
+				approvalNumber = ((!getSampleApprovalCount) ? (sampleApprovalDetailsList.LastOrDefault().Key + 1) : sampleApprovalDetailsList.LastOrDefault().Key);
 				if (sample.SampleRelease != null)
 				{
 					dateTime = sample.SampleRelease.DateofRelease;
 					// Auto-approved samples show a fixed label in place of the releasing user.
 					if (sample.AnalysisResult.Approval.Status == ApprovalStatus.AutoApproved)
 					{
-						text2 = Ident.ReportExport.Resources.Labels.lbl_Report_Sample_AutoApproved_UserId;
+						releasedBy = Ident.ReportExport.Resources.Labels.lbl_Report_Sample_AutoApproved_UserId;
 					}
 					else
 					{
-						text2 = sample.SampleRelease.UserId;
+						releasedBy = sample.SampleRelease.UserId;
 					}
 				}
 				// Only Released or Approved samples produce text. Any other status, or no release,
 				// returns an empty string.
 				if (sample.SampleRelease != null && (sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Released || sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Approved))
 				{
-					// A positive AssayImportFailedCount names
+					// A positive importedAssayCount names
 					// Experiment.OperatorName through the imported
-					// label, and text2 is ignored.
-					if (AssayImportFailedCount > 0)
+					// label, and releasedBy is ignored.
+					if (importedAssayCount > 0)
 					{
 						string arg = StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.Report_AssayStatus_Imported, GetUserName(Experiment.OperatorName));
-						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, num, arg);
+						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, approvalNumber, arg);
 					}
-					else if (!string.IsNullOrEmpty(text2))
+					else if (!string.IsNullOrEmpty(releasedBy))
 					{
-						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, num, GetUserName(text2));
+						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, approvalNumber, GetUserName(releasedBy));
 					}
 					if (dateTime.HasValue)
 					{
@@ -126,14 +126,14 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				// Action takes the width left after the fixed 3.2, 3.2 and 1.5 columns.
 				table.AddColumnRelativeWidth(1.0, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Action, "EventType");
 				QiaTableColumn signedColumn = table.AddColumnFixedWidth(1.5, Ident.ReportExport.Resources.Labels.lbl_AuditTrail_Signed, "Signed");
-				((LabelStyles)signedColumn.DataCellStyle).TextAlign = TextAlign.Center;
-				((LabelStyles)signedColumn.DataCellStyle).VerticalAlign = VerticalAlign.Middle;
+				signedColumn.DataCellStyle.TextAlign = TextAlign.Center;
+				signedColumn.DataCellStyle.VerticalAlign = VerticalAlign.Middle;
 				Color backgroundColor = Color.FromName("WhiteSmoke");
 				foreach (QiaTableColumn column in table.Columns)
 				{
 					SetColumnHeaderBorderStyle(column.ColumnHeaderStyle);
 					SetDataCellBorderStyle(column.DataCellStyle);
-					((LabelStyles)column.DataCellStyle).BackgroundColor = backgroundColor;
+					column.DataCellStyle.BackgroundColor = backgroundColor;
 					column.ColumnHeaderStyle.Font.FontSize = 9.0;
 				}
 				// Advances by a fixed 2.1 whatever number of rows the data set fills, and returns
@@ -167,7 +167,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 						// This variable name must match the image source name passed to AddImage
 						// below.
 						_qiaReport.AddVariable("ReportConcludingImage", GetBase64String(imageBytes));
-						((BasicReportRegion)_qiaReport.Body).AddImage(0.2, _currentHeight, DefaultTableWidth, 7.0, MIMEType.png, "ReportConcludingImage");
+						_qiaReport.Body.AddImage(0.2, _currentHeight, DefaultTableWidth, 7.0, MIMEType.png, "ReportConcludingImage");
 					}
 				}
 			}

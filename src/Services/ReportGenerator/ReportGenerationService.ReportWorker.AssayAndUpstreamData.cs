@@ -216,7 +216,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
                         // kit lines that follow.
                         information.Append(Environment.NewLine);
 
-                        int spKitList = 0;
+                        int spKitCount = 0;
                         foreach (var kit in spLoadedKitExperiment)
                         {
                             if (AtLeastOneSampleRefersToKitRef(kit.KitRef))
@@ -243,10 +243,10 @@ namespace Ident.ReportExport.Services.ReportGenerator
                                 kitInformationString = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_UpstreamProcessDetails_SPKitInformation, materialNumber, expirationDateString, lotNumber);
 
                                 //KCAPI-3699 - Avoid printing extra line at the end
-                                spKitList++;
+                                spKitCount++;
                                 // A line break goes before every listed kit except the first. This
                                 // keeps the kit list from ending with an empty line.
-                                if (spKitList > 1 && spKitList <= spLoadedKitExperiment.Count())
+                                if (spKitCount > 1 && spKitCount <= spLoadedKitExperiment.Count())
                                 {
                                     information.Append(Environment.NewLine);
                                 }
@@ -317,7 +317,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
                                 // The counter runs over all batches, so every kit line after the
                                 // first starts on a new line.
-                                int kitInfo = 0;
+                                int kitLineCount = 0;
                                 foreach (var batch in symphonyInformation.SamplePreparationTrack.SPBatches)
                                 {
                                     if (AtLeastOneSampleRefersBatchId(batch.BatchId))
@@ -351,8 +351,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
                                                 // The counter moves only for lines actually added. A
                                                 // duplicate that is skipped therefore never adds a
                                                 // line break with no text after it.
-                                                kitInfo++;
-                                                if (kitInfo > 1)
+                                                kitLineCount++;
+                                                if (kitLineCount > 1)
                                                 {
                                                     kits.Append(Environment.NewLine);
                                                 }
@@ -531,9 +531,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     {
                         transferVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit_ManuallyDefined, ConcFactorPayload.SampleInputVolume);
                     }
-                    else if (!string.IsNullOrEmpty(m_SampleVolumeUnit))
+                    else if (!string.IsNullOrEmpty(m_sampleInputVolume))
                     {
-                        transferVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit, m_SampleVolumeUnit);
+                        transferVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit, m_sampleInputVolume);
                     }
 
                     upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_TransferVolume, transferVolumeFormatted));
@@ -558,9 +558,9 @@ namespace Ident.ReportExport.Services.ReportGenerator
                     {
                         elutionVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit_ManuallyDefined, ConcFactorPayload.EluateVolume);
                     }
-                    else if (!string.IsNullOrEmpty(m_ElutionVolumeUnit))
+                    else if (!string.IsNullOrEmpty(m_eluateVolume))
                     {
-                        elutionVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit, m_ElutionVolumeUnit);
+                        elutionVolumeFormatted = StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Report_UpstreamProcessDetails_VolumeUnit, m_eluateVolume);
                     }
 
                     upstreamInformation.Add(new Tuple<string, string>(Labels.lbl_Report_UpstreamProcessDetails_ElutionVolume, elutionVolumeFormatted));

@@ -122,7 +122,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				// Moves the shared vertical cursor below this table and returns it, so the next
 				// section starts there and the call order sets the layout. For example, a cursor
 				// of 3.0 and a spacing of 0.5 give 3.0 + 1.5 + 0.5 = 5.0.
-				return _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM;
+				return _currentHeight = _currentHeight + ReportHelper.StandardTableWithHeadlineHeight + VERTICAL_DISTANCE_IN_CM;
 			}
 
 			private double CreateAssayInformationTable()
@@ -150,7 +150,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				table.HeaderHeight = 0d;
 				table.HeaderCanGrow = false;
 
-				return _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM;
+				return _currentHeight = _currentHeight + ReportHelper.StandardTableWithHeadlineHeight + VERTICAL_DISTANCE_IN_CM;
 			}
 
 			private double CreateUpstreamProcessDetailsTable()
@@ -176,7 +176,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				table.HeaderHeight = 0d;
 				table.HeaderCanGrow = false;
 
-				return _currentHeight = _currentHeight + 1.5 + VERTICAL_DISTANCE_IN_CM;
+				return _currentHeight = _currentHeight + ReportHelper.StandardTableWithHeadlineHeight + VERTICAL_DISTANCE_IN_CM;
 			}
 
 			/// <summary>
@@ -237,8 +237,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
 						encoder.Save(imageToEmbedStream);
 						imageToEmbedStream.Flush();
-						byte[] t = imageToEmbedStream.ToArray();
-						_qiaReport.AddVariable("reportHeaderLogoImage", GetBase64String(t));
+						byte[] imageBytes = imageToEmbedStream.ToArray();
+						_qiaReport.AddVariable("reportHeaderLogoImage", GetBase64String(imageBytes));
 						// The expression names the variable added just above, so AddVariable must
 						// come first and both names must match exactly.
 						_qiaReport.Header.AddImage(0, 0, 5, 2, MIMEType.bmp, "=Variables!reportHeaderLogoImage.Value");
@@ -249,13 +249,13 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				{
 					// The vendor logo is always embedded, whether or not a lab image is
 					// configured.
-					var testmeBitmap = Ident.Controls.Icons.IdentControlIcons.QiagenReportLogo as System.Windows.Media.Imaging.BitmapSource;
-					var encoder = new PngBitmapEncoder { Frames = { BitmapFrame.Create(testmeBitmap) } };
+					var logoBitmap = Ident.Controls.Icons.IdentControlIcons.QiagenReportLogo as System.Windows.Media.Imaging.BitmapSource;
+					var encoder = new PngBitmapEncoder { Frames = { BitmapFrame.Create(logoBitmap) } };
 
 					encoder.Save(imageToEmbedStream);
 					imageToEmbedStream.Flush();
-					byte[] t = imageToEmbedStream.ToArray();
-					_qiaReport.AddVariable("reportQiagenLogoImage", GetBase64String(t));
+					byte[] imageBytes = imageToEmbedStream.ToArray();
+					_qiaReport.AddVariable("reportQiagenLogoImage", GetBase64String(imageBytes));
 					// Right-aligns the 2-unit-wide logo. With an available width of 17 it starts
 					// at 15 and ends at the right page edge.
 					double rightsideForLogo = ReportHelper.AvailablePageWidth - 2;
