@@ -48,8 +48,8 @@ namespace Ident.ReportExport.Services.ReportGenerator
 
 			private string GenerateSampleApprovalDetailsText(Sample sample, Dictionary<int, string> sampleApprovalDetailsList, bool getSampleApprovalCount)
 			{
-				string text = string.Empty;
-				DateTime? dateTime = DateTime.MinValue;
+				string approvalDetails = string.Empty;
+				DateTime? releaseDate = DateTime.MinValue;
 				string releasedBy = string.Empty;
 				int approvalNumber = 0;
 				// With getSampleApprovalCount set, the number is the last key of the list in
@@ -59,7 +59,7 @@ namespace Ident.ReportExport.Services.ReportGenerator
 				approvalNumber = ((!getSampleApprovalCount) ? (sampleApprovalDetailsList.LastOrDefault().Key + 1) : sampleApprovalDetailsList.LastOrDefault().Key);
 				if (sample.SampleRelease != null)
 				{
-					dateTime = sample.SampleRelease.DateofRelease;
+					releaseDate = sample.SampleRelease.DateofRelease;
 					// Auto-approved samples show a fixed label in place of the releasing user.
 					if (sample.AnalysisResult.Approval.Status == ApprovalStatus.AutoApproved)
 					{
@@ -79,38 +79,38 @@ namespace Ident.ReportExport.Services.ReportGenerator
 					// label, and releasedBy is ignored.
 					if (importedAssayCount > 0)
 					{
-						string arg = StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.Report_AssayStatus_Imported, GetUserName(Experiment.OperatorName));
-						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, approvalNumber, arg);
+						string importedByText = StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.Report_AssayStatus_Imported, GetUserName(Experiment.OperatorName));
+						approvalDetails += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, approvalNumber, importedByText);
 					}
 					else if (!string.IsNullOrEmpty(releasedBy))
 					{
-						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, approvalNumber, GetUserName(releasedBy));
+						approvalDetails += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedBy, approvalNumber, GetUserName(releasedBy));
 					}
-					if (dateTime.HasValue)
+					if (releaseDate.HasValue)
 					{
 						// ToLocalTime treats an Unspecified Kind as UTC and returns a Local value
 						// unchanged.
-						DateTime localTime = dateTime.Value.ToLocalTime();
+						DateTime localTime = releaseDate.Value.ToLocalTime();
 						object[] dateParts = new object[3]
 						{
 							localTime.ToString("yyyy/MM/dd", CultureInfo.CurrentCulture),
 							localTime.ToString("HH:mm:ss", CultureInfo.CurrentCulture),
 							localTime.ToString("tt", CultureInfo.CurrentCulture)
 						};
-						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedDate, dateParts);
+						approvalDetails += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedDate, dateParts);
 					}
 					// Released adds the unsigned suffix and Approved adds the signed one. The
 					// statuses exclude each other, so at most one is added.
 					if (sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Released)
 					{
-						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedWithoutSigined);
+						approvalDetails += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedWithoutSigined);
 					}
 					if (sample.SampleRelease.ReleaseStatus == SampleReleaseStatus.Approved)
 					{
-						text += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedWithSigined);
+						approvalDetails += StringFormatter.Format(CultureInfo.InvariantCulture, Ident.ReportExport.Resources.Labels.lbl_Report_TestResult_SampleReleasedWithSigined);
 					}
 				}
-				return text;
+				return approvalDetails;
 			}
 
 			private double CreateAuditTrailInformationTable()
