@@ -1,5 +1,3 @@
-
-
 /// <summary>
 /// Declares no members. Being internal, it is visible only inside this assembly.
 /// </summary>
