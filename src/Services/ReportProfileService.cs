@@ -92,7 +92,7 @@ namespace Ident.ReportExport.Services
         public List<string> GetAllReportProfileNames()
         {
             // With no stored profiles the result is an empty list, never null.
-            List<string> _profileNameList = new List<string>();
+            List<string> profileNames = new List<string>();
 
             // Only name strings leave the unit of work scope, so nothing loaded in it is used
             // after disposal.
@@ -100,14 +100,14 @@ namespace Ident.ReportExport.Services
             {
                 if (_reportProfileRepository.GetAll().Count() > 0)
                 {
-                    IEnumerable<ReportProfile> _profilelist = _reportProfileRepository.GetAll();
+                    IEnumerable<ReportProfile> profiles = _reportProfileRepository.GetAll();
                     // Names come in repository order. DefaultName is included only if a stored
                     // profile actually carries it.
-                    _profileNameList.AddRange(from objProfile in _profilelist select objProfile.Name);
+                    profileNames.AddRange(from profile in profiles select profile.Name);
                 }
             }
 
-            return _profileNameList;
+            return profileNames;
         }
 
         /// <summary>

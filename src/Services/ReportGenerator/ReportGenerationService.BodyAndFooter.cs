@@ -203,12 +203,12 @@ namespace Ident.ReportExport.Services.ReportGenerator
                 // time the footer is built. Date, time and the zone part are each formatted in the
                 // current culture.
                 var ownerLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_Report_FirstLineFooter, GetUserName(_container.Resolve<ISessionController>().CurrentSession.CurrentUser), DateTime.Now.ToString(_dateFormatFooter, CultureInfo.CurrentCulture), DateTime.Now.ToString(Labels.lbl_Report_ShortTimePattern, CultureInfo.CurrentCulture), DateTime.Now.ToString(_timeZoneOffsetFormat, CultureInfo.CurrentCulture));
-                var qiaCloudLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, _container.Resolve<ISecurityConfiguration>().ApplicationVersion);
+                var versionLine = StringFormatter.Format(CultureInfo.CurrentCulture, Labels.lbl_SecondLine_Footer, _container.Resolve<ISecurityConfiguration>().ApplicationVersion);
                 // The footer text is three lines: owner and timestamp, application version, and
                 // file name, joined by the line break field. The height set below depends only on
                 // the owner line's length, with more than 120 characters giving 2.42 instead of
                 // 2.0.
-                var footerText = ownerLine + _lineBreak + qiaCloudLine + _lineBreak + StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Footer_FileName, _reportFileName);
+                var footerText = ownerLine + _lineBreak + versionLine + _lineBreak + StringFormatter.Format(CultureInfo.InvariantCulture, Labels.lbl_Footer_FileName, _reportFileName);
 
                 // Calculation of the height dynamically, just in case of expanded page width.
                 footer.Height = ownerLine.Count() > 120 ? 2.42 : 2.0;
